@@ -1,0 +1,23 @@
+using Microsoft.Practices.EnterpriseLibrary.PolicyInjection;
+using Microsoft.Practices.Unity.InterceptionExtension;
+using System;
+
+namespace CashierNew.application.app.attribute
+{
+    /// <summary>
+    /// Applied to a method to limit how often it runs; second is handed to LimitClickHandle.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    class LimitClickAttribute : HandlerAttribute
+    {
+        public int second { set; get; }
+        public override ICallHandler CreateHandler(Microsoft.Practices.Unity.IUnityContainer container)
+        {
+            LimitClickHandle handle = new LimitClickHandle()
+            {
+                second = second
+            };
+            return handle;
+        }
+    }
+}

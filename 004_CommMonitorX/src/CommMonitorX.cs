@@ -10,20 +10,83 @@ namespace CommMonitorX
     [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface ICommMonitorX
     {
+        [DispId(201)]
+        TxAlignment Alignment { get; set; }
+        [DispId(202)]
+        bool AutoSize { get; set; }
+        [DispId(203)]
+        TxBevelCut BevelInner { get; set; }
+        [DispId(204)]
+        TxBevelKind BevelKind { get; set; }
+        [DispId(205)]
+        TxBevelCut BevelOuter { get; set; }
+        [DispId(206)]
+        int BevelWidth { get; set; }
+        [DispId(207)]
+        int BorderWidth { get; set; }
+        [DispId(208)]
+        TxBorderStyle BorderStyle { get; set; }
+        [DispId(-518)]
+        string Caption { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(-501)]
+        [ComAliasName("stdole.OLE_COLOR")]
+        uint Color { get; set; }
+        [DispId(209)]
+        bool Ctl3D { get; set; }
+        [DispId(210)]
+        bool UseDockManager { get; set; }
+        [DispId(211)]
+        bool DockSite { get; set; }
+        [DispId(212)]
+        bool DoubleBuffered { get; set; }
+        [DispId(213)]
+        short DragCursor { get; set; }
+        [DispId(214)]
+        TxDragMode DragMode { get; set; }
+        [DispId(-514)]
+        bool Enabled { get; set; }
+        [DispId(215)]
+        bool FullRepaint { get; set; }
         /// <summary>
         /// The Font property's getter, let (value assignment) and set (reference assignment) all
-        /// share DispId -512, the standard font dispatch id, and must stay in this order.
+        /// share DispId -512, the standard font dispatch id. Get and set (by reference) form the
+        /// property, which C# cannot split by let_Font.
         /// </summary>
         [DispId(-512)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [return: ComAliasName("stdole.IFontDisp")]
-        stdole.IFontDisp get_Font();
+        stdole.IFontDisp Font
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [return: ComAliasName("stdole.IFontDisp")]
+            get;
+            [param: In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")]
+            set;
+        }
         [DispId(-512)]
         void let_Font([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")] stdole.IFontDisp Value);
-        [DispId(-512)]
-        void set_Font([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")] ref stdole.IFontDisp Value);
+        [DispId(216)]
+        bool Locked { get; set; }
+        [DispId(217)]
+        bool ParentBackground { get; set; }
+        [DispId(218)]
+        bool ParentColor { get; set; }
+        [DispId(219)]
+        bool ParentCtl3D { get; set; }
+        [DispId(220)]
+        bool ParentDoubleBuffered { get; set; }
+        [DispId(221)]
+        bool ShowCaption { get; set; }
+        [DispId(222)]
+        TxVerticalAlignment VerticalAlignment { get; set; }
+        [DispId(223)]
+        bool Visible { get; set; }
         [DispId(224)]
         void SetDesignVisible([In] bool Value);
+        [DispId(225)]
+        bool AlignDisabled { get; }
+        [DispId(226)]
+        bool MouseInClient { get; }
+        [DispId(227)]
+        int VisibleDockClientCount { get; }
         [DispId(228)]
         int DrawTextBiDiModeFlagsReadingOnly();
         [DispId(229)]
@@ -34,6 +97,18 @@ namespace CommMonitorX
         bool UseRightToLeftReading();
         [DispId(232)]
         bool UseRightToLeftScrollBar();
+        [DispId(233)]
+        int ExplicitLeft { get; }
+        [DispId(234)]
+        int ExplicitTop { get; }
+        [DispId(235)]
+        int ExplicitWidth { get; }
+        [DispId(236)]
+        int ExplicitHeight { get; }
+        [DispId(237)]
+        bool AlignWithMargins { get; set; }
+        [DispId(238)]
+        bool ParentCustomHint { get; set; }
         [DispId(239)]
         void SetSubComponent([In] bool IsSubComponent);
         [DispId(240)]
@@ -70,6 +145,24 @@ namespace CommMonitorX
         void StartNet([In, MarshalAs(UnmanagedType.BStr)] string cKey, [In] sbyte dwSocketType, [In, MarshalAs(UnmanagedType.BStr)] string sServerPass, [In, MarshalAs(UnmanagedType.BStr)] string sIPAddr, [In] ushort dwPort);
         [DispId(249)]
         void StopNet();
+        [DispId(250)]
+        bool Active { get; set; }
+        [DispId(251)]
+        sbyte SockType { get; set; }
+        [DispId(252)]
+        string LastIP { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(253)]
+        ushort LastPort { get; set; }
+    }
+
+    /// <summary>
+    /// CCommMonitorX
+    /// </summary>
+    [ComImport]
+    [Guid("ED54164F-3302-40F4-891C-06CA25291050")]
+    [CoClass(typeof(CCommMonitorXClass))]
+    public interface CCommMonitorX : ICommMonitorX, ICommMonitorXEvents_Event
+    {
     }
 
     /// <summary>
@@ -132,9 +225,33 @@ namespace CommMonitorX
     }
 
     /// <summary>
+    /// The managed face of ICommMonitorXEvents: each event adds or removes a connection-point sink
+    /// through ICommMonitorXEvents_EventProvider.
+    /// </summary>
+    [ComEventInterface(typeof(ICommMonitorXEvents), typeof(ICommMonitorXEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface ICommMonitorXEvents_Event
+    {
+        event ICommMonitorXEvents_OnCanResizeEventHandler OnCanResize;
+        event ICommMonitorXEvents_OnClickEventHandler OnClick;
+        event ICommMonitorXEvents_OnConstrainedResizeEventHandler OnConstrainedResize;
+        event ICommMonitorXEvents_OnDblClickEventHandler OnDblClick;
+        event ICommMonitorXEvents_OnMouseEnterEventHandler OnMouseEnter;
+        event ICommMonitorXEvents_OnMouseLeaveEventHandler OnMouseLeave;
+        event ICommMonitorXEvents_OnResizeEventHandler OnResize;
+        event ICommMonitorXEvents_OnMonitorEventHandler OnMonitor;
+        event ICommMonitorXEvents_OnAsciiEventHandler OnAscii;
+        event ICommMonitorXEvents_OnNetStatusEventHandler OnNetStatus;
+    }
+
+    /// <summary>
     /// These delegates are hidden from COM and only carry event callbacks to managed handlers.
     /// Their signatures must match the event interface above.
     /// </summary>
+    [ComVisible(false)]
+    public delegate void ICommMonitorXEvents_OnAsciiEventHandler([In] uint dwIndex, [In] System.DateTime dTime, [In, MarshalAs(UnmanagedType.BStr)] string sPortName, [In] uint dwCtrlCode, [In] uint dwProcessID, [In, MarshalAs(UnmanagedType.BStr)] string sProcessName, [In, MarshalAs(UnmanagedType.BStr)] string sData, [In] int dwSize);
+
     [ComVisible(false)]
     public delegate void ICommMonitorXEvents_OnCanResizeEventHandler([In][Out] ref int NewWidth, [In][Out] ref int NewHeight, [In][Out] ref bool Resize);
 
@@ -152,6 +269,9 @@ namespace CommMonitorX
 
     [ComVisible(false)]
     public delegate void ICommMonitorXEvents_OnMouseLeaveEventHandler();
+
+    [ComVisible(false)]
+    public delegate void ICommMonitorXEvents_OnMonitorEventHandler([In] uint dwIndex, [In] System.DateTime dTime, [In, MarshalAs(UnmanagedType.BStr)] string sPortName, [In] uint dwCtrlCode, [In] uint dwProcessID, [In, MarshalAs(UnmanagedType.BStr)] string sProcessName, [In, MarshalAs(UnmanagedType.Struct)] object vtData, [In] int dwSize);
 
     [ComVisible(false)]
     public delegate void ICommMonitorXEvents_OnNetStatusEventHandler([In] sbyte SockType, [In] sbyte Status);

@@ -48,7 +48,7 @@ namespace CommMonitorX {
         /// <summary>
         /// Adds an OnCanResize handler by advising a new sink on the shared connection point.
         /// </summary>
-        public  void add_OnCanResize(ICommMonitorXEvents_OnCanResizeEventHandler value) {
+        public event ICommMonitorXEvents_OnCanResizeEventHandler OnCanResize { add {
             // Every add and remove locks this instance, so list changes, Advise and Unadvise never
             // interleave. Any outside code that locks this instance shares the same lock.
             System.Threading.Monitor.Enter(this);
@@ -81,7 +81,7 @@ namespace CommMonitorX {
         /// Detaches the first sink holding this OnCanResize handler, and releases the connection
         /// point if it was the last sink of any event.
         /// </summary>
-        public  void remove_OnCanResize(ICommMonitorXEvents_OnCanResizeEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 // The list is null before the first add and after the last remove. Removing then,
@@ -131,13 +131,13 @@ namespace CommMonitorX {
                 // Exit in finally releases the lock even when Unadvise or ReleaseComObject throws.
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same lock, lazy Init and one-sink-per-handler steps as add_OnCanResize, storing the
         /// handler in the OnClick field.
         /// </summary>
-        public  void add_OnClick(ICommMonitorXEvents_OnClickEventHandler value) {
+        public event ICommMonitorXEvents_OnClickEventHandler OnClick { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -161,7 +161,7 @@ namespace CommMonitorX {
         /// Matches on the OnClick field only. The release happens only when the list held exactly
         /// one sink before removal.
         /// </summary>
-        public  void remove_OnClick(ICommMonitorXEvents_OnClickEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -194,12 +194,12 @@ namespace CommMonitorX {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same steps as add_OnCanResize, storing the handler in the OnConstrainedResize field.
         /// </summary>
-        public  void add_OnConstrainedResize(ICommMonitorXEvents_OnConstrainedResizeEventHandler value) {
+        public event ICommMonitorXEvents_OnConstrainedResizeEventHandler OnConstrainedResize { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -223,7 +223,7 @@ namespace CommMonitorX {
         /// Matches on the OnConstrainedResize field only. Handlers of other events keep the
         /// connection point alive.
         /// </summary>
-        public  void remove_OnConstrainedResize(ICommMonitorXEvents_OnConstrainedResizeEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -256,12 +256,12 @@ namespace CommMonitorX {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same steps as add_OnCanResize, storing the handler in the OnDblClick field.
         /// </summary>
-        public  void add_OnDblClick(ICommMonitorXEvents_OnDblClickEventHandler value) {
+        public event ICommMonitorXEvents_OnDblClickEventHandler OnDblClick { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -285,7 +285,7 @@ namespace CommMonitorX {
         /// Matches on the OnDblClick field only. Handlers of other events keep the connection point
         /// alive.
         /// </summary>
-        public  void remove_OnDblClick(ICommMonitorXEvents_OnDblClickEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -318,12 +318,12 @@ namespace CommMonitorX {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same steps as add_OnCanResize, storing the handler in the OnMouseEnter field.
         /// </summary>
-        public  void add_OnMouseEnter(ICommMonitorXEvents_OnMouseEnterEventHandler value) {
+        public event ICommMonitorXEvents_OnMouseEnterEventHandler OnMouseEnter { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -347,7 +347,7 @@ namespace CommMonitorX {
         /// Matches on the OnMouseEnter field only. Handlers of other events keep the connection
         /// point alive.
         /// </summary>
-        public  void remove_OnMouseEnter(ICommMonitorXEvents_OnMouseEnterEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -380,12 +380,12 @@ namespace CommMonitorX {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same steps as add_OnCanResize, storing the handler in the OnMouseLeave field.
         /// </summary>
-        public  void add_OnMouseLeave(ICommMonitorXEvents_OnMouseLeaveEventHandler value) {
+        public event ICommMonitorXEvents_OnMouseLeaveEventHandler OnMouseLeave { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -409,7 +409,7 @@ namespace CommMonitorX {
         /// Matches on the OnMouseLeave field only. Handlers of other events keep the connection
         /// point alive.
         /// </summary>
-        public  void remove_OnMouseLeave(ICommMonitorXEvents_OnMouseLeaveEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -442,12 +442,12 @@ namespace CommMonitorX {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same steps as add_OnCanResize, storing the handler in the OnResize field.
         /// </summary>
-        public  void add_OnResize(ICommMonitorXEvents_OnResizeEventHandler value) {
+        public event ICommMonitorXEvents_OnResizeEventHandler OnResize { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -471,7 +471,7 @@ namespace CommMonitorX {
         /// Matches on the OnResize field only. Handlers of other events keep the connection point
         /// alive.
         /// </summary>
-        public  void remove_OnResize(ICommMonitorXEvents_OnResizeEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -504,12 +504,12 @@ namespace CommMonitorX {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same steps as add_OnCanResize, storing the handler in the OnMonitor field.
         /// </summary>
-        public  void add_OnMonitor(ICommMonitorXEvents_OnMonitorEventHandler value) {
+        public event ICommMonitorXEvents_OnMonitorEventHandler OnMonitor { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -533,7 +533,7 @@ namespace CommMonitorX {
         /// Matches on the OnMonitor field only. Handlers of other events keep the connection point
         /// alive.
         /// </summary>
-        public  void remove_OnMonitor(ICommMonitorXEvents_OnMonitorEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -566,12 +566,12 @@ namespace CommMonitorX {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same steps as add_OnCanResize, storing the handler in the OnAscii field.
         /// </summary>
-        public  void add_OnAscii(ICommMonitorXEvents_OnAsciiEventHandler value) {
+        public event ICommMonitorXEvents_OnAsciiEventHandler OnAscii { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -595,7 +595,7 @@ namespace CommMonitorX {
         /// Matches on the OnAscii field only. Handlers of other events keep the connection point
         /// alive.
         /// </summary>
-        public  void remove_OnAscii(ICommMonitorXEvents_OnAsciiEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -628,12 +628,12 @@ namespace CommMonitorX {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same steps as add_OnCanResize, storing the handler in the OnNetStatus field.
         /// </summary>
-        public  void add_OnNetStatus(ICommMonitorXEvents_OnNetStatusEventHandler value) {
+        public event ICommMonitorXEvents_OnNetStatusEventHandler OnNetStatus { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -657,7 +657,7 @@ namespace CommMonitorX {
         /// Matches on the OnNetStatus field only. Handlers of other events keep the connection
         /// point alive.
         /// </summary>
-        public  void remove_OnNetStatus(ICommMonitorXEvents_OnNetStatusEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -690,7 +690,7 @@ namespace CommMonitorX {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// The cast queries the COM object for IConnectionPointContainer and throws

@@ -149,28 +149,88 @@ namespace CommMonitorX
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     public class CCommMonitorXClass : ICommMonitorX, CCommMonitorX, ICommMonitorXEvents_Event
     {
+        [DispId(201)]
+        public extern virtual TxAlignment Alignment { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(202)]
+        public extern virtual bool AutoSize { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(203)]
+        public extern virtual TxBevelCut BevelInner { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(204)]
+        public extern virtual TxBevelKind BevelKind { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(205)]
+        public extern virtual TxBevelCut BevelOuter { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(206)]
+        public extern virtual int BevelWidth { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(207)]
+        public extern virtual int BorderWidth { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(208)]
+        public extern virtual TxBorderStyle BorderStyle { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(-518)]
+        public extern virtual string Caption { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(-501)]
+        [ComAliasName("stdole.OLE_COLOR")]
+        public extern virtual uint Color { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(209)]
+        public extern virtual bool Ctl3D { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(210)]
+        public extern virtual bool UseDockManager { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(211)]
+        public extern virtual bool DockSite { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(212)]
+        public extern virtual bool DoubleBuffered { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(213)]
+        public extern virtual short DragCursor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(214)]
+        public extern virtual TxDragMode DragMode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(-514)]
+        public extern virtual bool Enabled { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(215)]
+        public extern virtual bool FullRepaint { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// DispId -512 is the standard OLE Automation font property; get, let and set all share it
         /// as accessors of one property.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-512)]
-        [return: MarshalAsAttribute(UnmanagedType.Interface)]
-        [return: ComAliasNameAttribute("stdole.IFontDisp")]
-        public extern virtual stdole.IFontDisp get_Font();
+        public extern virtual stdole.IFontDisp Font
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAsAttribute(UnmanagedType.Interface)]
+            [return: ComAliasNameAttribute("stdole.IFontDisp")]
+            get;
+            // The set accessor is the by-reference property put; let_Font passes the font by
+            // value.
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAsAttribute(UnmanagedType.Interface), ComAliasNameAttribute("stdole.IFontDisp")]
+            set;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-512)]
         public extern virtual void let_Font([In][MarshalAsAttribute(UnmanagedType.Interface)][ComAliasNameAttribute("stdole.IFontDisp")] stdole.IFontDisp Value);
-        /// <summary>
-        /// The set accessor takes the font by ref, which is a by-reference property put; let_Font
-        /// passes it by value.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(-512)]
-        public extern virtual void set_Font([In][MarshalAsAttribute(UnmanagedType.Interface)][ComAliasNameAttribute("stdole.IFontDisp")] ref stdole.IFontDisp Value);
+        [DispId(216)]
+        public extern virtual bool Locked { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(217)]
+        public extern virtual bool ParentBackground { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(218)]
+        public extern virtual bool ParentColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(219)]
+        public extern virtual bool ParentCtl3D { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(220)]
+        public extern virtual bool ParentDoubleBuffered { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(221)]
+        public extern virtual bool ShowCaption { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(222)]
+        public extern virtual TxVerticalAlignment VerticalAlignment { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(223)]
+        public extern virtual bool Visible { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(224)]
         public extern virtual void SetDesignVisible([In] bool Value);
+        [DispId(225)]
+        public extern virtual bool AlignDisabled { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(226)]
+        public extern virtual bool MouseInClient { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(227)]
+        public extern virtual int VisibleDockClientCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(228)]
         public extern virtual int DrawTextBiDiModeFlagsReadingOnly();
@@ -186,6 +246,18 @@ namespace CommMonitorX
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(232)]
         public extern virtual bool UseRightToLeftScrollBar();
+        [DispId(233)]
+        public extern virtual int ExplicitLeft { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(234)]
+        public extern virtual int ExplicitTop { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(235)]
+        public extern virtual int ExplicitWidth { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(236)]
+        public extern virtual int ExplicitHeight { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(237)]
+        public extern virtual bool AlignWithMargins { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(238)]
+        public extern virtual bool ParentCustomHint { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(239)]
         public extern virtual void SetSubComponent([In] bool IsSubComponent);
@@ -233,5 +305,23 @@ namespace CommMonitorX
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(249)]
         public extern virtual void StopNet();
+        [DispId(250)]
+        public extern virtual bool Active { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(251)]
+        public extern virtual sbyte SockType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(252)]
+        public extern virtual string LastIP { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(253)]
+        public extern virtual ushort LastPort { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public extern virtual event ICommMonitorXEvents_OnCanResizeEventHandler OnCanResize;
+        public extern virtual event ICommMonitorXEvents_OnClickEventHandler OnClick;
+        public extern virtual event ICommMonitorXEvents_OnConstrainedResizeEventHandler OnConstrainedResize;
+        public extern virtual event ICommMonitorXEvents_OnDblClickEventHandler OnDblClick;
+        public extern virtual event ICommMonitorXEvents_OnMouseEnterEventHandler OnMouseEnter;
+        public extern virtual event ICommMonitorXEvents_OnMouseLeaveEventHandler OnMouseLeave;
+        public extern virtual event ICommMonitorXEvents_OnResizeEventHandler OnResize;
+        public extern virtual event ICommMonitorXEvents_OnMonitorEventHandler OnMonitor;
+        public extern virtual event ICommMonitorXEvents_OnAsciiEventHandler OnAscii;
+        public extern virtual event ICommMonitorXEvents_OnNetStatusEventHandler OnNetStatus;
     }
 }

@@ -1,6 +1,5 @@
 using CashierNew.application.app.manage;
 using CashierNew.application.app.network;
-using CashierNew.application.app.widget;
 using CashierNew.application.model.data;
 using CashierNew.application.view;
 using CashierNew.application.view.dialog;

@@ -1,5 +1,4 @@
 using CashierNew.application.app.manage;
-using CashierNew.application.app.widget;
 using log4net;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using System;

@@ -1,4 +1,3 @@
-using CashierNew.application.app.interceptor;
 using Microsoft.Practices.EnterpriseLibrary.PolicyInjection;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using System;

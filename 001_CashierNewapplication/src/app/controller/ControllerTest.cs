@@ -4,7 +4,6 @@ using CashierNew.application.app.network;
 using CashierNew.application.model.data;
 using CashierNew.application.model.result;
 using CashierNew.application.view.dialog;
-using CashierNew.Printer;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using System;
 using System.Runtime.Remoting;

@@ -15,5 +15,7 @@ namespace CashierNew.application.app.controller
 
         APPLET = 2001,
 
+        ERROR_LOG = 2002,
+
     }
 }

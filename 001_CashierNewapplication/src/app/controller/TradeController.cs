@@ -6,7 +6,6 @@ using CashierNew.application.model.data;
 using CashierNew.application.model.result;
 using CashierNew.application.view.dialog;
 using CashierNew.application.view.form;
-using CashierNew.Printer;
 using CommonLib;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using System;
@@ -269,7 +268,7 @@ namespace CashierNew.application.app.controller {
                 CashierPool.isAuthorizationTrade = false;
                 tradeData = CashierPool.CUR_TRADE;
             }
-            PrintRefundData printRefundData = refundResult.RefundInfo;
+            RefundData printRefundData = refundResult.RefundInfo;
             // Increments the print count before printing.
             printRefundData.plusPrintCount();
 

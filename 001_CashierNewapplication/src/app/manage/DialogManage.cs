@@ -1,18 +1,13 @@
 using CashierNew.application.app.attribute;
-using CashierNew.application.app.config;
 using CashierNew.application.app.utils;
 using CashierNew.application.model;
 using CashierNew.application.model.data;
-using CashierNew.application.pool;
 using CashierNew.application.view.dialog;
 using Microsoft.Practices.EnterpriseLibrary.PolicyInjection;
 using Microsoft.Practices.Unity;
-using Microsoft.Practices.Unity.Configuration;
-using Microsoft.Practices.Unity.Utility;
 using Newtonsoft.Json;
 using System;
 using System.Windows.Forms;
-using static CashierNew.application.app.shopping.api.DouYinService;
 
 namespace CashierNew.application.app.manage
 {

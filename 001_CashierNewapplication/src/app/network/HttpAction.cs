@@ -1515,7 +1515,7 @@ namespace CashierNew.application.app.network
             {
                 VerifyResult verifyResult = Json.parseObject<VerifyResult>(Success.data.ToString());
                 DialogManage.getInstance().showToast("卡券核销成功");
-                CardController.getInstance().printAndPlayVoice(verifyResult.ConsumeInfo);
+                CardController.getInstance().printAndPlayVoice(verifyResult.ConsumeInfo, true);
                 // After a successful write-off, only the screen that is showing gets refreshed.
                 if (MxUiManage.getInstance().currChildForm is ChildMemberDetail)
                 {
@@ -1675,7 +1675,7 @@ namespace CashierNew.application.app.network
                             callBack?.Invoke(false);
                             return;
                         }
-                        foreach (PermissionData item in CashierPool.permissionResult.PermissionList)
+                        foreach (PermissionState item in CashierPool.permissionResult.PermissionList)
                         {
                             if (item.Key.Equals(permission))
                             {

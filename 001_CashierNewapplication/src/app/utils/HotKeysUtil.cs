@@ -1,5 +1,6 @@
 using CashierNew.application.model;
 using CashierNew.application.model.data;
+using CashierNew.application.view.form;
 using DeviceLib.hotKey;
 using System;
 using System.Collections.Generic;
@@ -174,7 +175,7 @@ namespace CashierNew.application.app.utils
             {
                 // Only the first entry whose key matches is unregistered; entries with no modifier
                 // are skipped because RegisHotKey never registers them.
-                if (data.Key.Equals(key) && data.Value.KeyType != HotkeyType.COMBINE_NONE)
+                if (data.Key.Equals(key) && data.Value.KeyType != HotkeyType.NONE)
                 {
                     HotKeys.getInstance().UnRegist(data.Value.Id);
                     break;
@@ -193,7 +194,7 @@ namespace CashierNew.application.app.utils
             // Returns the freshly loaded setting so the caller can edit and re-register it.
             foreach (var data in hotkeys.Values)
             {
-                if (data.KeyType != HotkeyType.COMBINE_NONE)
+                if (data.KeyType != HotkeyType.NONE)
                 {
                     HotKeys.getInstance().UnRegist(data.Id);
                 }
@@ -216,7 +217,7 @@ namespace CashierNew.application.app.utils
             {
                 // Entries without a modifier or with key code 0 are treated as unset and never
                 // registered.
-                if (data.Value.KeyType != HotkeyType.COMBINE_NONE && data.Value.KeyCode != 0)
+                if (data.Value.KeyType != HotkeyType.NONE && data.Value.KeyCode != 0)
                 {
                     // The auto checkout model key is only registered when auto checkout is on and
                     // the shop uses pre-auth.

@@ -2,7 +2,6 @@ using DeviceLib.capture;
 using DeviceLib.capture.data;
 using DeviceLib.display;
 using DeviceLib.handle;
-using DeviceLib.handle.unmgd;
 using CashierNew.application.app.manage;
 using CashierNew.application.model;
 using CashierNew.application.model.data;

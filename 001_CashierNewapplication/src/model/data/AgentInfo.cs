@@ -1,4 +1,3 @@
-using CashierNew.application.util;
 
 namespace CashierNew.application.model.data
 {

@@ -1,4 +1,3 @@
-using CashierNew.application.common;
 using System.Collections.Generic;
 
 namespace CashierNew.application.model.data

@@ -7,9 +7,9 @@ namespace CashierNew.application.model.data
     /// </summary>
     class PermissionResult
     {
-        private List<PermissionData> permissionList;
+        private List<PermissionState> permissionList;
 
-        public List<PermissionData> PermissionList
+        public List<PermissionState> PermissionList
         {
             get
             {

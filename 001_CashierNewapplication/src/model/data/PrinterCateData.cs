@@ -1,4 +1,3 @@
-using CashierNew.device.print;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using CashierNew.application.common;
 
 namespace CashierNew.application.model.data
 {

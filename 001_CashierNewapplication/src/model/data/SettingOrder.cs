@@ -1,4 +1,3 @@
-using CashierNew.application.entity;
 
 namespace CashierNew.application.model.data
 {

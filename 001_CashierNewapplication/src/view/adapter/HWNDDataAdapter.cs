@@ -1,6 +1,7 @@
 using CashierNew.Properties;
 using System;
 using System.Windows.Forms;
+using CashierNew.application.view.widget;
 using static DeviceLib.handle.HWNDHelper;
 
 namespace CashierNew.application.view.adapter

@@ -1,6 +1,5 @@
 using CashierNew.application.model;
 using CashierNew.application.model.data;
-using CashierNew.application.Util;
 using CashierNew.application.view.dialog;
 using CashierNew.application.view.widget;
 using CashierNew.Properties;

@@ -1,5 +1,4 @@
 using CashierNew.application.model.data;
-using CashierNew.application.Util;
 using CashierNew.application.view.widget;
 using CashierNew.Properties;
 using System;

@@ -11,12 +11,9 @@ using System;
 
 using CashierNew.application.app;
 using CashierNew.application.app.controller;
-using CSkin;
 using CashierNew.application.view.dialog;
-using CashierNew.application.dao;
 using CashierNew.application.view.widget;
 
-using CashierNew.application.view.manage.voice;
 
 namespace CashierNew.application.view.adapter
 {

@@ -2,7 +2,6 @@ using CashierNew.application.app.controller;
 using CashierNew.application.model;
 using CashierNew.application.model.data;
 using CashierNew.application.view.widget;
-using CashierNew.common;
 using DeviceLib;
 using System;
 using System.Collections.Generic;

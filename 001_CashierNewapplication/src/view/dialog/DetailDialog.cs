@@ -1,6 +1,5 @@
 using CashierNew.application.model;
 using CashierNew.application.view.widget;
-using CashierNew.common;
 using System.Windows.Forms;
 
 namespace CashierNew.application.view.dialog

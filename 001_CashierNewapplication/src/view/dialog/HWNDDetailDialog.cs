@@ -1,4 +1,3 @@
-using CashierNew.common;
 using DeviceLib;
 using DeviceLib.handle;
 using System;

@@ -1,12 +1,8 @@
 using CashierNew.application.app.attribute;
-using CashierNew.application.app.constant;
-using CashierNew.application.app.helper;
 using CashierNew.application.app.manage;
 using CashierNew.application.app.network;
-using CashierNew.application.app.OpenSDK;
 using CashierNew.application.model;
 using CashierNew.application.model.data;
-using CashierNew.application.view.common;
 using CashierNew.application.view.widget;
 using CashierNew.Properties;
 using CommonLib;

@@ -1,7 +1,6 @@
 using Device.print;
 using CashierNew.application.model;
 using CashierNew.Properties;
-using Models.product;
 using CashierNew.application.app.utils;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using CashierNew.application.app.attribute;
 using CashierNew.application.app.controller;
-using CashierNew.application.app.component.http;
 using CashierNew.application.app.utils;
 using CashierNew.application.model;
 using System;

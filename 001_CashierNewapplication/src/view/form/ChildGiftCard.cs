@@ -1,17 +1,13 @@
 using CashierNew.application.app.attribute;
-using CashierNew.application.app.config;
 using CashierNew.application.app.manage;
 using CashierNew.application.app.network;
-using CashierNew.application.app.notify;
 using CashierNew.application.app.utils;
 using CashierNew.application.app.print;
 using CashierNew.application.view.adapter;
 using CashierNew.application.model;
 using CashierNew.application.model.data;
 using CashierNew.application.model.result;
-using CashierNew.application.view.control;
 using CashierNew.application.view.widget;
-using CashierNew.application.view.image;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using CashierNew.application.app.print;
 using CashierNew.application.model;
 using CashierNew.application.model.data;
 using CashierNew.application.model.result;
-using CashierNew.application.view.interface1;
 using CashierNew.application.view.widget;
 using CashierNew.Properties;
 using CommonLib;

@@ -11,7 +11,6 @@ using CashierNew.application.app.network;
 using CashierNew.application.model.data;
 using CashierNew.application.app.controller;
 using CashierNew.application.app.print;
-using Device.pay;
 using CashierNew.application.app.utils;
 using CCWin.SkinControl;
 using CashierNew.application.app.attribute;

@@ -337,6 +337,17 @@ namespace CashierNew.application.view.widget
                     base.IsDrawBorder = true;
                     base.FadeGlow = false;
                     break;
+                case ButtonType.MxButtonLinkBlueStrong:
+                case ButtonType.MxButtonLinkGray:
+                    // Text-only link look: bold them_main text, or plain text_2 text for the gray one.
+                    bool strong = style == ButtonType.MxButtonLinkBlueStrong;
+                    base.Radius = 0;
+                    this.ForeColor = strong ? Properties.MxColor.Default.them_main : Properties.MxColor.Default.text_2;
+                    this.Font = strong ? Properties.MxFont.Default.font_10px_bold : Properties.MxFont.Default.font_10px;
+                    base.BaseColor = base.DownBaseColor = base.MouseBaseColor = base.GlowColor = Color.Transparent;
+                    base.IsDrawBorder = false;
+                    base.FadeGlow = false;
+                    break;
             }
         }
 

@@ -5,7 +5,7 @@ namespace CashierNew.application.view.form.setting
     /// <summary>
     /// Base for settings pages; subclasses override to load and store values.
     /// </summary>
-    public class BaseSettingPanel : UserControl
+    public class BaseChildPanel : UserControl
     {
         /// <summary>
         /// Empty by default, so pages without stored values need no override.

@@ -9,7 +9,7 @@ backoffice=$!
 trap 'kill $backoffice 2>/dev/null' EXIT
 sleep 2
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-xvfb-run -a mono "$runner" tests/CashierNew.Tests/bin/Release/net48/CashierNew.Tests.dll -noshadow -parallel none | tee /tmp/xunit.log
+xvfb-run -a mono "$runner" tests/CashierNew.Tests/bin/Release/net48/CashierNew.Tests.dll -noshadow -parallel none -appdomains denied | tee /tmp/xunit.log
 summary=$(grep -E 'Total: [0-9]+' /tmp/xunit.log | tail -1)
 total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/')

@@ -359,6 +359,10 @@ namespace CashierNew.application.app.controller
             {
                 ui.sendMessage<FormMember>(FormMember.REQUEST_CODE, code);
             }
+            else if (ui.currChildForm is ChildMemberRecharge && ui.currChildForm.Visible)
+            {
+                ui.sendMessage<ChildMemberRecharge>(ChildMemberRecharge.REQUEST_CODE, code);
+            }
             else
             {
                 isOutside = !isCheckoutInView();

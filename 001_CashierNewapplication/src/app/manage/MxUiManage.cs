@@ -113,14 +113,10 @@ namespace CashierNew.application.app.manage
                 parent.childContainer.Controls.Add(child);
                 parent.currChildForm = child;
             }
-            if (currForm == parent)
-            {
-                currChildForm = child;
-            }
             parent.initTitle(child.Title);
+            showForm<Parent>();
             child.Show();
             child.BringToFront();
-            showForm<Parent>();
         }
 
         /// <summary>

@@ -992,6 +992,10 @@ namespace CashierNew.application.app.network
                         MxUiManage.getInstance().sendMessage<ChildSendCard>(1002);
                     }
                 }
+                else if (MxUiManage.getInstance().currChildForm is ChildMemberRecharge)
+                {
+                    MxUiManage.getInstance().sendMessage<ChildMemberRecharge>(1001, queryMemberResult);
+                }
                 else
                 {
                     MxUiManage.getInstance().sendMessage<ChildMember>(1001, queryMemberResult);

@@ -33,6 +33,8 @@ namespace CashierNew.application.view.form
 
         private Point dragPoint;
 
+        private bool isInView;
+
         public BaseForm()
         {
             FormBorderStyle = FormBorderStyle.None;
@@ -49,12 +51,17 @@ namespace CashierNew.application.view.form
             };
             Shown += delegate { topTimer.Start(); };
             Activated += delegate { topTimer.Start(); };
-            // Each time the window or page comes into view its data is loaded again.
+            // Each time the window or page comes into view its data is loaded again, once.
             VisibleChanged += delegate
             {
-                if (Visible)
+                if (Visible && !isInView)
                 {
+                    isInView = true;
                     initData();
+                }
+                else if (!Visible)
+                {
+                    isInView = false;
                 }
             };
             KeyDown += onKeyDown;

@@ -90,7 +90,6 @@ namespace CashierNew.application.view.form
             // 
             // dpStartTime
             // 
-            this.dpStartTime.AutoSize = true;
             this.dpStartTime.IsShowTimePanel = true;
             this.dpStartTime.Margin = new System.Windows.Forms.Padding(0);
             this.dpStartTime.MaximumSize = new System.Drawing.Size(171, 32);
@@ -110,7 +109,6 @@ namespace CashierNew.application.view.form
             // 
             // dpEndTime
             // 
-            this.dpEndTime.AutoSize = true;
             this.dpEndTime.IsShowTimePanel = true;
             this.dpEndTime.Margin = new System.Windows.Forms.Padding(0);
             this.dpEndTime.MaximumSize = new System.Drawing.Size(171, 32);

@@ -43,12 +43,14 @@ namespace CashierNew.application.view.form
             this.etSearch = new CashierNew.application.view.widget.EditText();
             this.btnSearch = new CashierNew.application.view.widget.MxButton();
             this.btnAddBook = new CashierNew.application.view.widget.MxButton();
+            this.tpStatus = new System.Windows.Forms.TableLayoutPanel();
             this.flStatus = new System.Windows.Forms.FlowLayoutPanel();
             this.headPanel = new System.Windows.Forms.TableLayoutPanel();
             this.listView = new CashierNew.application.view.widget.MxListView<object>();
             this.tableLayoutPanel1.SuspendLayout();
             this.tpTop.SuspendLayout();
             this.flModule.SuspendLayout();
+            this.tpStatus.SuspendLayout();
             this.SuspendLayout();
             // 
             // tableLayoutPanel1
@@ -56,7 +58,7 @@ namespace CashierNew.application.view.form
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Controls.Add(this.tpTop, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.flStatus, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.tpStatus, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.headPanel, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.listView, 0, 3);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -69,20 +71,18 @@ namespace CashierNew.application.view.form
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(900, 550);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(800, 550);
             this.tableLayoutPanel1.TabIndex = 0;
             // 
             // tpTop
             // 
-            this.tpTop.ColumnCount = 4;
+            this.tpTop.ColumnCount = 3;
             this.tpTop.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tpTop.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
-            this.tpTop.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 110F));
+            this.tpTop.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 180F));
             this.tpTop.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 110F));
             this.tpTop.Controls.Add(this.flModule, 0, 0);
             this.tpTop.Controls.Add(this.etSearch, 1, 0);
             this.tpTop.Controls.Add(this.btnSearch, 2, 0);
-            this.tpTop.Controls.Add(this.btnAddBook, 3, 0);
             this.tpTop.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tpTop.Margin = new System.Windows.Forms.Padding(0);
             this.tpTop.Name = "tpTop";
@@ -104,30 +104,40 @@ namespace CashierNew.application.view.form
             // tabEatIn
             // 
             this.tabEatIn.Name = "tabEatIn";
+            this.tabEatIn.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tabEatIn.Padding = new System.Windows.Forms.Padding(5, 0, 22, 0);
             this.tabEatIn.Tag = "eatIn";
-            this.tabEatIn.Text = "店内订单";
+            this.tabEatIn.Text = "店内";
             // 
             // tabTakeOut
             // 
             this.tabTakeOut.Name = "tabTakeOut";
+            this.tabTakeOut.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tabTakeOut.Padding = new System.Windows.Forms.Padding(5, 0, 22, 0);
             this.tabTakeOut.Tag = "takeOut";
-            this.tabTakeOut.Text = "外送订单";
+            this.tabTakeOut.Text = "外送";
             // 
             // tabSelfTake
             // 
             this.tabSelfTake.Name = "tabSelfTake";
+            this.tabSelfTake.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tabSelfTake.Padding = new System.Windows.Forms.Padding(5, 0, 22, 0);
             this.tabSelfTake.Tag = "selfTake";
-            this.tabSelfTake.Text = "自取订单";
+            this.tabSelfTake.Text = "自取";
             // 
             // tabReserve
             // 
             this.tabReserve.Name = "tabReserve";
+            this.tabReserve.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tabReserve.Padding = new System.Windows.Forms.Padding(5, 0, 22, 0);
             this.tabReserve.Tag = "reserve";
-            this.tabReserve.Text = "预约订单";
+            this.tabReserve.Text = "预约";
             // 
             // tabWaiting
             // 
             this.tabWaiting.Name = "tabWaiting";
+            this.tabWaiting.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tabWaiting.Padding = new System.Windows.Forms.Padding(5, 0, 22, 0);
             this.tabWaiting.Tag = "waitingTask";
             this.tabWaiting.Text = "等待任务";
             // 
@@ -158,12 +168,26 @@ namespace CashierNew.application.view.form
             this.btnAddBook.BackColor = System.Drawing.Color.Transparent;
             this.btnAddBook.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnAddBook.Font = new System.Drawing.Font("微软雅黑", 9.75F);
-            this.btnAddBook.Margin = new System.Windows.Forms.Padding(10, 4, 0, 0);
+            this.btnAddBook.Margin = new System.Windows.Forms.Padding(10, 4, 10, 4);
+            this.btnAddBook.Size = new System.Drawing.Size(100, 32);
             this.btnAddBook.Name = "btnAddBook";
             this.btnAddBook.TabIndex = 2;
             this.btnAddBook.Text = "新增预约";
             this.btnAddBook.UseVisualStyleBackColor = false;
             this.btnAddBook.Click += new System.EventHandler(this.btnAddBook_Click);
+            // 
+            // tpStatus
+            // 
+            this.tpStatus.ColumnCount = 2;
+            this.tpStatus.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tpStatus.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tpStatus.Controls.Add(this.flStatus, 0, 0);
+            this.tpStatus.Controls.Add(this.btnAddBook, 1, 0);
+            this.tpStatus.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tpStatus.Margin = new System.Windows.Forms.Padding(0);
+            this.tpStatus.Name = "tpStatus";
+            this.tpStatus.RowCount = 1;
+            this.tpStatus.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // flStatus
             // 
@@ -189,7 +213,7 @@ namespace CashierNew.application.view.form
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(900, 550);
+            this.ClientSize = new System.Drawing.Size(800, 550);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "ChildOrder";
             this.Text = "";
@@ -197,6 +221,7 @@ namespace CashierNew.application.view.form
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tpTop.ResumeLayout(false);
             this.flModule.ResumeLayout(false);
+            this.tpStatus.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -214,6 +239,7 @@ namespace CashierNew.application.view.form
         private EditText etSearch;
         private MxButton btnSearch;
         private MxButton btnAddBook;
+        private TableLayoutPanel tpStatus;
         private FlowLayoutPanel flStatus;
         private TableLayoutPanel headPanel;
         private MxListView<object> listView;

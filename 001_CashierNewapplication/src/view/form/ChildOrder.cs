@@ -128,7 +128,7 @@ namespace CashierNew.application.view.form
             foreach (string item in STATUS_TABS[module])
             {
                 string[] parts = item.Split(':');
-                TabButtonStatus tab = new TabButtonStatus { Text = parts[0], Tag = int.Parse(parts[1]) };
+                TabButtonStatus tab = new TabButtonStatus { Text = parts[0], Tag = int.Parse(parts[1]), Padding = new Padding(5, 0, 22, 0), AutoSizeMode = AutoSizeMode.GrowAndShrink };
                 tab.Check = statusGroup.TabList.Count == 0;
                 statusGroup.Add(tab);
                 flStatus.Controls.Add(tab);

@@ -190,14 +190,14 @@ namespace CashierNew.application.view.form.setting
             this.lbStep.Font = CashierNew.Properties.MxFont.Default.font_10px;
             this.lbStep.Margin = new System.Windows.Forms.Padding(0, 6, 10, 6);
             this.lbStep.Name = "lbStep";
-            this.lbStep.Text = "在第几步之前输入金额(-1为最前)：";
+            this.lbStep.Text = "在第几步之前输入金额(11为最后)：";
             // 
             // numStep
             // 
             this.numStep.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.numStep.Margin = new System.Windows.Forms.Padding(0, 3, 10, 3);
-            this.numStep.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
-            this.numStep.Minimum = new decimal(new int[] { 1, 0, 0, -2147483648 });
+            this.numStep.Maximum = new decimal(new int[] { 11, 0, 0, 0 });
+            this.numStep.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numStep.Size = new System.Drawing.Size(120, 25);
             this.numStep.Name = "numStep";
             this.numStep.TabIndex = 7;

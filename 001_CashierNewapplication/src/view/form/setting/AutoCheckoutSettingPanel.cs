@@ -124,7 +124,8 @@ namespace CashierNew.application.view.form.setting
             ChildSetting.setValue(numDelay, data.DelayMillisecond);
             ChildSetting.setValue(numPeriod, data.PeriodSecond);
             chkAmount.Checked = data.InputAmount != 0;
-            ChildSetting.setValue(numStep, data.Step);
+            // 界面上的步骤从 1 数起;Step 从 0 数起,-1 与 0 一样在第一步之前
+            ChildSetting.setValue(numStep, Math.Max(0, data.Step) + 1);
             for (int i = 0; i < ROWS; i++)
             {
                 HotkeyData key = data.HotKeyList != null && i < data.HotKeyList.Count ? data.HotKeyList[i] : new HotkeyData();
@@ -143,7 +144,7 @@ namespace CashierNew.application.view.form.setting
             data.DelayMillisecond = (int)numDelay.Value;
             data.PeriodSecond = (int)numPeriod.Value;
             data.InputAmount = chkAmount.Checked ? 1 : 0;
-            data.Step = (int)numStep.Value;
+            data.Step = (int)numStep.Value - 1;
             data.HotKeyList = new List<HotkeyData>();
             data.MouseList = new List<ClickLoactionData>();
             foreach (AutoCheckoutUiData row in rows)

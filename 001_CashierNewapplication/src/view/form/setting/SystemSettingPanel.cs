@@ -46,15 +46,18 @@ namespace CashierNew.application.view.form.setting
             }
             try
             {
-                using (RegistryKey run = Registry.CurrentUser.CreateSubKey(RUN_KEY))
+                if (setting.IsAutoStart)
                 {
-                    if (setting.IsAutoStart)
+                    using (RegistryKey run = Registry.CurrentUser.CreateSubKey(RUN_KEY))
                     {
                         run.SetValue(Application.ProductName, "\"" + Application.ExecutablePath + "\"");
                     }
-                    else
+                }
+                else
+                {
+                    using (RegistryKey run = Registry.CurrentUser.OpenSubKey(RUN_KEY, true))
                     {
-                        run.DeleteValue(Application.ProductName, false);
+                        run?.DeleteValue(Application.ProductName, false);
                     }
                 }
             }

@@ -1,0 +1,92 @@
+using CashierNew.application.app.manage;
+using CashierNew.application.view.form;
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace CashierNew.Tests
+{
+    /// <summary>
+    /// Runs test code on one UI thread with a message loop, whose host window is the program's
+    /// current form (HttpAction and DialogManage call back through it).
+    /// </summary>
+    static class Ui
+    {
+        private static BaseForm host;
+
+        static Ui()
+        {
+            // The thread must not touch Ui's statics while this type initializer waits for it.
+            ManualResetEvent ready = new ManualResetEvent(false);
+            BaseForm form = null;
+            Thread thread = new Thread(() =>
+            {
+                form = new BaseForm();
+                form.Shown += delegate { ready.Set(); };
+                MxUiManage.getInstance().currForm = form;
+                Application.Run(form);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            host = form;
+        }
+
+        public static void run(Action action)
+        {
+            host.Invoke(action);
+        }
+
+        public static T run<T>(Func<T> func)
+        {
+            return (T)host.Invoke(func);
+        }
+
+        /// <summary>
+        /// Waits on the test thread, the UI thread running, until the condition holds.
+        /// </summary>
+        public static bool waitFor(Func<bool> condition, int seconds = 10)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                if (run(condition))
+                {
+                    return true;
+                }
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        public static T openForm<T>() where T : Form
+        {
+            return run(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible));
+        }
+
+        public static T find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Types the text into the box as the WM_CHAR messages that typed keys give.
+        /// </summary>
+        public static void type(TextBox box, string text)
+        {
+            MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char c in text)
+            {
+                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+            }
+        }
+
+        public static void click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+    }
+}

@@ -34,7 +34,7 @@ namespace CashierNew.application.view.form
 
         /// <summary>
         /// The status tabs of each kind, "title:status": apiOrderStatus for orders (-1 is the 催单 list),
-        /// orderStatus for reservations.
+        /// orderStatus for reservations (0 is every reservation).
         /// </summary>
         private static readonly Dictionary<string, string[]> STATUS_TABS = new Dictionary<string, string[]>
         {

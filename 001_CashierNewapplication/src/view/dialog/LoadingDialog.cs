@@ -85,6 +85,14 @@ namespace CashierNew.application.view.dialog
         {
             if (disposing)
             {
+                // Disposed while ShowDialog runs: ending the modal loop first (hidden, so that no
+                // fade holds the close back) gives the other windows their input back; under Mono
+                // they stay disabled otherwise.
+                if (Modal)
+                {
+                    Hide();
+                    DialogResult = DialogResult.Cancel;
+                }
                 spinTimer.Dispose();
             }
             base.Dispose(disposing);

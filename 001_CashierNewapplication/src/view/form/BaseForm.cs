@@ -62,6 +62,11 @@ namespace CashierNew.application.view.form
                 else if (!Visible)
                 {
                     isInView = false;
+                    // A hidden window hides its page too (under Mono the page is not told).
+                    if (currChildForm != null)
+                    {
+                        currChildForm.isInView = false;
+                    }
                 }
             };
             KeyDown += onKeyDown;

@@ -342,9 +342,20 @@ namespace BackOffice
         }
 
         // ---------------- trade lists ----------------
+        /// <summary>A refund is listed as a row of its own (type 2), dated when it was made, by whom it made it.</summary>
+        static JObject RefundRow(JObject t, JObject r)
+        {
+            JObject o = Clone(t);
+            o["type"] = 2; o["refundId"] = r["refundId"]; o["incomeAmount"] = r["refundAmount"]; o["userId"] = r["userId"];
+            o["realname"] = r["userInfo"] is JObject u ? u["realname"] : t["realname"]; o["createTime"] = r["createTime"]; o["payTime"] = r["createTime"];
+            o["remark"] = r["remark"]; o["payStatus"] = "REFUND"; o["payStatusText"] = r["refund_status_text"]; o["refundList"] = new JArray();
+            return o;
+        }
+
         static R TradeList(Q q)
         {
-            IEnumerable<JObject> list = All("trades").Reverse().Where(t => InRange(t["createTime"], q));
+            IEnumerable<JObject> rows = All("trades").Concat(All("trades").SelectMany(t => t["refundList"].OfType<JObject>().Select(r => RefundRow(t, r))).ToList());
+            IEnumerable<JObject> list = rows.Reverse().Where(t => InRange(t["createTime"], q));
             if (q.Has("tradeId")) list = list.Where(t => Str(t["tradeId"]) == q.S("tradeId"));
             if (q.Has("memberId")) list = list.Where(t => Str(t["memberId"]) == q.S("memberId"));
             if (q.Has("mode")) list = list.Where(t => Str(t["module"]) == q.S("mode"));

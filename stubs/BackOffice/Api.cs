@@ -417,7 +417,7 @@ namespace BackOffice
                 ["type"] = type, ["typeText"] = typeText, ["systemType"] = tpl["systemType"], ["num"] = num, ["remainTimes"] = card["retainTimes"],
                 ["status"] = 1, ["printCount"] = 0, ["realname"] = q.User == null ? "" : Str(q.User["realname"]),
                 ["username"] = q.User == null ? "" : Str(q.User["username"]), ["cellphone"] = q.User == null ? "" : Str(q.User["cellphone"]),
-                ["nickname"] = m == null ? "" : Str(m["nickname"]), ["memberCellphone"] = m == null ? "" : Str(m["cellphone"]), ["cardLogoUrl"] = "",
+                ["nickname"] = m == null ? "" : Str(m["nickname"]), ["memberCellphone"] = m == null ? "" : Str(m["cellphone"]), ["cardLogoUrl"] = tpl["cardLogoUrl"],
                 ["incomeAmount"] = "0.00", ["payTypeText"] = "", ["fromTypeText"] = "收银台", ["isPrintRemainTimes"] = false, ["isInfinite"] = tpl["isInfinite"],
                 ["day"] = tpl["day"], ["unit"] = tpl["unit"], ["wxCardCode"] = card["wxCardCode"]
             };

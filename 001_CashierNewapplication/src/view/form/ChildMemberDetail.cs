@@ -37,6 +37,7 @@ namespace CashierNew.application.view.form
         private TabGroup tabGroup = new TabGroup();
         private int tab;
         private int index = 1;
+        private Control listHead;
 
         public ChildMemberDetail()
         {
@@ -105,6 +106,7 @@ namespace CashierNew.application.view.form
         private void loadTab(int index)
         {
             listView.Visible = tab <= TAB_COUPON;
+            listHead?.Dispose();
             headPanel.Visible = tab == TAB_TRADE;
             tradeView.Visible = tab == TAB_TRADE;
             timesPanel.Visible = tab == TAB_TIMES;
@@ -210,9 +212,14 @@ namespace CashierNew.application.view.form
                     showTimesCard(rows);
                     break;
                 default:
-                    // The point, wallet and coupon rows draw their column titles for a null item.
-                    listView.setAdapter(kind == TAB_POINT ? new MemberPointAdapter() : kind == TAB_BALANCE ? (AdapterInterface<object>)new MemberBalanceAdapter() : new MemberCardAdapter());
-                    rows.Insert(0, null);
+                    // The point, wallet and coupon rows draw their column titles for a null item:
+                    // that row heads the list, so the records count from 1.
+                    AdapterInterface<object> adapter = kind == TAB_POINT ? new MemberPointAdapter() : kind == TAB_BALANCE ? (AdapterInterface<object>)new MemberBalanceAdapter() : new MemberCardAdapter();
+                    listHead?.Dispose();
+                    listHead = adapter.onBindViewHolder(listView, null, -1, 0);
+                    listHead.Dock = DockStyle.Top;
+                    contentPanel.Controls.Add(listHead);
+                    listView.setAdapter(adapter);
                     listView.setSource(new ListSource<object>(rows));
                     break;
             }

@@ -217,8 +217,8 @@ namespace BackOffice
         static void Points(JObject m, int delta, string from, string remark, Q q, long tradeId)
         {
             if (delta == 0) return;
-            m["remainPoint"] = Dec(m["remainPoint"]) + delta;
-            if (delta < 0) m["spentPoint"] = Dec(m["spentPoint"]) - delta;
+            m["remainPoint"] = (long)Dec(m["remainPoint"]) + delta;
+            if (delta < 0) m["spentPoint"] = (long)Dec(m["spentPoint"]) - delta;
             Arr("pointRecords").Add(new JObject
             {
                 ["pointId"] = NewId(), ["merchantId"] = S["merchantInfo"]["merchantId"], ["memberId"] = m["memberId"], ["shopId"] = S["shopInfo"]["shopId"],
@@ -367,7 +367,7 @@ namespace BackOffice
                     ["memberId"] = id, ["merchantId"] = S["merchantInfo"]["merchantId"], ["nickname"] = q.S("nickname"), ["cellphone"] = phone,
                     ["cardNumber"] = "88" + id.ToString("D12"), ["electronicCard"] = "88" + id.ToString("D12"), ["headImg"] = "", ["birthday"] = q.S("birthday"),
                     ["sex"] = q.I("sex"), ["levelId"] = lv["levelId"], ["baseAmount"] = 0m, ["giftAmount"] = 0m, ["remainAmount"] = 0m, ["spentAmount"] = 0m,
-                    ["remainPoint"] = 0m, ["spentPoint"] = 0m, ["experience"] = 0m, ["consumeAmount"] = 0m, ["consumeTimes"] = 0, ["createTime"] = Now,
+                    ["remainPoint"] = 0, ["spentPoint"] = 0, ["experience"] = 0m, ["consumeAmount"] = 0m, ["consumeTimes"] = 0, ["createTime"] = Now,
                     ["activatedTime"] = Now, ["levelValidTime"] = "永久有效", ["memberStatusText"] = "正常", ["remark"] = q.S("remark"), ["referrer"] = "",
                     ["referrerCellphone"] = "", ["aliCardNumber"] = "", ["oldCardNumber"] = "", ["isRechargeJump"] = 0, ["payPwd"] = "123456"
                 };

@@ -219,6 +219,8 @@ namespace CashierNew.application.app.controller
                 HttpAction.queryTradeDetail(payResult.TradeId, "", 1);
                 MxUiManage.getInstance().sendMessage<ChildCheckout>((int)MessageEnum.EXE_COMMAND_REFUSH);
                 MxUiManage.getInstance().sendMessage<FormCheckoutMini>((int)MessageEnum.EXE_COMMAND_REFUSH, true, false);
+                // A recharge changed the balance that the member pages show.
+                MemberController.getInstance().memberModifySuccess();
             }
         }
 

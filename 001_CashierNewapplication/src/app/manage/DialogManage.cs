@@ -191,7 +191,9 @@ namespace CashierNew.application.app.manage
             if (loadingDialog != null && !loadingDialog.IsDisposed)
             {
                 // The dialog is disposed rather than hidden, so the next showLoadingDialog call
-                // builds a fresh one.
+                // builds a fresh one. Closed first: under Mono a modal dialog disposed while shown
+                // leaves the windows its ShowDialog disabled (pages, suspend window) disabled.
+                loadingDialog.Close();
                 loadingDialog.Dispose();
             }
         }

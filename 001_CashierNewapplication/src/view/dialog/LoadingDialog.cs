@@ -63,6 +63,13 @@ namespace CashierNew.application.view.dialog
         {
         }
 
+        /// <summary>
+        /// No fade: DialogManage closes and disposes it at once, which ends its ShowDialog.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;

@@ -417,7 +417,7 @@ namespace BackOffice
                 ["type"] = type, ["typeText"] = typeText, ["systemType"] = tpl["systemType"], ["num"] = num, ["remainTimes"] = card["retainTimes"],
                 ["status"] = 1, ["printCount"] = 0, ["realname"] = q.User == null ? "" : Str(q.User["realname"]),
                 ["username"] = q.User == null ? "" : Str(q.User["username"]), ["cellphone"] = q.User == null ? "" : Str(q.User["cellphone"]),
-                ["nickname"] = m == null ? "" : Str(m["nickname"]), ["memberCellphone"] = m == null ? "" : Str(m["cellphone"]), ["cardLogoUrl"] = "",
+                ["nickname"] = m == null ? "" : Str(m["nickname"]), ["memberCellphone"] = m == null ? "" : Str(m["cellphone"]), ["cardLogoUrl"] = tpl["cardLogoUrl"],
                 ["incomeAmount"] = "0.00", ["payTypeText"] = "", ["fromTypeText"] = "收银台", ["isPrintRemainTimes"] = false, ["isInfinite"] = tpl["isInfinite"],
                 ["day"] = tpl["day"], ["unit"] = tpl["unit"], ["wxCardCode"] = card["wxCardCode"]
             };
@@ -511,7 +511,8 @@ namespace BackOffice
         static JObject UseCoupon(JObject c, Q q, long tradeId)
         {
             c["cardStatus"] = 2;
-            c["cardUseTime"] = Now;
+            // Unix seconds, as CardVerifyRecordAdapter reads it
+            c["cardUseTime"] = DateTimeOffset.Now.ToUnixTimeSeconds().ToString();
             JObject m = Member((long)c["memberId"]), r = CouponOut(c);
             r["recordId"] = NewId();
             r["tradeId"] = tradeId;
@@ -526,7 +527,7 @@ namespace BackOffice
 
         static R CouponRecords(Q q)
         {
-            IEnumerable<JObject> list = All("couponRecords").Reverse().Where(r => InRange(r["cardUseTime"], q));
+            IEnumerable<JObject> list = All("couponRecords").Reverse().Where(r => InRange(UnixDate(long.Parse(Str(r["cardUseTime"]))), q));
             foreach (string k in new[] { "userId", "memberId", "cardInfoId" })
             {
                 string key = k;

@@ -28,10 +28,11 @@ namespace BackOffice
                 ["/api/Order/getBroadcast"] = GetBroadcast,
                 ["/api/Reserve/orderList"] = ReserveList,
                 ["/api/Reserve/orderSearch"] = ReserveList,
-                ["/api/Reserve/orderAccept"] = q => ReserveStep(q, new[] { 0 }, 1, "服务中", "acceptTime", null),
-                ["/api/Reserve/OrderRefuse"] = q => ReserveStep(q, new[] { 0 }, 3, "已拒绝", "cancelTime", q.Has("refundReason") ? q.S("refundReason") : "商家拒绝"),
-                ["/api/Reserve/OrderCancel"] = q => ReserveStep(q, new[] { 0, 1, 4 }, 3, "已取消", "cancelTime", q.Has("refundReason") ? q.S("refundReason") : "商家取消"),
-                ["/api/Reserve/orderFinish"] = q => ReserveStep(q, new[] { 1 }, 2, "已完成", "finishTime", null),
+                // orderStatus as SearchOrderAdapter reads it: 1 new, 2 awaiting service, 3 done, 4 expired, 5-7 refund/after-sale
+                ["/api/Reserve/orderAccept"] = q => ReserveStep(q, new[] { 1 }, 2, "待服务", "acceptTime", null),
+                ["/api/Reserve/OrderRefuse"] = q => ReserveStep(q, new[] { 1 }, 5, "已拒绝", "cancelTime", q.Has("refundReason") ? q.S("refundReason") : "商家拒绝"),
+                ["/api/Reserve/OrderCancel"] = q => ReserveStep(q, new[] { 1, 2, 4 }, 5, "已取消", "cancelTime", q.Has("refundReason") ? q.S("refundReason") : "商家取消"),
+                ["/api/Reserve/orderFinish"] = q => ReserveStep(q, new[] { 2 }, 3, "已完成", "finishTime", null),
                 ["/api/Reserve/productDetail"] = q => Find("reserveProducts", "id", q.L("id")) == null ? Fail("预约项目不存在") : Ok(ProductOut(Find("reserveProducts", "id", q.L("id")))),
                 ["/api/Reserve/reserveCategoryList"] = q => Ok(new JObject { ["cateList"] = Arr("reserveCategories").DeepClone() }),
                 ["/api/Reserve/productList"] = q => Ok(Page(All("reserveProducts").Where(p => (q.L("categoryId") == 0 || (long)p["categoryId"] == q.L("categoryId"))
@@ -79,6 +80,9 @@ namespace BackOffice
 
         static bool Remind(JObject o) { return o["remindInfo"] is JObject r && (int)r["isRead"] == 0; }
 
+        /// <summary>A waiting task (waitingTask=1; the second queue's are ChildOrder's 即时等待订单): an order not yet refused, refunded or done.</summary>
+        static bool Waiting(JObject o) { return (int)o["apiOrderStatus"] != 3 && (int)o["apiOrderStatus"] != 7; }
+
         static R OrderList(Q q, bool remind)
         {
             IEnumerable<JObject> list = All("orders").Reverse();
@@ -90,6 +94,7 @@ namespace BackOffice
                 if (q.Has("module")) list = list.Where(o => Str(o["module"]) == q.S("module"));
                 List<JObject> scope = list.ToList();
                 if (remind) list = list.Where(Remind);
+                else if (q.I("waitingTask") == 1) list = list.Where(Waiting);
                 else if (q.I("apiOrderStatus") > 0) list = list.Where(o => (int)o["apiOrderStatus"] == q.I("apiOrderStatus"));
                 foreach (string k in new[] { "acceptStatus", "deliverStatus", "afterSaleStatus" })
                 {
@@ -116,7 +121,7 @@ namespace BackOffice
                 ["takeOutRemindCount"] = n("takeOut", Remind), ["takeOutDeliveringCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 5 || (int)o["apiOrderStatus"] == 8),
                 ["takeOutDeliveredCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 6), ["takeOutAppointCount"] = n("takeOut", o => isNew(o) && Str(o["bookingTime"]) != ""),
                 ["selfTakeNewCount"] = n("selfTake", isNew), ["selfTakeDeliveredCount"] = n("selfTake", o => (int)o["apiOrderStatus"] == 6),
-                ["selfTakeAppointCount"] = n("selfTake", o => isNew(o) && Str(o["bookingTime"]) != ""), ["waitingTaskCount"] = 0, ["smWaitingTaskCount"] = 0
+                ["selfTakeAppointCount"] = n("selfTake", o => isNew(o) && Str(o["bookingTime"]) != ""), ["waitingTaskCount"] = All("orders").Count(o => !((bool?)o["isSm"] ?? false) && Waiting(o)), ["smWaitingTaskCount"] = All("orders").Count(o => ((bool?)o["isSm"] ?? false) && Waiting(o))
             };
         }
 
@@ -327,7 +332,7 @@ namespace BackOffice
             r["orderStatusTxt"] = text;
             r[timeKey] = Now;
             if (reason != null) r["cancelReason"] = reason;
-            return Ok(to == 1 ? ReserveOut(r) : null, "操作成功");
+            return Ok(to == 2 ? ReserveOut(r) : null, "操作成功");
         }
 
         static R SaveReserve(Q q)
@@ -344,7 +349,7 @@ namespace BackOffice
                 r = new JObject
                 {
                     ["id"] = id, ["orderId"] = id, ["tradeInfoId"] = 0, ["merchantId"] = S["merchantInfo"]["merchantId"], ["shopId"] = S["shopInfo"]["shopId"],
-                    ["createTime"] = Now, ["orderStatus"] = 1, ["orderStatusTxt"] = "服务中", ["acceptTime"] = Now, ["orderFrom"] = 2, ["orderFromTxt"] = "前台",
+                    ["createTime"] = Now, ["orderStatus"] = 2, ["orderStatusTxt"] = "待服务", ["acceptTime"] = Now, ["orderFrom"] = 2, ["orderFromTxt"] = "前台",
                     ["payFrom"] = 2, ["payStatus"] = 0, ["payStatusTxt"] = "到店支付", ["payStyle"] = 2, ["payStyleTxt"] = "到店支付", ["refundStatus"] = 0,
                     ["memberId"] = 0, ["merchantUserId"] = q.Uid, ["merchantUserName"] = q.User["realname"], ["reserveIndex"] = Arr("reserveOrders").Count + 1,
                     ["finishTime"] = "", ["cancelTime"] = "", ["cancelReason"] = "", ["payTime"] = "", ["payPrice"] = 0m, ["cardDiscount"] = 0m, ["relationProductPrice"] = 0m

@@ -34,7 +34,8 @@ namespace CashierNew.application.view.form
 
         /// <summary>
         /// The status tabs of each kind, "title:status": apiOrderStatus for orders (-1 is the 催单 list),
-        /// orderStatus for reservations (0 is every reservation).
+        /// orderStatus for reservations (0 is every reservation), the queue for waiting tasks (1 is the
+        /// second queue, isSm, whose new orders the main window's badge counts too).
         /// </summary>
         private static readonly Dictionary<string, string[]> STATUS_TABS = new Dictionary<string, string[]>
         {
@@ -42,7 +43,7 @@ namespace CashierNew.application.view.form
             { "takeOut", new[] { "新订单:1", "预订单:4", "待配送:5", "配送中:8", "已完成:7", "催单:-1", "拒绝/退款:3" } },
             { "selfTake", new[] { "新订单:1", "预订单:4", "待自取:6", "已完成:7", "拒绝/退款:3" } },
             { "reserve", new[] { "全部:0", "新订单:1", "待服务:2", "已完成:3", "已过期:4", "退款/售后:5" } },
-            { "waitingTask", new string[0] },
+            { "waitingTask", new[] { "等待任务单:0", "即时等待订单:1" } },
         };
 
         private string module = "eatIn";
@@ -170,6 +171,7 @@ namespace CashierNew.application.view.form
             else if (module == "waitingTask")
             {
                 search.WaitingTask = 1;
+                search.IsSm = status == 1;
             }
             else
             {
@@ -218,7 +220,7 @@ namespace CashierNew.application.view.form
             tabTakeOut.Count = sum.TakeOutNewCount + sum.TakeOutRemindCount;
             tabSelfTake.Count = sum.SelfTakeNewCount;
             tabReserve.Count = reserveCount == null ? 0 : reserveCount.S1;
-            tabWaiting.Count = sum.WaitingTaskCount;
+            tabWaiting.Count = sum.WaitingTaskCount + sum.SmWaitingTaskCount;
             if (statusGroup == null)
             {
                 return;
@@ -244,6 +246,8 @@ namespace CashierNew.application.view.form
                 case "selfTake6": return sum.SelfTakeDeliveredCount;
                 case "reserve1": return reserveCount == null ? 0 : reserveCount.S1;
                 case "reserve2": return reserveCount == null ? 0 : reserveCount.S2;
+                case "waitingTask0": return sum.WaitingTaskCount;
+                case "waitingTask1": return sum.SmWaitingTaskCount;
             }
             return 0;
         }

@@ -167,7 +167,9 @@ namespace CashierNew.application.app.print
             Dictionary<string, PrintData> d = PrintTemplate.MemberCouponCard();
             set(d, "name", data.Title);
             set(d, "qrCode", string.Format("{0}/mobile/Card/getCard?mId={1}&merchantUserId={2}&cardInfoId={3}&type=wx", login.OemInfo?.Domain, login.MerchantInfo?.MerchantId, login.UserInfo.UserId, data.CardInfoId));
-            callBack?.Invoke(send(receipt(), d));
+            // printed first: with no callback ?.Invoke would skip its argument, the printing
+            bool isPrinted = send(receipt(), d);
+            callBack?.Invoke(isPrinted);
         }
 
         /// <summary>
@@ -192,7 +194,9 @@ namespace CashierNew.application.app.print
             set(d, "printTime", now());
             set(d, "subbranchPhone", null);
             set(d, "address", null);
-            callBack?.Invoke(send(receipt(), d));
+            // printed first: with no callback ?.Invoke would skip its argument, the printing
+            bool isPrinted = send(receipt(), d);
+            callBack?.Invoke(isPrinted);
         }
 
         /// <summary>
@@ -413,7 +417,9 @@ namespace CashierNew.application.app.print
             set(d, "incomeAmount", money(data.PayPrice));
             set(d, "nickName", string.IsNullOrEmpty(data.MemberName) ? data.MemberNickName : data.MemberName);
             set(d, "phone", data.Tel);
-            callBack?.Invoke(send(receipt(), d));
+            // printed first: with no callback ?.Invoke would skip its argument, the printing
+            bool isPrinted = send(receipt(), d);
+            callBack?.Invoke(isPrinted);
         }
 
         /// <summary>

@@ -59,9 +59,6 @@ namespace CashierNew.application.app.controller
                 DialogManage.getInstance().showToast("数据异常，请检查数据是否正确");
                 return;
             }
-            // Reprints of the record leave out the remaining-times line.
-            data.IsPrintRemainTimes = false;
-
             PrintHelper.getInstance().printMeasuredCardRecord(data, (success) =>
             {
                 // The count is raised and sent to the server only after the print succeeds, so a

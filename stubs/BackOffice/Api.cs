@@ -414,8 +414,9 @@ namespace BackOffice
             {
                 ["recordId"] = NewId(), ["cardRecordId"] = card["recordId"], ["cardInfoId"] = card["cardInfoId"], ["memberId"] = card["memberId"],
                 ["userId"] = q.Uid, ["tradeId"] = tradeId, ["title"] = tpl["title"], ["shopName"] = S["shopInfo"]["shopName"], ["createTime"] = Now,
-                ["type"] = type, ["typeText"] = typeText, ["systemType"] = tpl["systemType"], ["num"] = num, ["remainTimes"] = card["retainTimes"],
-                ["status"] = 1, ["printCount"] = 0, ["realname"] = q.User == null ? "" : Str(q.User["realname"]),
+                ["type"] = type, ["typeText"] = typeText, ["systemType"] = tpl["systemType"], ["num"] = Math.Abs(num), ["remainTimes"] = card["retainTimes"],
+                // status 1 adds times ("+"), any other takes them ("-"), as TimesCardRecordAdapter shows it
+                ["status"] = type == "consume" || num < 0 ? 2 : 1, ["printCount"] = 0, ["realname"] = q.User == null ? "" : Str(q.User["realname"]),
                 ["username"] = q.User == null ? "" : Str(q.User["username"]), ["cellphone"] = q.User == null ? "" : Str(q.User["cellphone"]),
                 ["nickname"] = m == null ? "" : Str(m["nickname"]), ["memberCellphone"] = m == null ? "" : Str(m["cellphone"]), ["cardLogoUrl"] = tpl["cardLogoUrl"],
                 ["incomeAmount"] = "0.00", ["payTypeText"] = "", ["fromTypeText"] = "收银台", ["isPrintRemainTimes"] = false, ["isInfinite"] = tpl["isInfinite"],

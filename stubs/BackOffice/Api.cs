@@ -414,8 +414,9 @@ namespace BackOffice
             {
                 ["recordId"] = NewId(), ["cardRecordId"] = card["recordId"], ["cardInfoId"] = card["cardInfoId"], ["memberId"] = card["memberId"],
                 ["userId"] = q.Uid, ["tradeId"] = tradeId, ["title"] = tpl["title"], ["shopName"] = S["shopInfo"]["shopName"], ["createTime"] = Now,
-                ["type"] = type, ["typeText"] = typeText, ["systemType"] = tpl["systemType"], ["num"] = num, ["remainTimes"] = card["retainTimes"],
-                ["status"] = 1, ["printCount"] = 0, ["realname"] = q.User == null ? "" : Str(q.User["realname"]),
+                ["type"] = type, ["typeText"] = typeText, ["systemType"] = tpl["systemType"], ["num"] = Math.Abs(num), ["remainTimes"] = card["retainTimes"],
+                // status 1 adds times ("+"), any other takes them ("-"), as TimesCardRecordAdapter shows it
+                ["status"] = type == "consume" || num < 0 ? 2 : 1, ["printCount"] = 0, ["realname"] = q.User == null ? "" : Str(q.User["realname"]),
                 ["username"] = q.User == null ? "" : Str(q.User["username"]), ["cellphone"] = q.User == null ? "" : Str(q.User["cellphone"]),
                 ["nickname"] = m == null ? "" : Str(m["nickname"]), ["memberCellphone"] = m == null ? "" : Str(m["cellphone"]), ["cardLogoUrl"] = tpl["cardLogoUrl"],
                 ["incomeAmount"] = "0.00", ["payTypeText"] = "", ["fromTypeText"] = "收银台", ["isPrintRemainTimes"] = false, ["isInfinite"] = tpl["isInfinite"],
@@ -511,7 +512,8 @@ namespace BackOffice
         static JObject UseCoupon(JObject c, Q q, long tradeId)
         {
             c["cardStatus"] = 2;
-            c["cardUseTime"] = Now;
+            // Unix seconds, as CardVerifyRecordAdapter reads it
+            c["cardUseTime"] = DateTimeOffset.Now.ToUnixTimeSeconds().ToString();
             JObject m = Member((long)c["memberId"]), r = CouponOut(c);
             r["recordId"] = NewId();
             r["tradeId"] = tradeId;
@@ -526,7 +528,7 @@ namespace BackOffice
 
         static R CouponRecords(Q q)
         {
-            IEnumerable<JObject> list = All("couponRecords").Reverse().Where(r => InRange(r["cardUseTime"], q));
+            IEnumerable<JObject> list = All("couponRecords").Reverse().Where(r => InRange(UnixDate(long.Parse(Str(r["cardUseTime"]))), q));
             foreach (string k in new[] { "userId", "memberId", "cardInfoId" })
             {
                 string key = k;

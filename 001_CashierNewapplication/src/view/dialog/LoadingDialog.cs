@@ -86,6 +86,13 @@ namespace CashierNew.application.view.dialog
             if (disposing)
             {
                 spinTimer.Dispose();
+                // Under Mono a modal loop ended by Dispose alone leaves the other windows disabled: close it
+                // first, hidden so that BaseDialog does not fade it out
+                if (Modal)
+                {
+                    Hide();
+                    Close();
+                }
             }
             base.Dispose(disposing);
         }

@@ -77,7 +77,8 @@ namespace CashierNew.application.view.dialog
             timer.Tick += delegate
             {
                 Opacity -= 0.25;
-                if (Opacity <= 0.01)
+                // Mono ignores Close on a window disabled by a modal box: wait until that box is gone
+                if (Opacity <= 0.01 && Enabled)
                 {
                     timer.Dispose();
                     Close();

@@ -78,7 +78,8 @@ namespace CashierNew
                 FormLogin.isCancelAutoLogin = isCancelAutoLogin;
                 foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
                 {
-                    if (!(form is FormLogin))
+                    // the toast stays: it tells why the session ended (交班成功, 登陆信息过期)
+                    if (!(form is FormLogin) && !(form is application.view.dialog.Toast))
                     {
                         form.Close();
                     }

@@ -55,8 +55,7 @@ namespace CashierNew.application.view.dialog
         }
 
         /// <summary>
-        /// Closing the forms (logout closes every open window) only hides the shared toast, so
-        /// DialogManage can keep using it.
+        /// Closing the shared toast only hides it, so DialogManage can keep using it.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {

@@ -66,20 +66,44 @@ namespace CashierNew.application.view.widget
             host.Margin = Padding.Empty;
             host.Padding = Padding.Empty;
             host.AutoSize = false;
+            // Mono centres the panel on the host's first size and keeps that offset when both grow: pin it top left
+            host.ControlAlign = ContentAlignment.TopLeft;
             host.Size = panel.Size;
             // The panel scales to the screen font once shown; the host follows it.
             panel.SizeChanged += (sender, e) => host.Size = panel.Size;
-            ToolStripDropDown dropDown = new ToolStripDropDown();
+            DropDown dropDown = new DropDown();
             dropDown.Padding = Padding.Empty;
             dropDown.Items.Add(host);
             dropDown.Closed += (sender, e) => BeginInvoke(new Action(dropDown.Dispose));
             panel.selectionDateTime = (DateTime date) =>
             {
                 Value = date;
-                dropDown.Close();
+                dropDown.dismiss();
                 callBack?.Invoke();
             };
             dropDown.Show(this, new Point(0, Height));
+        }
+
+        /// <summary>
+        /// With AutoSize, Mono sizes a UserControl to its padding alone (the docked label counts for nothing):
+        /// like .NET's GrowOnly, the picker keeps at least the size it has.
+        /// </summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size size = base.GetPreferredSize(proposedSize);
+            return new Size(Math.Max(size.Width, Width), Math.Max(size.Height, Height));
+        }
+
+        /// <summary>
+        /// Mono keeps the keyboard on a drop-down shut by Close() (the next key goes to the disposed drop-down):
+        /// shut it as Escape does, which gives the keyboard back.
+        /// </summary>
+        private class DropDown : ToolStripDropDown
+        {
+            public void dismiss()
+            {
+                ProcessDialogKey(Keys.Escape);
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)

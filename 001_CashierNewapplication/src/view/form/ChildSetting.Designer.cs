@@ -59,6 +59,7 @@ namespace CashierNew.application.view.form
             // 
             // pagePanel
             // 
+            this.pagePanel.AutoScroll = true;
             this.pagePanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pagePanel.Margin = new System.Windows.Forms.Padding(0);
             this.pagePanel.Name = "pagePanel";

@@ -101,10 +101,13 @@ namespace CashierNew.application.view.form
             if (panels[index] == null || panels[index].IsDisposed)
             {
                 panels[index] = createPanel(index);
+                // 页面不小于设计尺寸(Mono 下字体把它放大了),放不下时右边滚动
+                panels[index].MinimumSize = panels[index].Size;
                 panels[index].Dock = DockStyle.Fill;
                 pagePanel.Controls.Add(panels[index]);
             }
             currPanel = panels[index];
+            pagePanel.AutoScrollMinSize = currPanel.MinimumSize;
             foreach (Control panel in pagePanel.Controls)
             {
                 panel.Visible = panel == currPanel;

@@ -196,6 +196,9 @@ namespace CashierNew.application.view.form
             Size screen = Screen.PrimaryScreen.Bounds.Size;
             dialog.BackgroundImage = BitmapUtil.SubPicture(0, 0, screen.Width, screen.Height);
             dialog.TopMost = true;
+            // 没有窗口管理器时 Maximized 不生效:直接铺满屏幕,窗口坐标即屏幕坐标
+            dialog.StartPosition = FormStartPosition.Manual;
+            dialog.Bounds = Screen.PrimaryScreen.Bounds;
             dialog.FormClosed += delegate
             {
                 if (form != null)

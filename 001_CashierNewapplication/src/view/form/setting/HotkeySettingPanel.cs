@@ -21,6 +21,8 @@ namespace CashierNew.application.view.form.setting
 
         private Dictionary<string, TextBox> boxes = new Dictionary<string, TextBox>();
 
+        private bool isPaused;
+
         public HotkeySettingPanel()
         {
             InitializeComponent();
@@ -37,18 +39,33 @@ namespace CashierNew.application.view.form.setting
                 tpKeys.Controls.Add(btnClear, 2, i);
                 boxes[key] = box;
             }
-            VisibleChanged += delegate
+            VisibleChanged += leave;
+            // Mono 不把设置页、窗口的隐藏告诉本页:也听它们的
+            ParentChanged += delegate
             {
-                // 离开本页时恢复已保存的快捷键
-                if (!Visible && CashierPool.loginResult != null)
+                for (Control parent = Parent; parent != null; parent = parent.Parent)
                 {
-                    HotKeysUtil.RegisHotKey();
+                    parent.VisibleChanged -= leave;
+                    parent.VisibleChanged += leave;
                 }
             };
         }
 
+        /// <summary>
+        /// 离开本页时恢复本页暂停的快捷键
+        /// </summary>
+        private void leave(object sender, EventArgs e)
+        {
+            if (isPaused && !Visible && CashierPool.loginResult != null)
+            {
+                isPaused = false;
+                HotKeysUtil.RegisHotKey();
+            }
+        }
+
         public override void initData()
         {
+            isPaused = true;
             hotkeys = HotKeysUtil.UnregisterHotKey();
             foreach (string key in boxes.Keys)
             {
@@ -142,6 +159,8 @@ namespace CashierNew.application.view.form.setting
             CashierConfig.SaveSetting("hotkey_setting", hotkeys);
             DialogManage.getInstance().showToast("保存成功");
             HotKeysUtil.RegisHotKey();
+            // 本页仍在显示:快捷键继续暂停,离开本页时再注册
+            HotKeysUtil.UnregisterHotKey();
         }
     }
 }

@@ -101,10 +101,13 @@ namespace CashierNew.application.view.form
             if (panels[index] == null || panels[index].IsDisposed)
             {
                 panels[index] = createPanel(index);
+                // 页面不小于设计尺寸(Mono 下字体把它放大了),放不下时右边滚动
+                panels[index].MinimumSize = panels[index].Size;
                 panels[index].Dock = DockStyle.Fill;
                 pagePanel.Controls.Add(panels[index]);
             }
             currPanel = panels[index];
+            pagePanel.AutoScrollMinSize = currPanel.MinimumSize;
             foreach (Control panel in pagePanel.Controls)
             {
                 panel.Visible = panel == currPanel;
@@ -193,6 +196,9 @@ namespace CashierNew.application.view.form
             Size screen = Screen.PrimaryScreen.Bounds.Size;
             dialog.BackgroundImage = BitmapUtil.SubPicture(0, 0, screen.Width, screen.Height);
             dialog.TopMost = true;
+            // 没有窗口管理器时 Maximized 不生效:直接铺满屏幕,窗口坐标即屏幕坐标
+            dialog.StartPosition = FormStartPosition.Manual;
+            dialog.Bounds = Screen.PrimaryScreen.Bounds;
             dialog.FormClosed += delegate
             {
                 if (form != null)

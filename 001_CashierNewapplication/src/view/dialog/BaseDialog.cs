@@ -79,8 +79,13 @@ namespace CashierNew.application.view.dialog
                 Opacity -= 0.25;
                 if (Opacity <= 0.01)
                 {
-                    timer.Dispose();
+                    // Mono drops a Close made while another window is modal (a loading tip that the
+                    // dialog's own request opened): it is tried again on the next tick.
                     Close();
+                    if (IsDisposed)
+                    {
+                        timer.Dispose();
+                    }
                 }
             };
             timer.Start();

@@ -80,8 +80,8 @@ namespace BackOffice
 
         static bool Remind(JObject o) { return o["remindInfo"] is JObject r && (int)r["isRead"] == 0; }
 
-        /// <summary>A waiting task (waitingTask=1; the second queue's are ChildOrder's 即时等待订单): an order not yet refused, refunded or done.</summary>
-        static bool Waiting(JObject o) { return (int)o["apiOrderStatus"] != 3 && (int)o["apiOrderStatus"] != 7; }
+        /// <summary>A waiting task (waitingTask=1; the second queue's are ChildOrder's 即时等待订单): an order waiting to be accepted, as the main window's badge counts them.</summary>
+        static bool Waiting(JObject o) { return (int)o["apiOrderStatus"] == 1; }
 
         static R OrderList(Q q, bool remind)
         {
@@ -118,10 +118,10 @@ namespace BackOffice
             return new JObject
             {
                 ["eatInNewCount"] = n("eatIn", isNew), ["eatInRemindCount"] = n("eatIn", Remind), ["takeOutNewCount"] = n("takeOut", isNew),
-                ["takeOutRemindCount"] = n("takeOut", Remind), ["takeOutDeliveringCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 5 || (int)o["apiOrderStatus"] == 8),
-                ["takeOutDeliveredCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 6), ["takeOutAppointCount"] = n("takeOut", o => isNew(o) && Str(o["bookingTime"]) != ""),
+                ["takeOutRemindCount"] = n("takeOut", Remind), ["takeOutDeliveringCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 8),
+                ["takeOutDeliveredCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 6), ["takeOutAppointCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 4),
                 ["selfTakeNewCount"] = n("selfTake", isNew), ["selfTakeDeliveredCount"] = n("selfTake", o => (int)o["apiOrderStatus"] == 6),
-                ["selfTakeAppointCount"] = n("selfTake", o => isNew(o) && Str(o["bookingTime"]) != ""), ["waitingTaskCount"] = All("orders").Count(o => !((bool?)o["isSm"] ?? false) && Waiting(o)), ["smWaitingTaskCount"] = All("orders").Count(o => ((bool?)o["isSm"] ?? false) && Waiting(o))
+                ["selfTakeAppointCount"] = n("selfTake", o => (int)o["apiOrderStatus"] == 4), ["waitingTaskCount"] = All("orders").Count(o => !((bool?)o["isSm"] ?? false) && Waiting(o)), ["smWaitingTaskCount"] = All("orders").Count(o => ((bool?)o["isSm"] ?? false) && Waiting(o))
             };
         }
 
@@ -131,7 +131,8 @@ namespace BackOffice
             if (o == null) return Fail("订单不存在");
             if ((int)o["apiOrderStatus"] != 1) return Fail("订单状态已变更，请刷新");
             o["acceptStatus"] = 1;
-            o["apiOrderStatus"] = Str(o["module"]) == "eatIn" ? 2 : 4;
+            // the client's list states: eat-in 2 accepted; a booked order 4 (预订单); else takeout 5 (待配送), pick-up 6 (待自取)
+            o["apiOrderStatus"] = Str(o["module"]) == "eatIn" ? 2 : Str(o["bookingTime"]) != "" ? 4 : Str(o["module"]) == "takeOut" ? 5 : 6;
             if (Str(o["module"]) == "takeOut") { o["deliverStatus"] = 0; o["deliverStatusText"] = "待发货"; }
             return Ok(OrderOut(o), "接单成功");
         }
@@ -147,6 +148,7 @@ namespace BackOffice
             {
                 o["apiOrderStatus"] = 3;
                 o["orderStatus"] = 2;
+                o["payStatus"] = 3;
                 o["refundReason"] = reason;
                 o["refuseTime"] = Now;
             }

@@ -73,6 +73,8 @@ namespace BackOffice
         static JObject OrderOut(JObject o)
         {
             JObject r = Clone(o);
+            // OrderAdapter offers 回复 for any remindInfo: an answered reminder is no longer sent
+            if (!Remind(o)) r.Remove("remindInfo");
             JObject t = Trade((long)o["tradeId"]);
             r["tradeInfo"] = t == null ? null : TradeOut(t);
             return r;
@@ -119,7 +121,7 @@ namespace BackOffice
             {
                 ["eatInNewCount"] = n("eatIn", isNew), ["eatInRemindCount"] = n("eatIn", Remind), ["takeOutNewCount"] = n("takeOut", isNew),
                 ["takeOutRemindCount"] = n("takeOut", Remind), ["takeOutDeliveringCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 8),
-                ["takeOutDeliveredCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 6), ["takeOutAppointCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 4),
+                ["takeOutDeliveredCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 7), ["takeOutAppointCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 4),
                 ["selfTakeNewCount"] = n("selfTake", isNew), ["selfTakeDeliveredCount"] = n("selfTake", o => (int)o["apiOrderStatus"] == 6),
                 ["selfTakeAppointCount"] = n("selfTake", o => (int)o["apiOrderStatus"] == 4), ["waitingTaskCount"] = All("orders").Count(o => !((bool?)o["isSm"] ?? false) && Waiting(o)), ["smWaitingTaskCount"] = All("orders").Count(o => ((bool?)o["isSm"] ?? false) && Waiting(o))
             };
@@ -161,7 +163,7 @@ namespace BackOffice
             JObject o = Order(q.L("orderId"));
             if (o == null) return Fail("订单不存在");
             int st = (int)o["apiOrderStatus"];
-            if (refuse ? st != 1 : st == 1 || st == 3 || st == 6) return Fail("订单状态已变更，请刷新");
+            if (refuse ? st != 1 : st == 1 || st == 3) return Fail("订单状态已变更，请刷新");
             if (refuse) o["acceptStatus"] = 2;
             JObject t = Trade((long)o["tradeId"]);
             R r = RefundOrderTrade(o, t == null ? 0 : Dec(t["incomeAmount"]) - Dec(t["refundAmount"]), refuse ? q.S("refundReason") : "商家取消订单", q);
@@ -226,7 +228,8 @@ namespace BackOffice
             JObject o = Order(q.L("orderId"));
             if (o == null || Str(o["module"]) != "takeOut") return Fail("订单不存在");
             int st = (int)o["apiOrderStatus"];
-            if (st != 4 && st != 8) return Fail("订单状态已变更，请刷新");
+            // 4 预订单 / 5 待配送 ship; 8 配送中 again when a rider dropped it (呼叫骑手)
+            if (st != 4 && st != 5 && st != 8) return Fail("订单状态已变更，请刷新");
             o["deliverType"] = q.I("deliverType");
             if (q.I("deliverType") == 2)
             {
@@ -237,7 +240,7 @@ namespace BackOffice
             }
             else
             {
-                o["apiOrderStatus"] = 5;
+                o["apiOrderStatus"] = 8;
                 o["deliverStatus"] = 2;
                 o["deliverStatusText"] = "配送中";
                 o["expressNo"] = q.S("expressNo");
@@ -251,7 +254,7 @@ namespace BackOffice
             JObject o = Order(q.L("orderId"));
             if (o == null) return Fail("订单不存在");
             if ((int)o["deliverType"] != 2 || (int)o["apiOrderStatus"] != 8) return Fail("此订单不能取消配送");
-            o["apiOrderStatus"] = 4;
+            o["apiOrderStatus"] = 5;
             o["deliverStatus"] = 0;
             o["deliverType"] = 0;
             o["deliverStatusText"] = "待发货";
@@ -264,11 +267,11 @@ namespace BackOffice
             JObject o = Order(q.L("orderId"));
             if (o == null) return Fail("订单不存在");
             int st = (int)o["apiOrderStatus"];
-            if (st == 1 || st == 3 || st == 6) return Fail("订单状态已变更，请刷新");
+            if (st == 1 || st == 3 || st == 7) return Fail("订单状态已变更，请刷新");
             o["deliverStatus"] = q.Has("deliverStatus") ? q.I("deliverStatus") : 5;
             o["deliverStatusText"] = Str(o["module"]) == "takeOut" ? "已送达" : "已自取";
             o["orderStatus"] = 1;
-            o["apiOrderStatus"] = 6;
+            o["apiOrderStatus"] = 7;
             o["finishTime"] = Now;
             return Ok(null, "订单已完成");
         }

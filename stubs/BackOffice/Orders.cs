@@ -144,10 +144,13 @@ namespace BackOffice
             JObject t = Trade((long)o["tradeId"]);
             string err = null;
             if (t != null && fee > 0 && DoRefund(t, fee, reason, q, out err) == null) return Fail(err);
-            o["afterSaleStatus"] = 2;
-            o["afterSaleStatusText"] = "已退款";
+            // a part refund leaves the order as it was (OrderData.getStatusText reads afterSaleStatus 2 as refused or cancelled)
+            o["afterSaleStatus"] = 1;
+            o["afterSaleStatusText"] = "部分退款";
             if (t == null || Dec(t["refundAmount"]) >= Dec(t["incomeAmount"]))
             {
+                o["afterSaleStatus"] = 2;
+                o["afterSaleStatusText"] = "已退款";
                 o["apiOrderStatus"] = 3;
                 o["orderStatus"] = 2;
                 o["payStatus"] = 3;

@@ -795,7 +795,7 @@ namespace BackOffice
             decimal amount = q.Has("amount") ? q.D("amount") : 10m;
             string payType = q.Has("payType") ? q.S("payType") : "wx_pay";
             Q cq = new Q { User = All("users").First(), B = new JObject { ["fromType"] = "qrcode" } };
-            JObject t = NewTrade(cq, "qrcode", payType, amount, amount, 0, 1);
+            JObject t = NewTrade(cq, "pay", payType, amount, amount, 0, 1);
             JObject b = new JObject { ["id"] = NewId(), ["content"] = PayName(payType) + "收款" + Money(amount) + "元", ["data"] = TradeOut(t) };
             Arr("broadcasts").Add(b);
             Push(2000, new JObject { ["taskId"] = NewId(), ["broadcastList"] = new JArray(b.DeepClone()) });

@@ -79,6 +79,7 @@ namespace BackOffice
                 ["/test/newOrder"] = TestNewOrder,
                 ["/test/customerPay"] = TestCustomerPay,
                 ["/test/riderCancel"] = TestRiderCancel,
+                ["/test/depositConfirm"] = TestDepositConfirm,
                 ["/test/push"] = q => { Push(q.I("action"), q["data"]); return Ok(); },
             };
             foreach (KeyValuePair<string, Func<Q, R>> p in MoreRoutes()) r.Add(p.Key, p.Value);

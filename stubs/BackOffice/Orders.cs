@@ -391,8 +391,10 @@ namespace BackOffice
             {
                 i["status"] = 4;
                 i["statusText"] = "已过期";
-                i["expiredRemind"] = true;
             }
+            // expiredRemind is the client's 即将过期 badge: a stored item within three days of its expiry
+            string soon = DateTime.Now.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss");
+            foreach (JObject i in All("depositItems")) i["expiredRemind"] = (int)i["status"] == 1 && string.CompareOrdinal(Str(i["expiredTime"]), soon) < 0;
         }
 
         static R DepositList(Q q)
@@ -420,17 +422,17 @@ namespace BackOffice
             {
                 ["id"] = id, ["memberInfoId"] = m["memberId"], ["nickname"] = m["nickname"], ["cellphone"] = m["cellphone"], ["warehouseId"] = q.L("warehouseId"),
                 ["remark"] = q.S("remark"), ["boxName"] = q.S("boxName"), ["expiredTime"] = q.S("expiredTime"), ["productList"] = q.A("productList").DeepClone(),
-                ["productImg"] = q.A("productImg").DeepClone(), ["status"] = 0, ["polls"] = 0, ["userId"] = q.Uid, ["createTime"] = Now
+                ["productImg"] = q.A("productImg").DeepClone(), ["status"] = 0, ["confirmed"] = 0, ["userId"] = q.Uid, ["createTime"] = Now
             });
             return Ok(new JObject { ["qrcodeUrl"] = S["oemInfo"]["domain"] + "/mobile/Deposit/confirm?orderId=" + id, ["orderId"] = id }, "新增寄存成功");
         }
 
-        /// <summary>The member confirms by scanning the QR code: here the second poll finds the order confirmed and stores its items.</summary>
+        /// <summary>The first poll after the member confirmed (POST /test/depositConfirm, the scan of the QR code) stores the order's items.</summary>
         static R DepositCheck(Q q)
         {
             JObject o = Find("depositOrders", "id", q.L("orderId"));
             if (o == null) return Fail("寄存单不存在");
-            if ((int)o["status"] == 0 && (int)(o["polls"] = (int)o["polls"] + 1) >= 2)
+            if ((int)o["status"] == 0 && (int)o["confirmed"] == 1)
             {
                 o["status"] = 1;
                 JObject wh = Find("depositWarehouses", "id", (long)o["warehouseId"]), user = Find("users", "userId", (long)o["userId"]);
@@ -787,6 +789,15 @@ namespace BackOffice
             Arr("orders").Add(o2);
             Push(2001, new JObject { ["taskId"] = NewId(), ["orderId"] = id, ["module"] = module });
             return Ok(OrderOut(o2));
+        }
+
+        /// <summary>The member scans the deposit's QR code and confirms it: the next checkAcceptOrderSuccess poll stores the items.</summary>
+        static R TestDepositConfirm(Q q)
+        {
+            JObject o = Find("depositOrders", "id", q.L("orderId"));
+            if (o == null) return Fail("寄存单不存在");
+            o["confirmed"] = 1;
+            return Ok();
         }
 
         /// <summary>A customer pays by scanning the shop's code: a trade and a broadcast, pushed (2000) or kept for Order/getBroadcast.</summary>

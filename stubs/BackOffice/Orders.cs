@@ -794,7 +794,8 @@ namespace BackOffice
         /// <summary>The member scans the deposit's QR code and confirms it: the next checkAcceptOrderSuccess poll stores the items.</summary>
         static R TestDepositConfirm(Q q)
         {
-            JObject o = Find("depositOrders", "id", q.L("orderId"));
+            // without an orderId: the newest deposit still waiting for its member
+            JObject o = q.Has("orderId") ? Find("depositOrders", "id", q.L("orderId")) : All("depositOrders").LastOrDefault(x => (int)x["status"] == 0);
             if (o == null) return Fail("寄存单不存在");
             o["confirmed"] = 1;
             return Ok();

@@ -524,7 +524,9 @@ namespace BackOffice
         static R DepositRecords(Q q)
         {
             HashSet<string> types = new HashSet<string>(q.A("recordType").Select(t => t.ToString()));
-            return Ok(Page(All("depositRecords").Reverse().Where(r => (types.Count == 0 || types.Contains(Str(r["recordType"]))) && InRange(r["createTime"], q)).Select(GetRecord), q, "list"));
+            // GetRecordData has no isCancel: a take-out that was cancelled is no longer listed
+            return Ok(Page(All("depositRecords").Reverse().Where(r => (types.Count == 0 || types.Contains(Str(r["recordType"]))) && (int?)r["isCancel"] != 1
+                && InRange(r["createTime"], q)).Select(GetRecord), q, "list"));
         }
 
         static R DepositTakeCancel(Q q)

@@ -229,7 +229,7 @@ namespace CashierNew.application.view.form
 
             private Button newButton(string text, EventHandler click)
             {
-                Button button = new Button { Text = text, AutoSize = true, Margin = new Padding(0), Font = MxFont.Default.font_10px, ForeColor = MxColor.Default.them_main, Cursor = Cursors.Hand, FlatStyle = FlatStyle.Flat, BackColor = Color.Transparent };
+                Button button = new Button { Text = text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = new Padding(0), Font = MxFont.Default.font_10px, ForeColor = MxColor.Default.them_main, Cursor = Cursors.Hand, FlatStyle = FlatStyle.Flat, BackColor = Color.Transparent };
                 button.FlatAppearance.BorderSize = 0;
                 button.FlatAppearance.MouseOverBackColor = Color.Transparent;
                 button.FlatAppearance.MouseDownBackColor = Color.Transparent;

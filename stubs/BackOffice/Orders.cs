@@ -73,6 +73,8 @@ namespace BackOffice
         static JObject OrderOut(JObject o)
         {
             JObject r = Clone(o);
+            // OrderAdapter offers 回复 for any remindInfo: an answered reminder is no longer sent
+            if (!Remind(o)) r.Remove("remindInfo");
             JObject t = Trade((long)o["tradeId"]);
             r["tradeInfo"] = t == null ? null : TradeOut(t);
             return r;
@@ -80,8 +82,8 @@ namespace BackOffice
 
         static bool Remind(JObject o) { return o["remindInfo"] is JObject r && (int)r["isRead"] == 0; }
 
-        /// <summary>A waiting task (waitingTask=1; the second queue's are ChildOrder's 即时等待订单): an order not yet refused, refunded or done.</summary>
-        static bool Waiting(JObject o) { return (int)o["apiOrderStatus"] != 3 && (int)o["apiOrderStatus"] != 7; }
+        /// <summary>A waiting task (waitingTask=1; the second queue's are ChildOrder's 即时等待订单): an order waiting to be accepted, as the main window's badge counts them.</summary>
+        static bool Waiting(JObject o) { return (int)o["apiOrderStatus"] == 1; }
 
         static R OrderList(Q q, bool remind)
         {
@@ -118,10 +120,10 @@ namespace BackOffice
             return new JObject
             {
                 ["eatInNewCount"] = n("eatIn", isNew), ["eatInRemindCount"] = n("eatIn", Remind), ["takeOutNewCount"] = n("takeOut", isNew),
-                ["takeOutRemindCount"] = n("takeOut", Remind), ["takeOutDeliveringCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 5 || (int)o["apiOrderStatus"] == 8),
-                ["takeOutDeliveredCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 6), ["takeOutAppointCount"] = n("takeOut", o => isNew(o) && Str(o["bookingTime"]) != ""),
+                ["takeOutRemindCount"] = n("takeOut", Remind), ["takeOutDeliveringCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 8),
+                ["takeOutDeliveredCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 7), ["takeOutAppointCount"] = n("takeOut", o => (int)o["apiOrderStatus"] == 4),
                 ["selfTakeNewCount"] = n("selfTake", isNew), ["selfTakeDeliveredCount"] = n("selfTake", o => (int)o["apiOrderStatus"] == 6),
-                ["selfTakeAppointCount"] = n("selfTake", o => isNew(o) && Str(o["bookingTime"]) != ""), ["waitingTaskCount"] = All("orders").Count(o => !((bool?)o["isSm"] ?? false) && Waiting(o)), ["smWaitingTaskCount"] = All("orders").Count(o => ((bool?)o["isSm"] ?? false) && Waiting(o))
+                ["selfTakeAppointCount"] = n("selfTake", o => (int)o["apiOrderStatus"] == 4), ["waitingTaskCount"] = All("orders").Count(o => !((bool?)o["isSm"] ?? false) && Waiting(o)), ["smWaitingTaskCount"] = All("orders").Count(o => ((bool?)o["isSm"] ?? false) && Waiting(o))
             };
         }
 
@@ -131,7 +133,8 @@ namespace BackOffice
             if (o == null) return Fail("订单不存在");
             if ((int)o["apiOrderStatus"] != 1) return Fail("订单状态已变更，请刷新");
             o["acceptStatus"] = 1;
-            o["apiOrderStatus"] = Str(o["module"]) == "eatIn" ? 2 : 4;
+            // the client's list states: eat-in 2 accepted; a booked order 4 (预订单); else takeout 5 (待配送), pick-up 6 (待自取)
+            o["apiOrderStatus"] = Str(o["module"]) == "eatIn" ? 2 : Str(o["bookingTime"]) != "" ? 4 : Str(o["module"]) == "takeOut" ? 5 : 6;
             if (Str(o["module"]) == "takeOut") { o["deliverStatus"] = 0; o["deliverStatusText"] = "待发货"; }
             return Ok(OrderOut(o), "接单成功");
         }
@@ -141,12 +144,16 @@ namespace BackOffice
             JObject t = Trade((long)o["tradeId"]);
             string err = null;
             if (t != null && fee > 0 && DoRefund(t, fee, reason, q, out err) == null) return Fail(err);
-            o["afterSaleStatus"] = 2;
-            o["afterSaleStatusText"] = "已退款";
+            // a part refund leaves the order as it was (OrderData.getStatusText reads afterSaleStatus 2 as refused or cancelled)
+            o["afterSaleStatus"] = 1;
+            o["afterSaleStatusText"] = "部分退款";
             if (t == null || Dec(t["refundAmount"]) >= Dec(t["incomeAmount"]))
             {
+                o["afterSaleStatus"] = 2;
+                o["afterSaleStatusText"] = "已退款";
                 o["apiOrderStatus"] = 3;
                 o["orderStatus"] = 2;
+                o["payStatus"] = 3;
                 o["refundReason"] = reason;
                 o["refuseTime"] = Now;
             }
@@ -159,7 +166,7 @@ namespace BackOffice
             JObject o = Order(q.L("orderId"));
             if (o == null) return Fail("订单不存在");
             int st = (int)o["apiOrderStatus"];
-            if (refuse ? st != 1 : st == 1 || st == 3 || st == 6) return Fail("订单状态已变更，请刷新");
+            if (refuse ? st != 1 : st == 1 || st == 3) return Fail("订单状态已变更，请刷新");
             if (refuse) o["acceptStatus"] = 2;
             JObject t = Trade((long)o["tradeId"]);
             R r = RefundOrderTrade(o, t == null ? 0 : Dec(t["incomeAmount"]) - Dec(t["refundAmount"]), refuse ? q.S("refundReason") : "商家取消订单", q);
@@ -224,7 +231,8 @@ namespace BackOffice
             JObject o = Order(q.L("orderId"));
             if (o == null || Str(o["module"]) != "takeOut") return Fail("订单不存在");
             int st = (int)o["apiOrderStatus"];
-            if (st != 4 && st != 8) return Fail("订单状态已变更，请刷新");
+            // 4 预订单 / 5 待配送 ship; 8 配送中 again when a rider dropped it (呼叫骑手)
+            if (st != 4 && st != 5 && st != 8) return Fail("订单状态已变更，请刷新");
             o["deliverType"] = q.I("deliverType");
             if (q.I("deliverType") == 2)
             {
@@ -235,7 +243,7 @@ namespace BackOffice
             }
             else
             {
-                o["apiOrderStatus"] = 5;
+                o["apiOrderStatus"] = 8;
                 o["deliverStatus"] = 2;
                 o["deliverStatusText"] = "配送中";
                 o["expressNo"] = q.S("expressNo");
@@ -249,7 +257,7 @@ namespace BackOffice
             JObject o = Order(q.L("orderId"));
             if (o == null) return Fail("订单不存在");
             if ((int)o["deliverType"] != 2 || (int)o["apiOrderStatus"] != 8) return Fail("此订单不能取消配送");
-            o["apiOrderStatus"] = 4;
+            o["apiOrderStatus"] = 5;
             o["deliverStatus"] = 0;
             o["deliverType"] = 0;
             o["deliverStatusText"] = "待发货";
@@ -262,11 +270,11 @@ namespace BackOffice
             JObject o = Order(q.L("orderId"));
             if (o == null) return Fail("订单不存在");
             int st = (int)o["apiOrderStatus"];
-            if (st == 1 || st == 3 || st == 6) return Fail("订单状态已变更，请刷新");
+            if (st == 1 || st == 3 || st == 7) return Fail("订单状态已变更，请刷新");
             o["deliverStatus"] = q.Has("deliverStatus") ? q.I("deliverStatus") : 5;
             o["deliverStatusText"] = Str(o["module"]) == "takeOut" ? "已送达" : "已自取";
             o["orderStatus"] = 1;
-            o["apiOrderStatus"] = 6;
+            o["apiOrderStatus"] = 7;
             o["finishTime"] = Now;
             return Ok(null, "订单已完成");
         }
@@ -383,8 +391,10 @@ namespace BackOffice
             {
                 i["status"] = 4;
                 i["statusText"] = "已过期";
-                i["expiredRemind"] = true;
             }
+            // expiredRemind is the client's 即将过期 badge: a stored item within three days of its expiry
+            string soon = DateTime.Now.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss");
+            foreach (JObject i in All("depositItems")) i["expiredRemind"] = (int)i["status"] == 1 && string.CompareOrdinal(Str(i["expiredTime"]), soon) < 0;
         }
 
         static R DepositList(Q q)
@@ -412,17 +422,17 @@ namespace BackOffice
             {
                 ["id"] = id, ["memberInfoId"] = m["memberId"], ["nickname"] = m["nickname"], ["cellphone"] = m["cellphone"], ["warehouseId"] = q.L("warehouseId"),
                 ["remark"] = q.S("remark"), ["boxName"] = q.S("boxName"), ["expiredTime"] = q.S("expiredTime"), ["productList"] = q.A("productList").DeepClone(),
-                ["productImg"] = q.A("productImg").DeepClone(), ["status"] = 0, ["polls"] = 0, ["userId"] = q.Uid, ["createTime"] = Now
+                ["productImg"] = q.A("productImg").DeepClone(), ["status"] = 0, ["confirmed"] = 0, ["userId"] = q.Uid, ["createTime"] = Now
             });
             return Ok(new JObject { ["qrcodeUrl"] = S["oemInfo"]["domain"] + "/mobile/Deposit/confirm?orderId=" + id, ["orderId"] = id }, "新增寄存成功");
         }
 
-        /// <summary>The member confirms by scanning the QR code: here the second poll finds the order confirmed and stores its items.</summary>
+        /// <summary>The first poll after the member confirmed (POST /test/depositConfirm, the scan of the QR code) stores the order's items.</summary>
         static R DepositCheck(Q q)
         {
             JObject o = Find("depositOrders", "id", q.L("orderId"));
             if (o == null) return Fail("寄存单不存在");
-            if ((int)o["status"] == 0 && (int)(o["polls"] = (int)o["polls"] + 1) >= 2)
+            if ((int)o["status"] == 0 && (int)o["confirmed"] == 1)
             {
                 o["status"] = 1;
                 JObject wh = Find("depositWarehouses", "id", (long)o["warehouseId"]), user = Find("users", "userId", (long)o["userId"]);
@@ -514,7 +524,9 @@ namespace BackOffice
         static R DepositRecords(Q q)
         {
             HashSet<string> types = new HashSet<string>(q.A("recordType").Select(t => t.ToString()));
-            return Ok(Page(All("depositRecords").Reverse().Where(r => (types.Count == 0 || types.Contains(Str(r["recordType"]))) && InRange(r["createTime"], q)).Select(GetRecord), q, "list"));
+            // GetRecordData has no isCancel: a take-out that was cancelled is no longer listed
+            return Ok(Page(All("depositRecords").Reverse().Where(r => (types.Count == 0 || types.Contains(Str(r["recordType"]))) && (int?)r["isCancel"] != 1
+                && InRange(r["createTime"], q)).Select(GetRecord), q, "list"));
         }
 
         static R DepositTakeCancel(Q q)
@@ -781,13 +793,23 @@ namespace BackOffice
             return Ok(OrderOut(o2));
         }
 
+        /// <summary>The member scans the deposit's QR code and confirms it: the next checkAcceptOrderSuccess poll stores the items.</summary>
+        static R TestDepositConfirm(Q q)
+        {
+            // without an orderId: the newest deposit still waiting for its member
+            JObject o = q.Has("orderId") ? Find("depositOrders", "id", q.L("orderId")) : All("depositOrders").LastOrDefault(x => (int)x["status"] == 0);
+            if (o == null) return Fail("寄存单不存在");
+            o["confirmed"] = 1;
+            return Ok();
+        }
+
         /// <summary>A customer pays by scanning the shop's code: a trade and a broadcast, pushed (2000) or kept for Order/getBroadcast.</summary>
         static R TestCustomerPay(Q q)
         {
             decimal amount = q.Has("amount") ? q.D("amount") : 10m;
             string payType = q.Has("payType") ? q.S("payType") : "wx_pay";
             Q cq = new Q { User = All("users").First(), B = new JObject { ["fromType"] = "qrcode" } };
-            JObject t = NewTrade(cq, "qrcode", payType, amount, amount, 0, 1);
+            JObject t = NewTrade(cq, "pay", payType, amount, amount, 0, 1);
             JObject b = new JObject { ["id"] = NewId(), ["content"] = PayName(payType) + "收款" + Money(amount) + "元", ["data"] = TradeOut(t) };
             Arr("broadcasts").Add(b);
             Push(2000, new JObject { ["taskId"] = NewId(), ["broadcastList"] = new JArray(b.DeepClone()) });

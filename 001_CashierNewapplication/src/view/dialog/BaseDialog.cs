@@ -80,8 +80,13 @@ namespace CashierNew.application.view.dialog
                 // Mono ignores Close on a window disabled by a modal box: wait until that box is gone
                 if (Opacity <= 0.01 && Enabled)
                 {
-                    timer.Dispose();
+                    // Mono drops a Close made while another window is modal (a loading tip that the
+                    // dialog's own request opened): it is tried again on the next tick.
                     Close();
+                    if (IsDisposed)
+                    {
+                        timer.Dispose();
+                    }
                 }
             };
             timer.Start();

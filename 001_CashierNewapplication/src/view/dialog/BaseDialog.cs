@@ -77,11 +77,10 @@ namespace CashierNew.application.view.dialog
             timer.Tick += delegate
             {
                 Opacity -= 0.25;
-                // Mono ignores Close on a window disabled by a modal box: wait until that box is gone
+                // Mono drops a Close made while another window is modal (a message box, or a loading
+                // tip that the dialog's own request opened): it is tried again until it takes.
                 if (Opacity <= 0.01 && Enabled)
                 {
-                    // Mono drops a Close made while another window is modal (a loading tip that the
-                    // dialog's own request opened): it is tried again on the next tick.
                     Close();
                     if (IsDisposed)
                     {

@@ -254,7 +254,9 @@ namespace BackOffice
                 t["giftPoint"] = (int)Dec(plan["giftPoint"]);
                 t["issuedCoupons"] = new JArray(((JArray)plan["giftCardIds"]).Select(id => IssueCoupon(m, (long)id)["cardMemberRelationId"]));
                 t["issuedTimes"] = new JArray(((JArray)plan["giftTimesIds"]).Select(id => IssueTimesCard(m, (long)id, 0, q)["recordId"]));
-                if ((long)plan["upgradeMemberLevelId"] != 0) m["levelId"] = plan["upgradeMemberLevelId"];
+                // A plan raises the level, never lowers it.
+                JObject up = Find("levels", "levelId", (long)plan["upgradeMemberLevelId"]);
+                if (up != null && (Level(m) == null || (int)up["levelSort"] > (int)Level(m)["levelSort"])) m["levelId"] = up["levelId"];
             }
             return Ok(PayResult(t, m, "SUCCESS"), "充值成功");
         }

@@ -1,0 +1,377 @@
+using CashierNew.application.app.controller;
+using CashierNew.application.app.manage;
+using CashierNew.application.app.network;
+using CashierNew.application.model;
+using CashierNew.application.model.data;
+using CashierNew.application.view.adapter;
+using CashierNew.application.view.dialog;
+using CashierNew.application.view.form;
+using CashierNew.application.view.widget;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CashierNew.Tests
+{
+    /// <summary>
+    /// Trades, refunds, invoices, members, recharge and card issuing, against the seeded back office
+    /// (张三 30001, 李四 30002, 王五 30003; trade 100002 paid 35.50 by 支付宝, 100003 yesterday's recharge).
+    /// </summary>
+    public class TradeMemberTests
+    {
+        private static bool toast(string text)
+        {
+            return Ui.waitFor(() => Application.OpenForms.OfType<Toast>().Any(t => t.Visible && t.Controls.OfType<Label>().First().Text == text));
+        }
+
+        private static T page<T>() where T : BaseForm
+        {
+            Assert.True(Ui.waitFor(() => MxUiManage.getInstance().currChildForm is T));
+            return Ui.run(() => (T)MxUiManage.getInstance().currChildForm);
+        }
+
+        private static ChildTradeDetail openTrade(long tradeId)
+        {
+            Ui.run(() => HttpAction.queryTradeDetail(tradeId, "", 2));
+            Assert.True(Ui.waitFor(() => MxUiManage.getInstance().currChildForm is ChildTradeDetail && CashierPool.CUR_TRADE?.TradeId == tradeId));
+            return page<ChildTradeDetail>();
+        }
+
+        private static ChildMemberDetail openMember(long memberId)
+        {
+            Ui.run(() => CashierPool.CUR_MEMBER = null);
+            Ui.run(() => HttpAction.getInstance().queryMemberDetail(memberId));
+            Assert.True(Ui.waitFor(() => MxUiManage.getInstance().currChildForm is ChildMemberDetail && CashierPool.CUR_MEMBER?.MemberId == memberId));
+            return page<ChildMemberDetail>();
+        }
+
+        /// <summary>
+        /// The member asked for again; the detail page shows it.
+        /// </summary>
+        private static MemberData reload(long memberId)
+        {
+            Ui.run(() => CashierPool.CUR_MEMBER = null);
+            Ui.run(() => HttpAction.refreshMemberDetail(memberId));
+            Assert.True(Ui.waitFor(() => CashierPool.CUR_MEMBER != null));
+            return Ui.run(() => CashierPool.CUR_MEMBER);
+        }
+
+        /// <summary>
+        /// Asks again, from the test thread, until the condition holds (for conditions that wait themselves).
+        /// </summary>
+        private static bool eventually(Func<bool> condition)
+        {
+            for (int i = 0; i < 20 && !condition(); i++)
+            {
+                System.Threading.Thread.Sleep(250);
+            }
+            return condition();
+        }
+
+        private static T dialog<T>() where T : Form
+        {
+            Assert.True(Ui.waitFor(() => Ui.openForm<T>() != null));
+            return Ui.openForm<T>();
+        }
+
+        private static Form confirmBox()
+        {
+            return Ui.run(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Text == "温馨提示"));
+        }
+
+        [Fact]
+        public void TradeListAsksForTheChosenDateRange()
+        {
+            Session.asManager();
+            ChildTrade trades = Ui.run(() =>
+            {
+                MxUiManage.getInstance().showChildForm<FormMain, ChildTrade>();
+                return (ChildTrade)MxUiManage.getInstance().currChildForm;
+            });
+            MxListView<TradeData> list = Ui.run(() => Ui.find<MxListView<TradeData>>(trades, "listView"));
+            Func<List<TradeData>> rows = () => list.getSource()?.getDataList() ?? new List<TradeData>();
+            string yesterday = DateTime.Now.Date.AddDays(-1).ToString("yyyy-MM-dd");
+            Ui.run(() => Ui.find<MxButton>(trades, "btnYesterday").PerformClick());
+            Assert.True(Ui.waitFor(() => rows().Count > 0 && rows().All(t => t.CreateTime.StartsWith(yesterday))));
+            Assert.Contains(Ui.run(rows), t => t.TradeId == 100003);
+        }
+
+        [Fact]
+        public void RefundAboveTheRefundableAmountIsRefused()
+        {
+            Session.asManager();
+            ChildTradeDetail detail = openTrade(100002);
+            Ui.run(() =>
+            {
+                Ui.find<EditText>(detail, "etRefundAmount").Text = "35.51";
+                Ui.find<MxButton>(detail, "btnRefund").PerformClick();
+            });
+            Assert.True(toast("退款金额不能大于可退金额"));
+            Assert.Null(confirmBox());
+        }
+
+        [Fact]
+        public void RefundByTheCashierWaitsForAManager()
+        {
+            Assert.True(Session.login("cashier", "123456"));
+            try
+            {
+                ChildTradeDetail detail = openTrade(100002);
+                Ui.run(() =>
+                {
+                    Ui.find<EditText>(detail, "etRefundAmount").Text = "1";
+                    Ui.find<MxButton>(detail, "btnRefund").PerformClick();
+                });
+                PermissionDialog permission = dialog<PermissionDialog>();
+                Assert.Null(confirmBox());
+                Ui.run(() =>
+                {
+                    Ui.find<EditText>(permission, "etAccount").Text = "admin";
+                    Ui.find<EditText>(permission, "etPsw").Text = "admin123";
+                    Ui.find<MxButton>(permission, "btnSure").PerformClick();
+                });
+                Form box = null;
+                Assert.True(Ui.waitFor(() => (box = confirmBox()) != null));
+                Ui.run(() => box.DialogResult = DialogResult.Cancel);
+            }
+            finally
+            {
+                Session.asManager();
+            }
+        }
+
+        [Fact]
+        public void ShortcutRefundFindsNoUnknownTrade()
+        {
+            Session.asManager();
+            Ui.run(() => TradeController.getInstance().shortcutRefund());
+            ShortcutRefundDialog refund = dialog<ShortcutRefundDialog>();
+            Ui.run(() =>
+            {
+                Ui.find<EditText>(refund, "etTradeId").Text = "123456";
+                Ui.find<MxButton>(refund, "btnQuery").PerformClick();
+            });
+            Assert.True(toast("找不到流水数据"));
+            Ui.run(() => Ui.find<MxButton>(refund, "btnRefund").PerformClick());
+            Assert.True(toast("请先查找流水数据"));
+            Ui.run(() => TradeController.getInstance().closeShortcutRefund());
+        }
+
+        [Fact]
+        public void InvoiceAboveTheTradeAmountIsRefusedAndItsQrCodeShown()
+        {
+            Session.asManager();
+            ChildTradeDetail detail = openTrade(100002);
+            Ui.run(() => Ui.find<MxButton>(detail, "btnInvoice").PerformClick());
+            OpenInvoiceDialog invoice = dialog<OpenInvoiceDialog>();
+            Assert.True(Ui.waitFor(() => invoice.Controls.Find("openInvoicePanel", false).Length == 1));
+            Ui.run(() =>
+            {
+                Ui.find<EditText>(invoice, "tfAmount").Text = "35.51";
+                Ui.find<ImgButton>(invoice, "imgButton1").PerformClick();
+            });
+            Assert.True(toast("开票金额不能大于流水金额"));
+            Ui.run(() =>
+            {
+                Ui.find<EditText>(invoice, "tfAmount").Text = "30";
+                Ui.find<ImgButton>(invoice, "imgButton1").PerformClick();
+            });
+            Assert.True(Ui.waitFor(() => invoice.Controls.Find("openInvoicePanel", false).Length == 0
+                && invoice.Controls[0].Controls.OfType<Label>().Any(l => l.Text == "请顾客使用微信扫一扫查看发票内容")));
+            Ui.run(() => invoice.Close());
+        }
+
+        [Fact]
+        public void MemberRecordsCountFromOneUnderTheirTitleRow()
+        {
+            Session.asManager();
+            ChildMemberDetail detail = openMember(30001);
+            MxListView<object> list = Ui.run(() => Ui.find<MxListView<object>>(detail, "listView"));
+            Ui.run(() => Ui.find<TabMxButton>(detail, "tabCoupon").PerformClick());
+            Assert.True(Ui.waitFor(() => list.getSource()?.getDataList().Count > 0));
+            Ui.run(() =>
+            {
+                List<MemberCardAdapter> rows = descendants(list).OfType<MemberCardAdapter>().ToList();
+                Assert.Equal(list.getSource().getDataList().Count, rows.Count);
+                Assert.Equal(Enumerable.Range(1, rows.Count).Select(i => i.ToString()), rows.Select(row => row.Controls[0].Text).OrderBy(text => int.Parse(text)));
+                Assert.Contains(descendants(Ui.find<Control>(detail, "contentPanel")).OfType<MemberCardAdapter>(), row => row.Controls[0].Text == "序号");
+            });
+        }
+
+        private static IEnumerable<Control> descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in descendants(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        [Fact]
+        public void EditingAMemberChangesTheLevelThenTheDetails()
+        {
+            Session.asManager();
+            ChildMemberDetail detail = openMember(30002);
+            MemberData before = Ui.run(() => CashierPool.CUR_MEMBER);
+            Ui.run(() => Ui.find<MxButton>(detail, "btnEdit").PerformClick());
+            MemberEditInfoDialog edit = dialog<MemberEditInfoDialog>();
+            Ui.run(() =>
+            {
+                MxCombobox level = Ui.find<MxCombobox>(edit, "cbLevel");
+                level.SelectedItem = level.Items.Cast<MemberLevelData>().First(l => l.LevelId != before.LevelId);
+                Ui.find<EditText>(edit, "etRemark").Text = "常客";
+                Ui.find<MxButton>(edit, "btnSure").PerformClick();
+            });
+            Assert.True(toast("会员修改成功"));
+            MemberData after = reload(30002);
+            Assert.NotEqual(before.LevelId, after.LevelId);
+            Assert.Equal("常客", after.Remark);
+            Ui.run(() =>
+            {
+                HttpAction.changeMemberLevel(30002, before.LevelId, "");
+                HttpAction.getInstance().modifyMember(before.Nickname, 30002, before.Cellphone, before.Birthday, "", "", "", before.Remark ?? "");
+            });
+            Assert.True(eventually(() => reload(30002).LevelId == before.LevelId));
+        }
+
+        [Fact]
+        public void ReturningACardBringsBackTheMemberList()
+        {
+            Session.asManager();
+            ChildMemberDetail detail = openMember(30002);
+            MemberData member = Ui.run(() => CashierPool.CUR_MEMBER);
+            Assert.False(string.IsNullOrEmpty(member.EntityCardNumber));
+            Ui.run(() => Ui.find<MxButton>(detail, "btnReturnCard").PerformClick());
+            MemberReturnCardDialog returnCard = dialog<MemberReturnCardDialog>();
+            Ui.run(() => Ui.find<MxButton>(returnCard, "btnSure").PerformClick());
+            page<ChildMember>();
+            Assert.True(string.IsNullOrEmpty(reload(30002).EntityCardNumber));
+            Ui.run(() => HttpAction.issueCard(member));
+            IssueCardSucceedDialog issued = dialog<IssueCardSucceedDialog>();
+            Ui.run(() => issued.Close());
+            Assert.Equal(member.EntityCardNumber, reload(30002).EntityCardNumber);
+        }
+
+        [Fact]
+        public void OnlyAManagerMayGiveWithACashRecharge()
+        {
+            MemberData member = new MemberData { MemberId = 30003 };
+            Assert.True(Session.login("cashier", "123456"));
+            try
+            {
+                Ui.run(() => MemberController.getInstance().memberChangeBalance(member));
+                MemberChangeBalanceDialog balance = dialog<MemberChangeBalanceDialog>();
+                Assert.False(Ui.run(() => Ui.find<EditText>(balance, "etGiftAmount").Visible));
+                Ui.run(() => balance.Close());
+            }
+            finally
+            {
+                Session.asManager();
+            }
+            Ui.run(() => MemberController.getInstance().memberChangeBalance(member));
+            Assert.True(Ui.waitFor(() => Ui.openForm<MemberChangeBalanceDialog>() != null && Ui.find<EditText>(Ui.openForm<MemberChangeBalanceDialog>(), "etGiftAmount").Visible));
+            Ui.run(() => Ui.openForm<MemberChangeBalanceDialog>().Close());
+        }
+
+        [Fact]
+        public void LoweringPointsTakesThemFromTheMember()
+        {
+            Session.asManager();
+            ChildMemberDetail detail = openMember(30003);
+            decimal points = Ui.run(() => CashierPool.CUR_MEMBER.RemainPoint);
+            Ui.run(() => Ui.find<MxButton>(detail, "btnPoint").PerformClick());
+            MemberChangePointDialog change = dialog<MemberChangePointDialog>();
+            Ui.run(() =>
+            {
+                Ui.find<MxRadioButton>(change, "rbMinus").Checked = true;
+                Ui.find<EditText>(change, "etPoint").Text = "7";
+                Ui.find<MxButton>(change, "btnSure").PerformClick();
+            });
+            Assert.True(toast("修改积分成功！"));
+            Assert.Equal(points - 7, reload(30003).RemainPoint);
+            Ui.run(() => HttpAction.getInstance().modifyMemberPoint(30003, "", "", "7", ""));
+            Assert.True(eventually(() => reload(30003).RemainPoint == points));
+        }
+
+        [Fact]
+        public void LoweringATimesCardTakesTimesFromIt()
+        {
+            Session.asManager();
+            ChildMemberDetail detail = openMember(30003);
+            Ui.run(() => Ui.find<MxButton>(detail, "btnTimesCard").PerformClick());
+            MemberChangeTimesCardDialog change = dialog<MemberChangeTimesCardDialog>();
+            TimesCardData card = Ui.run(() => (TimesCardData)Ui.find<ComboBox>(change, "cbTimesCard").SelectedItem);
+            Ui.run(() =>
+            {
+                Ui.find<MxRadioButton>(change, "rbMinus").Checked = true;
+                Ui.find<EditText>(change, "etCount").Text = "1";
+                Ui.find<MxButton>(change, "btnSure").PerformClick();
+            });
+            Assert.True(toast("次卡修改成功"));
+            Ui.run(() => Ui.find<MxButton>(detail, "btnTimesCard").PerformClick());
+            Assert.True(Ui.waitFor(() => Ui.openForm<MemberChangeTimesCardDialog>() != null && Ui.openForm<MemberChangeTimesCardDialog>() != change));
+            TimesCardData after = Ui.run(() => (TimesCardData)Ui.find<ComboBox>(Ui.openForm<MemberChangeTimesCardDialog>(), "cbTimesCard").SelectedItem);
+            Assert.Equal(card.RetainTimes - 1, after.RetainTimes);
+            Ui.run(() =>
+            {
+                Ui.openForm<MemberChangeTimesCardDialog>().Close();
+                HttpAction.modifyTimesCard(30003, card.RecordId, "1", "");
+            });
+        }
+
+        [Fact]
+        public void GiftCouponsNeedACouponChosen()
+        {
+            Session.asManager();
+            Ui.run(() => MemberController.getInstance().memberGiftCouponCard(new MemberData { MemberId = 30003 }));
+            MemberGiftCouponCardDialog gift = dialog<MemberGiftCouponCardDialog>();
+            Assert.True(Ui.waitFor(() => Ui.find<Control>(gift, "cardPanel").Controls.OfType<MxCombobox>().Any()));
+            Ui.run(() => Ui.find<MxButton>(gift, "btnSure").PerformClick());
+            Assert.True(toast("请选择卡券"));
+            Ui.run(() => gift.Close());
+        }
+
+        [Fact]
+        public void RechargeRaisesTheBalanceShown()
+        {
+            Session.asManager();
+            MemberData member = reload(30003);
+            Ui.run(() =>
+            {
+                CashierPool.curRechargeMember = member;
+                MxUiManage.getInstance().showChildForm<FormChild, ChildMemberRecharge>();
+            });
+            ChildMemberRecharge recharge = page<ChildMemberRecharge>();
+            Ui.run(() =>
+            {
+                Ui.find<EditText>(recharge, "etAmount").Text = "12";
+                Ui.find<EditText>(recharge, "etCode").Text = "134567890123456789";
+                Ui.find<MxButton>(recharge, "btnRecharge").PerformClick();
+            });
+            string raised = string.Format("余额：￥{0:0.00}", member.RemainAmount + 12);
+            Assert.True(Ui.waitFor(() => Ui.find<Label>(recharge, "lbMember").Text.Contains(raised), 20));
+            Assert.Equal(member.RemainAmount + 12, reload(30003).RemainAmount);
+            Ui.run(() => Ui.openForm<PayResultDialog>()?.Close());
+        }
+
+        [Fact]
+        public void IssuingACardNeedsItsNumber()
+        {
+            Session.asManager();
+            Ui.run(() => MxUiManage.getInstance().showChildForm<FormChild, ChildSendCard>());
+            ChildSendCard send = page<ChildSendCard>();
+            Ui.run(() =>
+            {
+                Ui.find<EditText>(send, "etPhone").Text = "13800000003";
+                Ui.find<EditText>(send, "etCardNumber").Text = "";
+                Ui.find<MxButton>(send, "btnIssue").PerformClick();
+            });
+            Assert.True(toast("请先刷卡"));
+        }
+    }
+}

@@ -9,7 +9,16 @@ backoffice=$!
 trap 'kill $backoffice 2>/dev/null' EXIT
 sleep 2
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-xvfb-run -a mono "$runner" tests/CashierNew.Tests/bin/Release/net48/CashierNew.Tests.dll -noshadow -parallel none -appdomains denied | tee /tmp/xunit.log
+# The test harness's UI thread can hold Mono open after the run, so the runner is ended once it
+# has printed its summary (and after 40 minutes in any case).
+: > /tmp/xunit.log
+timeout 2400 xvfb-run -a mono "$runner" tests/CashierNew.Tests/bin/Release/net48/CashierNew.Tests.dll -noshadow -parallel none -appdomains denied > /tmp/xunit.log 2>&1 &
+tests=$!
+tail -f /tmp/xunit.log --pid=$tests &
+while kill -0 $tests 2>/dev/null && ! grep -qE 'Total: [0-9]+' /tmp/xunit.log; do sleep 2; done
+sleep 5
+pkill -f "xunit.console.exe tests/CashierNew.Tests" 2>/dev/null
+wait $tests 2>/dev/null
 summary=$(grep -E 'Total: [0-9]+' /tmp/xunit.log | tail -1)
 total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/')

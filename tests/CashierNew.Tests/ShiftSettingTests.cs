@@ -193,10 +193,6 @@ namespace CashierNew.Tests
         public void HandOverPrintsTheSlipLogsOutAndItsRecordReprints()
         {
             Session.asManager();
-            // logout closes every window: the test harness's own window stays
-            FormClosingEventHandler keep = (sender, e) => e.Cancel = true;
-            Form host = Ui.run(() => Application.OpenForms.Cast<Form>().First(f => f.GetType() == typeof(BaseForm)));
-            Ui.run(() => host.FormClosing += keep);
             try
             {
                 string slip = printed(() =>
@@ -211,7 +207,7 @@ namespace CashierNew.Tests
                     handOver.BeginInvoke(new Action(() => handOver.PressEvent(Keys.J)));
                     Assert.True(Ui.waitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")));
                     Ui.run(() => first<Button>(Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == "MessageBoxForm")).PerformClick());
-                    Assert.True(Ui.waitFor(() => Ui.openForm<FormLogin>() != null));
+                    Assert.True(Ui.waitFor(() => CashierPool.loginResult == null && Ui.openForm<FormLogin>() != null));
                 });
                 Assert.Equal("交班成功", Session.toast());
                 Assert.Contains("交班单", slip);
@@ -219,7 +215,6 @@ namespace CashierNew.Tests
             }
             finally
             {
-                Ui.run(() => host.FormClosing -= keep);
                 Session.login("admin", "admin123");
             }
             Control list = Ui.run(() =>
@@ -230,7 +225,7 @@ namespace CashierNew.Tests
             Assert.True(Ui.waitFor(() => first<Button>(list) != null));
             string reprint = printed(() => Ui.run(() =>
             {
-                first<Button>(list).PerformClick();
+                Ui.click(first<Button>(list));
                 BaseForm detail = MxUiManage.getInstance().currChildForm;
                 Assert.False(Ui.find<MxButton>(detail, "btnHandOver").Visible);
                 Ui.find<MxButton>(detail, "btnPrint").PerformClick();
@@ -249,7 +244,8 @@ namespace CashierNew.Tests
             OtherSettingPanel page = settingPage<OtherSettingPanel>(12);
             Ui.run(() => Ui.find<MxButton>(page, "btnLog").PerformClick());
             Assert.True(Ui.waitFor(() => Session.toast() == "上传成功", 20));
-            Assert.False(File.Exists(folder + "shift-test.log"));
+            // the logs go once the toast is up
+            Assert.True(Ui.waitFor(() => !File.Exists(folder + "shift-test.log")));
         }
     }
 }

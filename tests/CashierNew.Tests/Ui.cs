@@ -25,6 +25,8 @@ namespace CashierNew.Tests
             {
                 form = new BaseForm();
                 form.Shown += delegate { ready.Set(); };
+                // Program.logout closes every window (a late answer of -2 logs out again): this one stays
+                form.FormClosing += delegate (object sender, FormClosingEventArgs e) { e.Cancel = true; };
                 MxUiManage.getInstance().currForm = form;
                 Application.Run(form);
             });

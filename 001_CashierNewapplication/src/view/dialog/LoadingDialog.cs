@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace CashierNew.application.view.dialog
 {
     /// <summary>
-    /// 加载中:一个转圈加文字的小模态框。DialogManage 用 ShowDialog 打开,请求结束后 Dispose 关闭;
+    /// 加载中:一个转圈加文字的小模态框。DialogManage 用 ShowDialog 打开,请求结束后 Dispose 关闭(开着时只是隐藏,留给下一次);
     /// 它没有标题栏,也不能被用户关掉。
     /// </summary>
     public class LoadingDialog : BaseDialog
@@ -83,16 +83,18 @@ namespace CashierNew.application.view.dialog
 
         protected override void Dispose(bool disposing)
         {
+            // Disposed while ShowDialog runs, it only ends the modal loop (hidden, so that no fade
+            // holds the close back) and stays for the next tip: Mono's modal loop never ends once its
+            // window is gone, and a request answered inside it (its callback opening the next tip)
+            // would outlive it, leaving the other windows disabled.
+            if (disposing && Modal)
+            {
+                Hide();
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
             if (disposing)
             {
-                // Disposed while ShowDialog runs: ending the modal loop first (hidden, so that no
-                // fade holds the close back) gives the other windows their input back; under Mono
-                // they stay disabled otherwise.
-                if (Modal)
-                {
-                    Hide();
-                    DialogResult = DialogResult.Cancel;
-                }
                 spinTimer.Dispose();
             }
             base.Dispose(disposing);

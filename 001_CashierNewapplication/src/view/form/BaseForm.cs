@@ -140,11 +140,12 @@ namespace CashierNew.application.view.form
         }
 
         /// <summary>
-        /// Tab never reaches KeyDown, so Ctrl+Tab is taken here.
+        /// Tab never reaches KeyDown, so Ctrl+Tab is taken here, by the window: a page hands it on
+        /// to the window that hosts it.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == (Keys.Control | Keys.Tab))
+            if (keyData == (Keys.Control | Keys.Tab) && (TopLevel || Parent == null))
             {
                 ConbindPressEvent(Keys.Control, Keys.Tab);
                 return true;

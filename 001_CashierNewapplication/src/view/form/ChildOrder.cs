@@ -92,6 +92,8 @@ namespace CashierNew.application.view.form
         protected override void initData()
         {
             base.initData();
+            // the main window checks this page's tab, which Ctrl+Tab goes on from
+            MxUiManage.getInstance().sendMessage<FormMain>(FormMain.REFRESH_TAB_BUTTON, 3);
             refreshCounts();
             if (statusGroup == null)
             {

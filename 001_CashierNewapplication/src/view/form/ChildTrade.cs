@@ -1,4 +1,5 @@
 using CashierNew.application.app.attribute;
+using CashierNew.application.app.manage;
 using CashierNew.application.app.network;
 using CashierNew.application.app.utils;
 using CashierNew.application.model;
@@ -60,6 +61,8 @@ namespace CashierNew.application.view.form
         protected override void initData()
         {
             base.initData();
+            // the main window checks this page's tab, which Ctrl+Tab goes on from
+            MxUiManage.getInstance().sendMessage<FormMain>(FormMain.REFRESH_TAB_BUTTON, 1);
             fillFilter(cbPayType, CashierPool.tradeSearchFilter?.PayTypeList);
             fillFilter(cbPayStatus, CashierPool.tradeSearchFilter?.PayStatusList);
             fillFilter(cbPosType, CashierPool.tradeSearchFilter?.PosTypeList);

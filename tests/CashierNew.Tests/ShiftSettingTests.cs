@@ -56,7 +56,7 @@ namespace CashierNew.Tests
         /// <summary>
         /// Runs the action with a receipt printer of this test's own; returns the ticket it printed last.
         /// </summary>
-        private static string printed(Action action)
+        internal static string printed(Action action)
         {
             SettingPrint setting = CashierPool.printSetting;
             DateTime start = DateTime.Now.AddSeconds(-1);

@@ -21,12 +21,12 @@ namespace CashierNew.Tests
     /// </summary>
     public class TradeMemberTests
     {
-        private static bool toast(string text)
+        internal static bool toast(string text)
         {
             return Ui.waitFor(() => Application.OpenForms.OfType<Toast>().Any(t => t.Visible && t.Controls.OfType<Label>().First().Text == text));
         }
 
-        private static T page<T>() where T : BaseForm
+        internal static T page<T>() where T : BaseForm
         {
             Assert.True(Ui.waitFor(() => MxUiManage.getInstance().currChildForm is T));
             return Ui.run(() => (T)MxUiManage.getInstance().currChildForm);
@@ -70,13 +70,13 @@ namespace CashierNew.Tests
             return condition();
         }
 
-        private static T dialog<T>() where T : Form
+        internal static T dialog<T>() where T : Form
         {
             Assert.True(Ui.waitFor(() => Ui.openForm<T>() != null));
             return Ui.openForm<T>();
         }
 
-        private static Form confirmBox()
+        internal static Form confirmBox()
         {
             return Ui.run(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Text == "温馨提示"));
         }

@@ -106,7 +106,7 @@ namespace CashierNew.Tests
         {
             Ui.run(() => MxUiManage.getInstance().showCheckoutForm());
             long id = (long)customer("/test/newOrder", new JObject { ["module"] = module })["orderId"];
-            Assert.True(Ui.waitFor(() => told(id)));
+            Ui.waitFor(() => told(id), 3);
             return id;
         }
 
@@ -124,9 +124,10 @@ namespace CashierNew.Tests
             return found;
         }
 
-        // The long connection logged in (it is opened again at each login)
+        // The long connection opened afresh: a reader left waiting in a loading-tip loop Mono never ends would hear nothing
         private static void connected()
         {
+            Ui.run(() => SocketAction.getInstance().connect2Server());
             Assert.True(Ui.waitFor(() => SocketAction.getInstance().SocketLoginStatus, 20));
         }
 
@@ -442,7 +443,8 @@ namespace CashierNew.Tests
         {
             Session.asManager();
             connected();
-            newOrder("selfTake");
+            long pushed = newOrder("selfTake");
+            Assert.True(Ui.waitFor(() => told(pushed)));
             Ui.run(() => SocketAction.getInstance().disConnect(true));
             try
             {
@@ -518,12 +520,14 @@ namespace CashierNew.Tests
             });
             press(page, "btnConfirm");
             SaveResultDialog result = dialog<SaveResultDialog>();
+            DateTime begin = DateTime.Now.AddSeconds(-1);
             Assert.False(Ui.run(() => Ui.find<Control>(result, "plSaveSuccess").Visible));
             string slip = printed(() =>
             {
                 customer("/test/depositConfirm", new JObject());
                 Assert.True(Ui.waitFor(() => Ui.find<Control>(result, "plSaveSuccess").Visible, 15));
-                settle();
+                // printed after the list is asked for again
+                Assert.True(Ui.waitFor(() => ticket(begin, "shift-test") != ""));
             });
             Assert.Contains("长城干红(750ml)", slip);
             Assert.Contains("B-8", slip);

@@ -187,7 +187,7 @@ namespace BackOffice
                 r["payType"] = payType;
                 return new R(-4, "会员余额不足", r);
             }
-            JObject t = NewTrade(q, "cashier", payType, amount, p.Income, m == null ? 0 : (long)m["memberId"], posType == 2 ? 2 : posType == 4 ? 4 : 1);
+            JObject t = NewTrade(q, "pay", payType, amount, p.Income, m == null ? 0 : (long)m["memberId"], posType == 2 ? 2 : posType == 4 ? 4 : 1);
             t["memberCoupon"] = p.MemberCoupon;
             t["cardCoupon"] = p.CardCoupon;
             t["pointDeduction"] = p.Point;
@@ -222,7 +222,7 @@ namespace BackOffice
         /// <summary>A failed payment is kept as a trade with payStatus PAYERROR, so queryTrade answers it too.</summary>
         static R PayFail(Q q, string payType, string message)
         {
-            JObject t = NewTrade(q, "cashier", payType ?? "", q.D("payAmount"), 0, q.L("memberId"), 1);
+            JObject t = NewTrade(q, "pay", payType ?? "", q.D("payAmount"), 0, q.L("memberId"), 1);
             t["payStatus"] = "PAYERROR";
             t["payStatusText"] = "支付失败";
             t["payError"] = message;

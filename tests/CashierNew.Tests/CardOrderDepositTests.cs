@@ -22,7 +22,7 @@ namespace CashierNew.Tests
 {
     /// <summary>
     /// Coupons and times cards, online orders and reservations, deposits: jobs 24 to 38, against the seeded back office
-    /// (coupon 600000000003 of 李四, times card 700000000001 of 张三 with 8 left, order 300010 with a reminder,
+    /// (coupon 600000000004 of 王五 (李四's 600000000003 pays in CheckoutTests), times card 700000000001 of 张三 with 8 left, order 300010 with a reminder,
     /// reservations 71001-71004, deposit 80001 (take code 90000001) and the expired 80002). Orders the tests change are
     /// new ones, placed through the back office's customer side (/test/newOrder).
     /// </summary>
@@ -191,18 +191,18 @@ namespace CashierNew.Tests
             {
                 Ui.run(() =>
                 {
-                    Ui.find<EditText>(verify, "etCode").Text = "600000000003";
+                    Ui.find<EditText>(verify, "etCode").Text = "600000000004";
                     verify.PressEvent(Keys.Return);
                 });
                 // the page lists the records again once the redemption is through (its toast gives way to the voice's)
-                row(Ui.find<Control>(verify, "couponList"), "10元无门槛券");
+                row(Ui.find<Control>(verify, "couponList"), "免费饮品券");
             });
-            Assert.Contains("10元无门槛券", slip);
-            Assert.Contains("600000000003", slip);
+            Assert.Contains("免费饮品券", slip);
+            Assert.Contains("600000000004", slip);
             // the same code a second time
             Ui.run(() =>
             {
-                Ui.find<EditText>(verify, "etCode").Text = "600000000003";
+                Ui.find<EditText>(verify, "etCode").Text = "600000000004";
                 verify.PressEvent(Keys.Return);
             });
             Assert.True(Ui.waitFor(() => Session.toast() != null && Session.toast() != "卡券核销成功"));

@@ -427,6 +427,9 @@ namespace CashierNew.Tests
                     }
                     return (FormCheckoutMini)MxUiManage.getInstance().currForm;
                 });
+                // the payment clears the goods with 清空, which takes one click in 3 s (IsLimit): an
+                // earlier payment on this window may have clicked it just now
+                System.Threading.Thread.Sleep(3000);
                 Ui.run(() =>
                 {
                     set(mini, "etSku", "123");

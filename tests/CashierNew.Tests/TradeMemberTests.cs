@@ -93,10 +93,12 @@ namespace CashierNew.Tests
             MxListView<TradeData> list = Ui.run(() => Ui.find<MxListView<TradeData>>(trades, "listView"));
             Func<List<TradeData>> rows = () => list.getSource()?.getDataList() ?? new List<TradeData>();
             string yesterday = DateTime.Now.Date.AddDays(-1).ToString("yyyy-MM-dd");
-            // today's list, which the page asks for on showing, is in before yesterday is asked for
-            Assert.True(Ui.waitFor(() => Ui.openForm<LoadingDialog>() == null));
-            Ui.run(() => Ui.find<MxButton>(trades, "btnYesterday").PerformClick());
-            Assert.True(Ui.waitFor(() => rows().Any(t => t.TradeId == 100003) && rows().All(t => t.CreateTime.StartsWith(yesterday))));
+            // today's list, which the page asks for on showing, may come after yesterday's: 昨天 is clicked again then
+            Assert.True(Enumerable.Range(0, 3).Any(i =>
+            {
+                Ui.run(() => Ui.find<MxButton>(trades, "btnYesterday").PerformClick());
+                return Ui.waitFor(() => rows().Any(t => t.TradeId == 100003) && rows().All(t => t.CreateTime.StartsWith(yesterday)), 5);
+            }));
         }
 
         [Fact]

@@ -34,29 +34,17 @@ namespace CashierNew.Tests
         private static Form confirmBox() => TradeMemberTests.confirmBox();
         private static string printed(Action action) => ShiftSettingTests.printed(action);
 
-        private static IEnumerable<Control> all(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in all(child))
-                {
-                    yield return grandChild;
-                }
-            }
-        }
-
         // The visible button with this caption, as the user finds it.
         private static Button button(Control parent, string text)
         {
-            return Ui.run(() => all(parent).OfType<Button>().LastOrDefault(b => b.Text == text && !b.IsDisposed));
+            return Ui.run(() => Ui.descendants(parent).OfType<Button>().LastOrDefault(b => b.Text == text && !b.IsDisposed));
         }
 
         // The row of a list that shows this text (an order number, a product), as the list lays it out.
         private static Control row(Control list, string text)
         {
             Control row = null;
-            Assert.True(Ui.waitFor(() => (row = all(list).FirstOrDefault(c => c is Label && c.Text == text)?.Parent) != null));
+            Assert.True(Ui.waitFor(() => (row = Ui.descendants(list).FirstOrDefault(c => c is Label && c.Text == text)?.Parent) != null));
             return row;
         }
 
@@ -112,7 +100,7 @@ namespace CashierNew.Tests
 
         private static bool told(long orderId)
         {
-            return Application.OpenForms.OfType<TipsSuspend>().Any(t => all(t).Any(c => c.Text.Contains("订单编号：" + orderId)));
+            return Application.OpenForms.OfType<TipsSuspend>().Any(t => Ui.descendants(t).Any(c => c.Text.Contains("订单编号：" + orderId)));
         }
 
         // The order as the back office now has it.
@@ -254,13 +242,13 @@ namespace CashierNew.Tests
             press(button(found, "详情"));
             OrderDetailDialog detail = dialog<OrderDetailDialog>();
             Assert.Equal(300010, Ui.run(() => detail.getOrderData().OrderId));
-            Assert.True(Ui.run(() => all(detail).Any(c => c.Text.Contains("科技园10栋"))));
+            Assert.True(Ui.run(() => Ui.descendants(detail).Any(c => c.Text.Contains("科技园10栋"))));
             Ui.run(() => detail.Close());
             Ui.run(() => Ui.find<EditText>(page, "etSearch").Text = "");
             ChildOrder reserve = orderPage("reserve", 0);
             press(button(row(Ui.find<Control>(reserve, "listView"), "81001"), "详情"));
             OrderBookDetailDialog book = dialog<OrderBookDetailDialog>();
-            Assert.True(Ui.run(() => all(book).Any(c => c.Text.Contains("赵女士"))));
+            Assert.True(Ui.run(() => Ui.descendants(book).Any(c => c.Text.Contains("赵女士"))));
             Ui.run(() => book.Close());
         }
 
@@ -346,7 +334,7 @@ namespace CashierNew.Tests
                 Ui.find<MxButton>(reply, "btnSure").PerformClick();
             });
             Assert.True(Ui.waitFor(() => Ui.openForm<RePlyDialog>() == null));
-            Assert.True(Ui.waitFor(() => !all(Ui.find<Control>(page, "listView")).Any(c => c.Text == "300010")));
+            Assert.True(Ui.waitFor(() => !Ui.descendants(Ui.find<Control>(page, "listView")).Any(c => c.Text == "300010")));
         }
 
         [Fact]
@@ -679,7 +667,7 @@ namespace CashierNew.Tests
             // the client takes the newest delivery record by its time, in seconds: the rider is called a second later
             System.Threading.Thread.Sleep(1100);
             press(button(row(list, "300007"), "呼叫骑手"));
-            Assert.True(Ui.waitFor(() => all(list).Any(c => c is Label && c.Text == "300007" && all(c.Parent).OfType<Button>().Any(b => b.Text == "取消配送"))));
+            Assert.True(Ui.waitFor(() => Ui.descendants(list).Any(c => c is Label && c.Text == "300007" && Ui.descendants(c.Parent).OfType<Button>().Any(b => b.Text == "取消配送"))));
             Assert.Equal(8, order(300007).ApiOrderStatus);
         }
     }

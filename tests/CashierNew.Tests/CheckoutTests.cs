@@ -32,11 +32,7 @@ namespace CashierNew.Tests
 
         private static bool toast(string text) => Ui.waitFor(() => Session.toast() == text);
 
-        private static T dialog<T>() where T : Form
-        {
-            Assert.True(Ui.waitFor(() => Ui.openForm<T>() != null));
-            return Ui.openForm<T>();
-        }
+        private static T dialog<T>() where T : Form => TradeMemberTests.dialog<T>();
 
         private static T page<T>() where T : BaseForm
         {
@@ -102,13 +98,11 @@ namespace CashierNew.Tests
             Ui.run(() =>
             {
                 Control page = MxUiManage.getInstance().currChildForm;
-                Control target = descendants(page).OfType<TextBox>().FirstOrDefault() ?? page;
+                Control target = Ui.descendants(page).OfType<TextBox>().FirstOrDefault() ?? page;
                 object[] args = { Message.Create(target.Handle, 0x100, (IntPtr)Keys.Tab, IntPtr.Zero), Keys.Control | Keys.Tab };
                 typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
             });
         }
-
-        private static IEnumerable<Control> descendants(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(descendants(c)));
 
         private static void mouse(Control control, string method) => typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
@@ -346,7 +340,7 @@ namespace CashierNew.Tests
             // 待处理押金, and the detail of the first
             Ui.run(() => Ui.click(Ui.find<Control>(checkout, "btnWaitFinish")));
             MxListView<TradeData> list = Ui.run(() => Ui.find<MxListView<TradeData>>(page<ChildAuthorization>(), "listView"));
-            Func<AuthorizationAdapter> row = () => descendants(list).OfType<AuthorizationAdapter>().FirstOrDefault(a => a.Controls.OfType<Label>().Any(l => l.Text == first.TradeId.ToString()));
+            Func<AuthorizationAdapter> row = () => Ui.descendants(list).OfType<AuthorizationAdapter>().FirstOrDefault(a => a.Controls.OfType<Label>().Any(l => l.Text == first.TradeId.ToString()));
             Assert.True(Ui.waitFor(() => row() != null));
             Ui.run(() => Ui.click(row().Controls.OfType<Button>().First()));
             Assert.True(Ui.waitFor(() => MxUiManage.getInstance().currChildForm is ChildTradeDetail && CashierPool.CUR_TRADE.TradeId == first.TradeId));

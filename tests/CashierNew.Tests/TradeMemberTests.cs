@@ -196,23 +196,11 @@ namespace CashierNew.Tests
             Assert.True(Ui.waitFor(() => list.getSource()?.getDataList().Count > 0));
             Ui.run(() =>
             {
-                List<MemberCardAdapter> rows = descendants(list).OfType<MemberCardAdapter>().ToList();
+                List<MemberCardAdapter> rows = Ui.descendants(list).OfType<MemberCardAdapter>().ToList();
                 Assert.Equal(list.getSource().getDataList().Count, rows.Count);
                 Assert.Equal(Enumerable.Range(1, rows.Count).Select(i => i.ToString()), rows.Select(row => row.Controls[0].Text).OrderBy(text => int.Parse(text)));
-                Assert.Contains(descendants(Ui.find<Control>(detail, "contentPanel")).OfType<MemberCardAdapter>(), row => row.Controls[0].Text == "序号");
+                Assert.Contains(Ui.descendants(Ui.find<Control>(detail, "contentPanel")).OfType<MemberCardAdapter>(), row => row.Controls[0].Text == "序号");
             });
-        }
-
-        private static IEnumerable<Control> descendants(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in descendants(child))
-                {
-                    yield return grandChild;
-                }
-            }
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using CashierNew.application.app.manage;
 using CashierNew.application.view.form;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -84,6 +85,14 @@ namespace CashierNew.Tests
             {
                 wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
             }
+        }
+
+        /// <summary>
+        /// Every control under the parent, at any depth.
+        /// </summary>
+        public static IEnumerable<Control> descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(descendants(c)));
         }
 
         public static void click(Control control)

@@ -137,12 +137,14 @@ namespace CashierNew.application.app.manage
 
         /// <summary>
         /// Calls the [Action(action = what)] method of the live window or page of type T, with obj as
-        /// its argument. With isVisible set, a T that is not in view gets nothing.
+        /// its argument. With isVisible set, a T that is not in view gets nothing; a page stays in
+        /// view while it is its window's current page, also when another window was shown over it.
         /// </summary>
         public void sendMessage<T>(int what, object obj = null, bool isVisible = true) where T : BaseForm
         {
             BaseForm form;
-            if (!forms.TryGetValue(typeof(T), out form) || form.IsDisposed || (isVisible && !form.Visible))
+            if (!forms.TryGetValue(typeof(T), out form) || form.IsDisposed
+                || (isVisible && !form.Visible && !(form.Parent?.FindForm() is BaseForm window && window.currChildForm == form)))
             {
                 return;
             }

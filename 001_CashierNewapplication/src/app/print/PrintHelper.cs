@@ -402,7 +402,7 @@ namespace CashierNew.application.app.print
             set(d, "orderNum", data.OrderId > 0 ? data.OrderId : data.Id);
             set(d, "createTime", data.CreateTime);
             set(d, "finishTime", data.FinishTime);
-            addRow(d["detailList"], string.Format("{0} x{1}", data.ReserveProductName, data.ConsumePersonNum), money(data.ProductPrice));
+            addRow(d["detailList"], string.Format("{0} x{1}", data.ReserveProductName, data.OrderNum), money(data.ReservePrice));
             foreach (FormData form in data.ReserveFormData ?? new List<FormData>())
             {
                 object value = form.Value;

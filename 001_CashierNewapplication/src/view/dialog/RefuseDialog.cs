@@ -50,10 +50,14 @@ namespace CashierNew.application.view.dialog
         }
 
         /// <summary>
-        /// The ticked reason; with none ticked, the typed one.
+        /// The typed reason (with 其他原因 ticked, or none); without one, the ticked reason.
         /// </summary>
         private string getReason()
         {
+            if (etReason.Text.Trim() != "")
+            {
+                return etReason.Text.Trim();
+            }
             foreach (Control rb in flReason.Controls)
             {
                 if (((RadioButton)rb).Checked)
@@ -61,7 +65,7 @@ namespace CashierNew.application.view.dialog
                     return rb.Text;
                 }
             }
-            return etReason.Text.Trim();
+            return "";
         }
 
         private void btnSure_Click(object sender, EventArgs e)

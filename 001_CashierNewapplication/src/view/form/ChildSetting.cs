@@ -153,7 +153,30 @@ namespace CashierNew.application.view.form
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            currPanel?.saveData();
+            if (currPanel != null)
+            {
+                commitTyped(currPanel);
+                currPanel.saveData();
+            }
+        }
+
+        /// <summary>
+        /// 数字框里键入的数先写进 Value(Mono 下键入的文字不一定已经取用),设置页再读取
+        /// </summary>
+        private static void commitTyped(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                decimal value;
+                if (control is NumericUpDown && decimal.TryParse(control.Text, out value))
+                {
+                    setValue((NumericUpDown)control, value);
+                }
+                else
+                {
+                    commitTyped(control);
+                }
+            }
         }
 
         /// <summary>

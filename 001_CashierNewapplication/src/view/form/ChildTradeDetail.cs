@@ -22,6 +22,9 @@ namespace CashierNew.application.view.form
     {
         public const int CHANGE_PAY_STATUS = 1001;
 
+        // The page in view when this detail was made: the trade list, the pending deposits or a member's detail
+        private BaseForm opener = MxUiManage.getInstance().currChildForm;
+
         public ChildTradeDetail()
         {
             InitializeComponent();
@@ -166,8 +169,8 @@ namespace CashierNew.application.view.form
         }
 
         /// <summary>
-        /// Back leads to the pending deposits when the detail was opened from them, otherwise to
-        /// the trade list with its filters kept.
+        /// Back leads to the pending deposits or the member's detail when the detail was opened from
+        /// them, otherwise to the trade list with its filters kept.
         /// </summary>
         public override void close()
         {
@@ -175,6 +178,10 @@ namespace CashierNew.application.view.form
             {
                 CashierPool.isAuthorizationTrade = false;
                 MxUiManage.getInstance().showChildForm<FormChild, ChildAuthorization>();
+            }
+            else if (opener is ChildMemberDetail && !opener.IsDisposed)
+            {
+                MxUiManage.getInstance().showChildForm<FormChild, ChildMemberDetail>();
             }
             else
             {

@@ -1,3 +1,5 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace CashierNew.application.view.widget
@@ -21,6 +23,35 @@ namespace CashierNew.application.view.widget
         {
             PerformLayout();
             Invalidate(true);
+        }
+
+        /// <summary>
+        /// Mono measures an AutoSize table of wrapping flow panels as if each took one line, which
+        /// cuts off its last rows, so each AutoSize content is held as tall as the rows it laid out.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            foreach (Control content in Controls)
+            {
+                if (content.AutoSize)
+                {
+                    fitContent(content);
+                }
+            }
+        }
+
+        internal static void fitContent(Control content)
+        {
+            int bottom = 0;
+            foreach (Control child in content.Controls)
+            {
+                if (child.Visible)
+                {
+                    bottom = Math.Max(bottom, child.Bottom + child.Margin.Bottom);
+                }
+            }
+            content.MinimumSize = new Size(0, bottom + content.Padding.Bottom);
         }
     }
 }

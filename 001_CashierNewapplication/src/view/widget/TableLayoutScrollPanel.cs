@@ -22,5 +22,17 @@ namespace CashierNew.application.view.widget
             PerformLayout();
             Invalidate(true);
         }
+
+        /// <summary>
+        /// Held as tall as the rows it laid out, as ScrollPanel holds its content.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (AutoSize)
+            {
+                ScrollPanel.fitContent(this);
+            }
+        }
     }
 }

@@ -50,7 +50,7 @@ namespace CashierNew.Tests
             Assert.Equal("8", Ui.run(() => etAmount.Text));
             Ui.run(() =>
             {
-                MxUiManage.getInstance().currForm.Hide();
+                MxUiManage.getInstance().showChildForm<FormMain, ChildTrade>();
                 MxUiManage.getInstance().sendMessage<ChildCheckout>(ChildCheckout.REQUEST_AMOUNT, "5");
             });
             Assert.Equal("8", Ui.run(() => etAmount.Text));

@@ -243,12 +243,14 @@ namespace CashierNew.Tests
             OrderDetailDialog detail = dialog<OrderDetailDialog>();
             Assert.Equal(300010, Ui.run(() => detail.getOrderData().OrderId));
             Assert.True(Ui.run(() => Ui.descendants(detail).Any(c => c.Text.Contains("科技园10栋"))));
+            Assert.True(Ui.run(() => Ui.find<Control>(detail, "flProduct").Bottom <= Ui.find<Control>(detail, "tpScroll").Height));
             Ui.run(() => detail.Close());
             Ui.run(() => Ui.find<EditText>(page, "etSearch").Text = "");
             ChildOrder reserve = orderPage("reserve", 0);
             press(button(row(Ui.find<Control>(reserve, "listView"), "81001"), "详情"));
             OrderBookDetailDialog book = dialog<OrderBookDetailDialog>();
             Assert.True(Ui.run(() => Ui.descendants(book).Any(c => c.Text.Contains("赵女士"))));
+            Assert.True(Ui.run(() => Ui.find<Control>(book, "flProduct").Bottom <= Ui.find<Control>(book, "tpScroll").Height));
             Ui.run(() => book.Close());
         }
 
@@ -282,13 +284,17 @@ namespace CashierNew.Tests
             RefuseDialog refuse = dialog<RefuseDialog>();
             press(refuse, "btnSure");
             Assert.True(toast("请选择拒单原因"));
-            Ui.run(() => ((RadioButton)Ui.find<Control>(refuse, "flReason").Controls[1]).Checked = true);
+            Ui.run(() =>
+            {
+                ((RadioButton)Ui.find<Control>(refuse, "flReason").Controls[3]).Checked = true;
+                Ui.find<EditText>(refuse, "etReason").Text = "骑手不足";
+            });
             press(refuse, "btnSure");
             answer(true);
             Assert.True(Ui.waitFor(() => Ui.openForm<RefuseDialog>() == null));
             OrderData refused = order(id);
             Assert.Equal(3, refused.ApiOrderStatus);
-            Assert.Equal("店铺太忙", refused.RefundReason);
+            Assert.Equal("骑手不足", refused.RefundReason);
         }
 
         [Fact]
@@ -382,6 +388,7 @@ namespace CashierNew.Tests
             Control booked = row(Ui.find<Control>(reserve, "listView"), "81002");
             string slip = printed(() => press(button(booked, "打印")));
             Assert.Contains("预约订单", slip);
+            Assert.Contains("面部深层护理 x2           396.00", slip);
         }
 
         [Fact]

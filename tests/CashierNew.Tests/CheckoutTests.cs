@@ -369,35 +369,44 @@ namespace CashierNew.Tests
         [Fact]
         public void MemberCheckoutWantsTheRightCodeAndPaysFromTheWallet()
         {
-            Session.asManager();
-            FormMember member = Ui.run(() =>
+            // the result stays up a second, so the checkout is cleared while the member window is over it
+            CashierConfig.SaveSetting("checkout_setting", new SettingCheckout { CheckoutWindowTime = 1 });
+            try
             {
-                CashierPool.amount = "20";
-                MxUiManage.getInstance().showForm<FormMember>();
-                set(MxUiManage.getInstance().currForm, "etInput", "13800000003");
-                Ui.click(Ui.find<Control>(MxUiManage.getInstance().currForm, "btnQuery"));
-                return (FormMember)MxUiManage.getInstance().currForm;
-            });
-            Assert.True(Ui.waitFor(() => Ui.find<Label>(member, "lbNickname").Text == "王五"));
-            // the back office works out the discount
-            Assert.True(Ui.waitFor(() => Ui.find<Label>(member, "lbIncomeAmount").Text.StartsWith("￥")));
-            Ui.run(() =>
+                ChildCheckout checkout = checkoutPage();
+                FormMember member = Ui.run(() =>
+                {
+                    set(checkout, "etAmount", "20");
+                    Ui.click(Ui.find<Control>(checkout, "btnQueryMember"));
+                    set(MxUiManage.getInstance().currForm, "etInput", "13800000003");
+                    Ui.click(Ui.find<Control>(MxUiManage.getInstance().currForm, "btnQuery"));
+                    return (FormMember)MxUiManage.getInstance().currForm;
+                });
+                Assert.True(Ui.waitFor(() => Ui.find<Label>(member, "lbNickname").Text == "王五"));
+                // the back office works out the discount
+                Assert.True(Ui.waitFor(() => Ui.find<Label>(member, "lbIncomeAmount").Text.StartsWith("￥")));
+                Ui.run(() =>
+                {
+                    // A: 微信支付, and an Alipay code comes
+                    member.PressEvent(Keys.A);
+                    MainController.requestCode(Device.scanner.Code_Type.barcode_type, "284567890123456789");
+                    Assert.Equal("请扫码正确的微信付款码", Session.toast());
+                    member.PressEvent(Keys.D);
+                    CashierPool.CUR_TRADE = null;
+                    Ui.click(Ui.find<Control>(member, "btnPay"));
+                });
+                Assert.True(Ui.waitFor(() => CashierPool.CUR_TRADE != null, 20));
+                TradeData trade = Ui.run(() => CashierPool.CUR_TRADE);
+                Assert.Equal("member_wallet", trade.PayType);
+                Assert.Equal(30003, trade.MemberId);
+                Assert.Equal("￥" + CommonLib.DecimalUtil.decimal2String(trade.IncomeAmount), Ui.run(() => Ui.find<Label>(member, "lbIncomeAmount").Text));
+                // paid: the member window gives way to the checkout, its amount cleared
+                Assert.True(Ui.waitFor(() => !member.Visible && Ui.find<EditText>(checkout, "etAmount").Text == ""));
+            }
+            finally
             {
-                // A: 微信支付, and an Alipay code comes
-                member.PressEvent(Keys.A);
-                MainController.requestCode(Device.scanner.Code_Type.barcode_type, "284567890123456789");
-                Assert.Equal("请扫码正确的微信付款码", Session.toast());
-                member.PressEvent(Keys.D);
-                CashierPool.CUR_TRADE = null;
-                Ui.click(Ui.find<Control>(member, "btnPay"));
-            });
-            Assert.True(Ui.waitFor(() => CashierPool.CUR_TRADE != null, 20));
-            TradeData trade = Ui.run(() => CashierPool.CUR_TRADE);
-            Assert.Equal("member_wallet", trade.PayType);
-            Assert.Equal(30003, trade.MemberId);
-            Assert.Equal("￥" + CommonLib.DecimalUtil.decimal2String(trade.IncomeAmount), Ui.run(() => Ui.find<Label>(member, "lbIncomeAmount").Text));
-            // paid: the member window gives way to the checkout
-            Assert.True(Ui.waitFor(() => !member.Visible));
+                File.Delete(Program.APP_PATH + "data/config/checkout_setting.json");
+            }
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using CashierNew.application.app.manage;
 using CashierNew.application.app.utils;
 using CashierNew.application.model;
 using CashierNew.application.model.data;
+using CashierNew.application.view.adapter;
 using CashierNew.application.view.form;
 using CashierNew.application.view.form.setting;
 using CashierNew.application.view.widget;
@@ -78,24 +79,52 @@ namespace CashierNew.Tests
         public void SettingSavedOnItsPageIsWhatConfigGivesAndThePageShowsAgain()
         {
             Session.asManager();
-            OrderSettingPanel page = settingPage<OrderSettingPanel>(9);
+            // a page made anew, as at its first showing: under Mono a number typed into a box that
+            // still shows the number it was made with reaches its Value only when the page commits it
+            Ui.run(() => settingPage<CheckoutSettingPanel>(3).Dispose());
+            settingPage<HandSettingPanel>(0);
+            CheckoutSettingPanel page = settingPage<CheckoutSettingPanel>(3);
             try
             {
-                Ui.run(() => Ui.find<NumericUpDown>(page, "numWindowTime").Value = 9);
+                Ui.run(() => Ui.find<NumericUpDown>(page, "numWindowTime").Controls.OfType<TextBox>().Single().Text = "9");
                 save();
                 Assert.Equal("保存成功", Session.toast());
-                Assert.Equal(9, CashierConfig.getOrderSetting().WindowTime);
+                Assert.Equal(9, CashierConfig.getCheckoutSetting().CheckoutWindowTime);
                 Assert.Equal(9, Ui.run(() =>
                 {
-                    OrderSettingPanel again = new OrderSettingPanel();
+                    CheckoutSettingPanel again = new CheckoutSettingPanel();
                     again.initData();
                     return Ui.find<NumericUpDown>(again, "numWindowTime").Value;
                 }));
             }
             finally
             {
-                File.Delete(Program.APP_PATH + "data/config/order_setting.json");
+                File.Delete(Program.APP_PATH + "data/config/checkout_setting.json");
+                CashierPool.checkoutSetting = CashierConfig.getCheckoutSetting();
             }
+        }
+
+        [Fact]
+        public void KitchenPrinterAddedOnItsPageIsDeletedFromItsRow()
+        {
+            Session.asManager();
+            PrintCateSettingPanel page = settingPage<PrintCateSettingPanel>(1);
+            Ui.run(() =>
+            {
+                Ui.find<EditText>(page, "etPrinterName").Text = "凉菜打印机";
+                Ui.find<ComboBox>(page, "cbPrinterType").SelectedIndex = 1;
+                Ui.find<EditText>(page, "etIP").Text = "127.0.0.1";
+                Ui.find<Button>(page, "btnAdd").PerformClick();
+            });
+            Func<PrinterAdapter> row = () => Ui.descendants(page).OfType<PrinterAdapter>().FirstOrDefault(r => r.Controls[0].Text == "凉菜打印机");
+            Assert.True(Ui.waitFor(() => row() != null));
+            Button delete = Ui.run(() => Ui.descendants(row()).OfType<Button>().Single(b => b.Text == "删除"));
+            // the row, 删除 included, fits the list
+            Assert.True(Ui.run(() => delete.Parent.RectangleToScreen(delete.Bounds).Right <= row().Parent.RectangleToScreen(row().Parent.ClientRectangle).Right));
+            delete.BeginInvoke(new Action(delete.PerformClick));
+            Assert.True(Ui.waitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")));
+            Ui.run(() => first<Button>(Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == "MessageBoxForm")).PerformClick());
+            Assert.True(Ui.waitFor(() => row() == null));
         }
 
         [Fact]

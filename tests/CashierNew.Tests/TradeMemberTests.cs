@@ -201,6 +201,10 @@ namespace CashierNew.Tests
                 Assert.Equal(Enumerable.Range(1, rows.Count).Select(i => i.ToString()), rows.Select(row => row.Controls[0].Text).OrderBy(text => int.Parse(text)));
                 Assert.Contains(Ui.descendants(Ui.find<Control>(detail, "contentPanel")).OfType<MemberCardAdapter>(), row => row.Controls[0].Text == "序号");
             });
+            // a trade of the member's, opened from the member's page, leads back to it
+            ChildTradeDetail trade = openTrade(100001);
+            Ui.run(() => trade.close());
+            Assert.Same(detail, page<ChildMemberDetail>());
         }
 
         [Fact]

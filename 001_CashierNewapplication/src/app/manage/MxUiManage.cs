@@ -32,6 +32,11 @@ namespace CashierNew.application.app.manage
         /// </summary>
         public BaseForm currChildForm;
 
+        /// <summary>
+        /// 上一次换窗口或页面之前显示的页面
+        /// </summary>
+        public BaseForm lastChildForm;
+
         public static MxUiManage getInstance()
         {
             if (instance == null)
@@ -78,6 +83,7 @@ namespace CashierNew.application.app.manage
                 currForm.Hide();
             }
             currForm = form;
+            lastChildForm = currChildForm;
             currChildForm = form.currChildForm;
             form.Show();
             form.Activate();

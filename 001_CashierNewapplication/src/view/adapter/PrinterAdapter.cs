@@ -40,10 +40,8 @@ namespace CashierNew.application.view.adapter
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 24.41054F));
             RowStyles.Add(new RowStyle(SizeType.Percent, 100));
 
-            // Cells sized by their text, as in TradeAdapter, so the percent columns fit the list's width
             foreach (Label lb in new[] { lbName, lbType, lbCount })
             {
-                lb.AutoSize = true;
                 lb.Dock = DockStyle.Fill;
                 lb.Font = MxFont.Default.font_10px;
                 lb.ForeColor = MxColor.Default.text_1;
@@ -51,7 +49,6 @@ namespace CashierNew.application.view.adapter
             }
             lbName.TextAlign = ContentAlignment.MiddleLeft;
 
-            tpOperate.AutoSize = true;
             tpOperate.Dock = DockStyle.Fill;
             tpOperate.Margin = new Padding(0);
             tpOperate.ColumnCount = 2;
@@ -74,7 +71,6 @@ namespace CashierNew.application.view.adapter
 
         private void initButton(Button btn, string text)
         {
-            btn.AutoSize = true;
             btn.Dock = DockStyle.Fill;
             btn.Margin = new Padding(0);
             btn.Font = MxFont.Default.font_10px;

@@ -22,8 +22,8 @@ namespace CashierNew.application.view.form
     {
         public const int CHANGE_PAY_STATUS = 1001;
 
-        // The page in view when this detail was made: the trade list, the pending deposits or a member's detail
-        private BaseForm opener = MxUiManage.getInstance().currChildForm;
+        // The page in view before this detail: the trade list, the pending deposits or a member's detail
+        private BaseForm opener;
 
         public ChildTradeDetail()
         {
@@ -44,6 +44,7 @@ namespace CashierNew.application.view.form
         protected override void initData()
         {
             base.initData();
+            opener = MxUiManage.getInstance().lastChildForm;
             showTrade();
         }
 

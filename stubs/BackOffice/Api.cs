@@ -1,4 +1,4 @@
-// Stands in for the back-office server: the endpoints of shared/api.md §2, answering from and changing the in-memory store.
+// Stands in for the back-office server: every path the client calls mapped to its handler, and the handlers of staff, members, coupons and times cards, the update check and log upload, answering from and changing the in-memory store.
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stands in for the back-office server: online orders, reservations, deposits, invoices, shift statistics and kitchen printing of shared/api.md §2.8–2.13.
+// Stands in for the back-office server: online orders, reservations, deposits, invoices, shift statistics and kitchen printing, over the in-memory store.
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

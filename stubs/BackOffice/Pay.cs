@@ -1,4 +1,4 @@
-// Stands in for the back-office server: payments, trades and refunds of shared/api.md §2.6–2.7 over the in-memory store.
+// Stands in for the back-office server: payments with their discounts, trades and refunds over the in-memory store.
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

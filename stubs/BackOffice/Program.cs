@@ -1,4 +1,4 @@
-// Stands in for the back-office server: the signed HTTP API of shared/api.md and the long connection, over an in-memory store loaded from seed.json.
+// Stands in for the back-office server: the client's signed HTTP API and its long connection, over an in-memory store loaded from seed.json.
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

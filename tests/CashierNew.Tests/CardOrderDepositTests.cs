@@ -21,19 +21,13 @@ using Xunit;
 namespace CashierNew.Tests
 {
     /// <summary>
-    /// Coupons and times cards, online orders and reservations, deposits: jobs 24 to 38, against the seeded back office
+    /// Coupons and times cards, online orders and reservations, deposits, against the seeded back office
     /// (coupon 600000000004 of 王五 (李四's 600000000003 pays in CheckoutTests), times card 700000000001 of 张三 with 8 left, order 300010 with a reminder,
     /// reservations 71001-71004, deposit 80001 (take code 90000001) and the expired 80002). Orders the tests change are
     /// new ones, placed through the back office's customer side (/test/newOrder).
     /// </summary>
     public class CardOrderDepositTests
     {
-        private static T dialog<T>() where T : Form => TradeMemberTests.dialog<T>();
-        private static T page<T>() where T : BaseForm => TradeMemberTests.page<T>();
-        private static bool toast(string text) => TradeMemberTests.toast(text);
-        private static Form confirmBox() => TradeMemberTests.confirmBox();
-        private static string printed(Action action) => ShiftSettingTests.printed(action);
-
         // The visible button with this caption, as the user finds it.
         private static Button button(Control parent, string text)
         {
@@ -68,15 +62,6 @@ namespace CashierNew.Tests
             Assert.True(Ui.waitFor(() => !Application.OpenForms.OfType<LoadingDialog>().Any(d => d.Visible), 20));
         }
 
-        // Answers the modal box 温馨提示 (a confirm or a message) the code waits in.
-        private static void answer(bool ok)
-        {
-            Form box = null;
-            Assert.True(Ui.waitFor(() => (box = confirmBox()) != null));
-            Ui.run(() => box.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel);
-            Assert.True(Ui.waitFor(() => confirmBox() == null));
-        }
-
         // The customer side of the back office (its /test/ hooks).
         private static JObject customer(string path, JObject body)
         {
@@ -89,7 +74,7 @@ namespace CashierNew.Tests
         }
 
         // A customer's new order, told (pushed) while the checkout page is in view: a push that reloads the order page
-        // while another request's loading tip is closing can leave the UI thread in a loop Mono never ends (see the report)
+        // while another request's loading tip is closing can leave the UI thread in a loop Mono never ends
         private static long newOrder(string module)
         {
             Ui.run(() => MxUiManage.getInstance().showCheckoutForm());
@@ -119,16 +104,6 @@ namespace CashierNew.Tests
             Assert.True(Ui.waitFor(() => SocketAction.getInstance().SocketLoginStatus, 20));
         }
 
-        // The order's state once the back office has it (or the last one seen)
-        private static int state(long orderId, int expected)
-        {
-            for (int i = 0; i < 20 && order(orderId).ApiOrderStatus != expected; i++)
-            {
-                System.Threading.Thread.Sleep(250);
-            }
-            return order(orderId).ApiOrderStatus;
-        }
-
         private static ChildOrder orderPage(string module, int status)
         {
             ChildOrder page = Ui.run(() =>
@@ -147,12 +122,6 @@ namespace CashierNew.Tests
             return page;
         }
 
-        private static string ticket(DateTime since, string printer)
-        {
-            return Directory.GetFiles(Program.APP_PATH + "prints", "*" + printer + ".txt").Where(f => File.GetLastWriteTime(f) >= since)
-                .OrderBy(f => f).Aggregate("", (text, f) => text + File.ReadAllText(f));
-        }
-
         // ---------------- E. coupons and cards ----------------
 
         [Fact]
@@ -160,10 +129,10 @@ namespace CashierNew.Tests
         {
             Session.asManager();
             Ui.run(() => MxUiManage.getInstance().showChildForm<FormChild, ChildGiftCard>("member_give_card"));
-            ChildGiftCard gift = page<ChildGiftCard>();
+            ChildGiftCard gift = Ui.page<ChildGiftCard>();
             Assert.True(Ui.waitFor(() => Ui.find<Control>(gift, "detailPanel").Visible && Ui.find<Label>(gift, "lbTitle").Text == "满100减20"));
             Assert.NotNull(Ui.run(() => Ui.find<Control>(gift, "imgQR").BackgroundImage));
-            string slip = printed(() => press(button(gift, "打印二维码")));
+            string slip = Session.printed(() => press(button(gift, "打印二维码")));
             Assert.Contains("满100减20", slip);
             Assert.Contains("cardInfoId=40001&type=wx", slip);
         }
@@ -173,9 +142,9 @@ namespace CashierNew.Tests
         {
             Session.asManager();
             Ui.run(() => MxUiManage.getInstance().showChildForm<FormChild, ChildVerifyCard>("member_consume"));
-            ChildVerifyCard verify = page<ChildVerifyCard>();
+            ChildVerifyCard verify = Ui.page<ChildVerifyCard>();
             Ui.run(() => Ui.click(Ui.find<Control>(verify, "tabCoupon")));
-            string slip = printed(() =>
+            string slip = Session.printed(() =>
             {
                 Ui.run(() =>
                 {
@@ -193,7 +162,7 @@ namespace CashierNew.Tests
                 Ui.find<EditText>(verify, "etCode").Text = "600000000004";
                 verify.PressEvent(Keys.Return);
             });
-            Assert.True(Ui.waitFor(() => Session.toast() != null && Session.toast() != "卡券核销成功"));
+            Assert.True(Session.toast("该券已使用或已失效"));
         }
 
         [Fact]
@@ -201,23 +170,23 @@ namespace CashierNew.Tests
         {
             Session.asManager();
             Ui.run(() => MxUiManage.getInstance().showChildForm<FormChild, ChildVerifyCard>("member_consume"));
-            ChildVerifyCard verify = page<ChildVerifyCard>();
+            ChildVerifyCard verify = Ui.page<ChildVerifyCard>();
             Ui.run(() => Ui.click(Ui.find<Control>(verify, "tabTimes")));
             Ui.run(() =>
             {
                 Ui.find<EditText>(verify, "etCode").Text = "700000000001";
                 Ui.find<MxButton>(verify, "btnVerify").PerformClick();
             });
-            TimesCardVerifyDialog dialog = dialog<TimesCardVerifyDialog>();
+            TimesCardVerifyDialog dialog = Ui.dialog<TimesCardVerifyDialog>();
             int left = Ui.run(() => int.Parse(new string(Ui.find<Label>(dialog, "lbTimes").Text.Where(char.IsDigit).ToArray())));
             Ui.run(() => Ui.find<EditText>(dialog, "etTimes").Text = (left + 1).ToString());
             press(dialog, "btnSure");
-            Assert.True(toast(string.Format("核销次数不能大于剩余次数，最多核销{0}次", left)));
-            string slip = printed(() =>
+            Assert.True(Session.toast(string.Format("核销次数不能大于剩余次数，最多核销{0}次", left)));
+            string slip = Session.printed(() =>
             {
                 Ui.run(() => Ui.find<EditText>(dialog, "etTimes").Text = "1");
                 press(dialog, "btnSure");
-                Assert.True(toast("核销成功"));
+                Assert.True(Session.toast("核销成功"));
             });
             Assert.Contains("洗车10次卡", slip);
             Assert.Contains((left - 1).ToString(), slip);
@@ -240,14 +209,14 @@ namespace CashierNew.Tests
             });
             Control found = row(Ui.find<Control>(page, "listView"), "300010");
             press(button(found, "详情"));
-            OrderDetailDialog detail = dialog<OrderDetailDialog>();
+            OrderDetailDialog detail = Ui.dialog<OrderDetailDialog>();
             Assert.Equal(300010, Ui.run(() => detail.getOrderData().OrderId));
             Assert.True(Ui.run(() => Ui.descendants(detail).Any(c => c.Text.Contains("科技园10栋"))));
             Ui.run(() => detail.Close());
             Ui.run(() => Ui.find<EditText>(page, "etSearch").Text = "");
             ChildOrder reserve = orderPage("reserve", 0);
             press(button(row(Ui.find<Control>(reserve, "listView"), "81001"), "详情"));
-            OrderBookDetailDialog book = dialog<OrderBookDetailDialog>();
+            OrderBookDetailDialog book = Ui.dialog<OrderBookDetailDialog>();
             Assert.True(Ui.run(() => Ui.descendants(book).Any(c => c.Text.Contains("赵女士"))));
             Ui.run(() => book.Close());
         }
@@ -257,7 +226,6 @@ namespace CashierNew.Tests
         {
             Session.asManager();
             long id = newOrder("eatIn");
-            DateTime start = DateTime.Now.AddSeconds(-1);
             ChildOrder page = orderPage("eatIn", 1);
             Ui.run(() =>
             {
@@ -265,11 +233,14 @@ namespace CashierNew.Tests
                 page.PressEvent(Keys.Return);
             });
             settle();
-            press(button(row(Ui.find<Control>(page, "listView"), id.ToString()), "接单"));
-            answer(true);
+            string kitchen = Session.printed(() =>
+            {
+                press(button(row(Ui.find<Control>(page, "listView"), id.ToString()), "接单"));
+                Ui.answer(true);
+            }, printer: "后厨打印机");
             Ui.run(() => Ui.find<EditText>(page, "etSearch").Text = "");
-            Assert.True(Ui.waitFor(() => ticket(start, "后厨打印机").Contains("宫保鸡丁")));
-            Assert.Equal(2, state(id, 2));
+            Assert.Contains("宫保鸡丁", kitchen);
+            Assert.True(Ui.waitFor(() => order(id).ApiOrderStatus == 2, fromTestThread: true));
         }
 
         [Fact]
@@ -279,12 +250,12 @@ namespace CashierNew.Tests
             long id = newOrder("takeOut");
             ChildOrder page = orderPage("takeOut", 1);
             press(button(row(Ui.find<Control>(page, "listView"), id.ToString()), "拒单"));
-            RefuseDialog refuse = dialog<RefuseDialog>();
+            RefuseDialog refuse = Ui.dialog<RefuseDialog>();
             press(refuse, "btnSure");
-            Assert.True(toast("请选择拒单原因"));
+            Assert.True(Session.toast("请选择拒单原因"));
             Ui.run(() => ((RadioButton)Ui.find<Control>(refuse, "flReason").Controls[1]).Checked = true);
             press(refuse, "btnSure");
-            answer(true);
+            Ui.answer(true);
             Assert.True(Ui.waitFor(() => Ui.openForm<RefuseDialog>() == null));
             OrderData refused = order(id);
             Assert.Equal(3, refused.ApiOrderStatus);
@@ -297,10 +268,10 @@ namespace CashierNew.Tests
             Session.asManager();
             long id = newOrder("takeOut");
             Ui.run(() => HttpAction.getInstance().acceptOrder(id, true, false));
-            Assert.Equal(5, state(id, 5));
+            Assert.True(Ui.waitFor(() => order(id).ApiOrderStatus == 5, fromTestThread: true));
             ChildOrder page = orderPage("takeOut", 5);
             press(button(row(Ui.find<Control>(page, "listView"), id.ToString()), "发货"));
-            DeliverDialog deliver = dialog<DeliverDialog>();
+            DeliverDialog deliver = Ui.dialog<DeliverDialog>();
             Assert.True(Ui.waitFor(() => Ui.find<ComboBox>(deliver, "cbCompany").Items.Count == 3));
             Ui.run(() =>
             {
@@ -313,10 +284,10 @@ namespace CashierNew.Tests
             // take-out orders are finished by their delivery; the shop finishes a self-take order
             long selfTake = newOrder("selfTake");
             Ui.run(() => HttpAction.getInstance().acceptOrder(selfTake, true, false));
-            Assert.Equal(6, state(selfTake, 6));
+            Assert.True(Ui.waitFor(() => order(selfTake).ApiOrderStatus == 6, fromTestThread: true));
             page = orderPage("selfTake", 6);
             press(button(row(Ui.find<Control>(page, "listView"), selfTake.ToString()), "完成自取"));
-            answer(true);
+            Ui.answer(true);
             settle();
             Assert.Equal(7, order(selfTake).ApiOrderStatus);
         }
@@ -327,7 +298,7 @@ namespace CashierNew.Tests
             Session.asManager();
             ChildOrder page = orderPage("takeOut", -1);
             press(button(row(Ui.find<Control>(page, "listView"), "300010"), "回复"));
-            RePlyDialog reply = dialog<RePlyDialog>();
+            RePlyDialog reply = Ui.dialog<RePlyDialog>();
             Ui.run(() =>
             {
                 Ui.find<EditText>(reply, "etReply").Text = "马上送到";
@@ -343,15 +314,15 @@ namespace CashierNew.Tests
             Session.asManager();
             long id = newOrder("eatIn");
             Ui.run(() => HttpAction.getInstance().acceptOrder(id, true, false));
-            Assert.Equal(2, state(id, 2));
+            Assert.True(Ui.waitFor(() => order(id).ApiOrderStatus == 2, fromTestThread: true));
             OrderData data = order(id);
             Ui.run(() => OrderController.getInstance().showOrderDetailDialog(data));
-            OrderDetailDialog detail = dialog<OrderDetailDialog>();
+            OrderDetailDialog detail = Ui.dialog<OrderDetailDialog>();
             press(button(detail, "退款"));
-            RefundProductDialog refund = dialog<RefundProductDialog>();
+            RefundProductDialog refund = Ui.dialog<RefundProductDialog>();
             Ui.run(() => Ui.find<RadioButton>(refund, "rbPart").Checked = true);
             press(refund, "btnSure");
-            Assert.True(toast("请选择退款商品"));
+            Assert.True(Session.toast("请选择退款商品"));
             // one 宫保鸡丁 (32.00) by its stepper
             Control line = row(refund, "宫保鸡丁");
             while (Ui.run(() => line.Controls.Find("btnPlus", true).Length == 0))
@@ -372,15 +343,14 @@ namespace CashierNew.Tests
             Session.asManager();
             ChildOrder page = orderPage("eatIn", 2);
             press(button(row(Ui.find<Control>(page, "listView"), "300002"), "打印"));
-            PrintOrderDialog print = dialog<PrintOrderDialog>();
-            DateTime start = DateTime.Now.AddSeconds(-1);
-            string receipt = printed(() => press(print, "btnSure"));
+            PrintOrderDialog print = Ui.dialog<PrintOrderDialog>();
+            string receipt = null, kitchen = Session.printed(() => receipt = Session.printed(() => press(print, "btnSure")), printer: "后厨打印机");
             Assert.Contains("300002", receipt);
             // the kitchen template makes 热菜 (area 1) only, one ticket an item
-            Assert.Contains("米饭", ticket(start, "后厨打印机"));
+            Assert.Contains("米饭", kitchen);
             ChildOrder reserve = orderPage("reserve", 0);
             Control booked = row(Ui.find<Control>(reserve, "listView"), "81002");
-            string slip = printed(() => press(button(booked, "打印")));
+            string slip = Session.printed(() => press(button(booked, "打印")));
             Assert.Contains("预约订单", slip);
         }
 
@@ -390,7 +360,7 @@ namespace CashierNew.Tests
             Session.asManager();
             ChildOrder page = orderPage("reserve", 0);
             press(page, "btnAddBook");
-            AddBookOrderDialog add = dialog<AddBookOrderDialog>();
+            AddBookOrderDialog add = Ui.dialog<AddBookOrderDialog>();
             Ui.run(() =>
             {
                 Ui.find<EditText>(add, "etPhone").Text = "13911112222";
@@ -398,23 +368,23 @@ namespace CashierNew.Tests
                 Ui.find<EditText>(add, "etCount").Text = "1";
             });
             press(add, "btnChooseService");
-            ChooseBookServiceDialog choose = dialog<ChooseBookServiceDialog>();
+            ChooseBookServiceDialog choose = Ui.dialog<ChooseBookServiceDialog>();
             Button service = null;
             Assert.True(Ui.waitFor(() => (service = Ui.find<Control>(choose, "flProduct").Controls.OfType<Button>().FirstOrDefault(b => b.Text.StartsWith("面部深层护理"))) != null));
             press(service);
             Assert.True(Ui.waitFor(() => Ui.find<ComboBox>(add, "cbTime").SelectedItem != null));
             string time = Ui.run(() => Ui.find<ComboBox>(add, "cbTime").SelectedItem.ToString());
             press(add, "btnConfirm");
-            Assert.True(toast("预约成功"));
+            Assert.True(Session.toast("预约成功"));
             Assert.Equal(time, search("13911112222").ReserveTime.Substring(11));
             page = orderPage("reserve", 1);
             press(button(row(Ui.find<Control>(page, "listView"), "81001"), "修改"));
-            AddBookOrderDialog change = dialog<AddBookOrderDialog>();
+            AddBookOrderDialog change = Ui.dialog<AddBookOrderDialog>();
             Assert.Equal("修改预约", Ui.run(() => change.Text));
             Assert.True(Ui.waitFor(() => Ui.find<ComboBox>(change, "cbTime").SelectedItem?.ToString() == "09:30"));
             Ui.run(() => Ui.find<EditText>(change, "etRemark").Text = "改到靠窗");
             press(change, "btnConfirm");
-            Assert.True(toast("修改成功"));
+            Assert.True(Session.toast("修改成功"));
             Assert.Equal("改到靠窗", search("13600000001").Remark);
         }
 
@@ -458,7 +428,7 @@ namespace CashierNew.Tests
         private static ChildSave depositPage()
         {
             Ui.run(() => MxUiManage.getInstance().showChildForm<FormChild, ChildSave>("deposit_view"));
-            ChildSave page = page<ChildSave>();
+            ChildSave page = Ui.page<ChildSave>();
             settle();
             return page;
         }
@@ -469,7 +439,7 @@ namespace CashierNew.Tests
             MxListView<SaveItemData> list = Ui.run(() => Ui.find<MxListView<SaveItemData>>(page, "listView"));
             Assert.True(Ui.waitFor(() => list.getSource().getDataList().Any(i => i.Id == id)));
             Ui.run(() => list.setSelectIndex(list.getSource().getDataList().FindIndex(i => i.Id == id)));
-            return dialog<SaveDetailDialog>();
+            return Ui.dialog<SaveDetailDialog>();
         }
 
         // 提取, as its tab on the deposit page opens it
@@ -477,7 +447,7 @@ namespace CashierNew.Tests
         {
             ChildSave save = depositPage();
             Ui.run(() => Ui.click(Ui.find<Control>(save, "tabGet")));
-            ChildGet get = page<ChildGet>();
+            ChildGet get = Ui.page<ChildGet>();
             settle();
             return get;
         }
@@ -507,15 +477,13 @@ namespace CashierNew.Tests
                 Ui.find<EditText>(page, "etBox").Text = "B-8";
             });
             press(page, "btnConfirm");
-            SaveResultDialog result = dialog<SaveResultDialog>();
-            DateTime begin = DateTime.Now.AddSeconds(-1);
+            SaveResultDialog result = Ui.dialog<SaveResultDialog>();
             Assert.False(Ui.run(() => Ui.find<Control>(result, "plSaveSuccess").Visible));
-            string slip = printed(() =>
+            // printed after the list is asked for again
+            string slip = Session.printed(() =>
             {
                 customer("/test/depositConfirm", new JObject());
                 Assert.True(Ui.waitFor(() => Ui.find<Control>(result, "plSaveSuccess").Visible, 15));
-                // printed after the list is asked for again
-                Assert.True(Ui.waitFor(() => ticket(begin, "shift-test") != ""));
             });
             Assert.Contains("长城干红(750ml)", slip);
             Assert.Contains("B-8", slip);
@@ -530,15 +498,15 @@ namespace CashierNew.Tests
             ChildSave page = depositPage();
             SaveDetailDialog detail80001 = detail(page, 80001);
             press(detail80001, "btnEdit");
-            AddSaveProductDialog edit = dialog<AddSaveProductDialog>();
+            AddSaveProductDialog edit = Ui.dialog<AddSaveProductDialog>();
             Ui.run(() => Ui.find<EditText>(edit, "etBox").Text = "A-9");
             press(edit, "btnSure");
-            Assert.True(toast("修改成功"));
+            Assert.True(Session.toast("修改成功"));
             Assert.Equal("A-9", item(80001).BoxName);
             SaveDetailDialog expired = detail(page, 80002);
             press(expired, "btnOperate");
-            answer(true);
-            Assert.True(toast("过期提取成功"));
+            Ui.answer(true);
+            Assert.True(Session.toast("过期提取成功"));
             Assert.True(Ui.waitFor(() => Ui.openForm<SaveDetailDialog>() == null));
             Assert.NotEqual(4, item(80002).Status);
             long stored = deposit();
@@ -546,17 +514,18 @@ namespace CashierNew.Tests
             settle();
             SaveDetailDialog fresh = detail(page, stored);
             press(fresh, "btnOperate");
-            answer(true);
-            Assert.True(toast("取消寄存成功"));
+            Ui.answer(true);
+            Assert.True(Session.toast("取消寄存成功"));
             Assert.Equal(3, item(stored).Status);
         }
 
-        // A deposit of one 茅台 for 王五, made as the new-deposit form makes it and confirmed by the member; its item id.
-        private static long deposit()
+        // A deposit of one 茅台 for 王五 kept for the days given, made as the new-deposit form makes it and confirmed by the
+        // member; its item id.
+        private static long deposit(int days = 30)
         {
             AddSaveItemResult added = null;
             ProductData product = new ProductData { Id = 3, ProductId = 3, ProductName = "茅台", Specs = "500ml", Unit = "瓶", Num = 1 };
-            Ui.run(() => HttpAction.getInstance().saveItemAdd("13800000003", 2, DateTime.Now.AddDays(30).ToString("yyyy-MM-dd 23:59:59"), "", "C-1",
+            Ui.run(() => HttpAction.getInstance().saveItemAdd("13800000003", 2, DateTime.Now.AddDays(days).ToString("yyyy-MM-dd 23:59:59"), "", "C-1",
                 new List<ProductData> { product }, null, result => added = result));
             Assert.True(Ui.waitFor(() => added != null));
             customer("/test/depositConfirm", new JObject { ["orderId"] = added.OrderId });
@@ -572,47 +541,43 @@ namespace CashierNew.Tests
             Session.asManager();
             ChildGet get = takePage();
             int before = item(80001).ProductNum;
-            DateTime begin = DateTime.Now.AddSeconds(-1);
-            string slip = printed(() =>
-            {
-                Ui.run(() =>
-                {
-                    Ui.find<EditText>(get, "etCode").Text = "90000001";
-                    Ui.find<EditText>(get, "etNum").Text = "1";
-                });
-                press(get, "btnTake");
-                // 提取成功 is told in a box; the slip prints once it is answered
-                answer(true);
-                Assert.True(Ui.waitFor(() => ticket(begin, "shift-test") != ""));
-            });
+            // 提取成功 is told in a box; the slip prints once it is answered
+            string slip = Session.printed(() => Assert.Equal("提取成功", take(get, "90000001", 1)));
             Assert.Contains("拉菲红酒", slip);
             Assert.Equal(before - 1, item(80001).ProductNum);
             Control record = row(Ui.find<Control>(get, "listView"), "拉菲红酒");
             press(button(record, "取消"));
-            answer(true);
-            Assert.True(toast("取消成功"));
+            Ui.answer(true);
+            Assert.True(Session.toast("取消成功"));
             Assert.Equal(before, item(80001).ProductNum);
         }
-   
-        // ---------------- rules these jobs rest on ----------------
+
+        // Takes out as the page does; what the page answers in its box.
+        private static string take(ChildGet get, string code, int num)
+        {
+            Ui.run(() =>
+            {
+                Ui.find<EditText>(get, "etCode").Text = code;
+                Ui.find<EditText>(get, "etNum").Text = num.ToString();
+            });
+            press(get, "btnTake");
+            return Ui.answer(true);
+        }
+
+        // ---------------- the rules these rest on ----------------
 
         [Fact]
         public void TakeOutBeyondWhatIsLeftOrOfAnExpiredItemIsRefused()
         {
             Session.asManager();
+            long expired = deposit(-1);
             ChildGet get = takePage();
-            int before = item(80001).ProductNum;
-            foreach (string code in new[] { "90000001", "90000002" })
-            {
-                Ui.run(() =>
-                {
-                    Ui.find<EditText>(get, "etCode").Text = code;
-                    Ui.find<EditText>(get, "etNum").Text = (before + 1).ToString();
-                });
-                press(get, "btnTake");
-                answer(true);
-            }
-            Assert.Equal(before, item(80001).ProductNum);
+            int left = item(80001).ProductNum;
+            Assert.Equal("提取数量超出剩余数量" + left, take(get, "90000001", left + 1));
+            // an item's id takes it out as its take code does
+            Assert.Equal("寄存已过期，请使用过期提取", take(get, expired.ToString(), 1));
+            Assert.Equal(left, item(80001).ProductNum);
+            Assert.Equal(1, item(expired).ProductNum);
         }
 
         [Fact]
@@ -626,20 +591,20 @@ namespace CashierNew.Tests
             {
                 SaveDetailDialog detailDialog = detail(page, stored);
                 press(detailDialog, "btnOperate");
-                answer(true);
-                ManagePswDialog psw = dialog<ManagePswDialog>();
+                Ui.answer(true);
+                ManagePswDialog psw = Ui.dialog<ManagePswDialog>();
                 Assert.Equal(1, item(stored).Status);
                 Ui.run(() => Ui.find<EditText>(psw, "etPsw").Text = "wrong");
                 press(psw, "btnSure");
-                answer(true);
+                Ui.answer(true);
                 Assert.Equal(1, item(stored).Status);
                 Ui.run(() => Ui.openForm<ManagePswDialog>()?.Close());
                 press(detailDialog, "btnOperate");
-                answer(true);
-                psw = dialog<ManagePswDialog>();
+                Ui.answer(true);
+                psw = Ui.dialog<ManagePswDialog>();
                 Ui.run(() => Ui.find<EditText>(psw, "etPsw").Text = "admin123");
                 press(psw, "btnSure");
-                Assert.True(toast("取消寄存成功"));
+                Assert.True(Session.toast("取消寄存成功"));
                 Assert.Equal(3, item(stored).Status);
             }
             finally
@@ -659,16 +624,18 @@ namespace CashierNew.Tests
             Session.asManager();
             string sound = Program.APP_PATH + "sound.log";
             connected();
-            int spoken = File.Exists(sound) ? File.ReadAllLines(sound).Length : 0;
-            customer("/test/riderCancel", new JObject { ["orderId"] = 300007 });
-            Assert.True(Ui.waitFor(() => File.Exists(sound) && File.ReadAllLines(sound).Skip(spoken).Any(l => l.EndsWith("你有外送订单无骑手接单，请重新发起配送"))));
             ChildOrder page = orderPage("takeOut", 8);
             Control list = Ui.find<Control>(page, "listView");
-            // the client takes the newest delivery record by its time, in seconds: the rider is called a second later
-            System.Threading.Thread.Sleep(1100);
+            Func<string, bool> offers = text => Ui.waitFor(() => Ui.descendants(list).Any(c => c is Label && c.Text == "300007" && Ui.descendants(c.Parent).OfType<Button>().Any(b => b.Text == text)));
             press(button(row(list, "300007"), "呼叫骑手"));
-            Assert.True(Ui.waitFor(() => Ui.descendants(list).Any(c => c is Label && c.Text == "300007" && Ui.descendants(c.Parent).OfType<Button>().Any(b => b.Text == "取消配送"))));
-            Assert.Equal(8, order(300007).ApiOrderStatus);
+            Assert.True(offers("取消配送"));
+            int spoken = File.Exists(sound) ? File.ReadAllLines(sound).Length : 0;
+            // the client takes the newest delivery record by its time, in seconds: the rider cancels a second after the call
+            System.Threading.Thread.Sleep(1100);
+            customer("/test/riderCancel", new JObject { ["orderId"] = 300007 });
+            Assert.True(Ui.waitFor(() => File.Exists(sound) && File.ReadAllLines(sound).Skip(spoken).Any(l => l.EndsWith("你有外送订单无骑手接单，请重新发起配送"))));
+            Ui.run(() => page.PressEvent(Keys.Return));
+            Assert.True(offers("呼叫骑手"));
         }
     }
 }

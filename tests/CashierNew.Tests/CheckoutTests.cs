@@ -9,7 +9,6 @@ using CashierNew.application.view.adapter;
 using CashierNew.application.view.dialog;
 using CashierNew.application.view.form;
 using CashierNew.application.view.widget;
-using Device.print;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,37 +20,18 @@ using Xunit;
 namespace CashierNew.Tests
 {
     /// <summary>
-    /// The session and the checkout, as the program runs them (jobs 1 to 11), against the seeded back office:
+    /// The session and the checkout, as the program runs them, against the seeded back office:
     /// an 18-digit code pays by WeChat; 1636 + a card number pays from the member's wallet (张三 0001 with two
     /// coupons, 李四 0002 with a single-use 10元 coupon, 王五 0003).
     /// </summary>
     public class CheckoutTests
     {
         private const string WX_CODE = "134567890123456789";
-        private const string PRINTER = "checkout-test";
-
-        private static bool toast(string text) => Ui.waitFor(() => Session.toast() == text);
-
-        private static T dialog<T>() where T : Form => TradeMemberTests.dialog<T>();
-
-        private static T page<T>() where T : BaseForm
-        {
-            Assert.True(Ui.waitFor(() => MxUiManage.getInstance().currChildForm is T && MxUiManage.getInstance().currChildForm.Visible));
-            return Ui.run(() => (T)MxUiManage.getInstance().currChildForm);
-        }
 
         private static Form host() => Ui.run(() => Application.OpenForms.Cast<Form>().First(f => f.GetType() == typeof(BaseForm)));
 
         // runs the action without waiting for it: for actions that ask in a modal box
         private static void later(Action action) => host().BeginInvoke(action);
-
-        // answers the 温馨提示 box
-        private static void answer(DialogResult result)
-        {
-            Form box = null;
-            Assert.True(Ui.waitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "温馨提示" && f.DialogResult == DialogResult.None)) != null));
-            Ui.run(() => box.DialogResult = result);
-        }
 
         private static void set(Control parent, string name, string text) => Ui.find<Control>(parent, name).Text = text;
 
@@ -107,28 +87,6 @@ namespace CashierNew.Tests
         private static void mouse(Control control, string method) => typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
 
-        // runs the action with a printer of this test's own; the ticket it printed last
-        private static string printed(Action action, SettingPrint setting)
-        {
-            SettingPrint saved = CashierPool.printSetting;
-            DateTime start = DateTime.Now.AddSeconds(-1);
-            setting.Printer = new PrinterDevice { Type = PrinterType.IP, Port = "127.0.0.1", Name = PRINTER };
-            CashierPool.printSetting = setting;
-            string folder = Program.APP_PATH + "prints";
-            Func<string> last = () => !Directory.Exists(folder) ? null : Directory.GetFiles(folder, "*" + PRINTER + ".txt")
-                .Where(f => File.GetLastWriteTime(f) >= start).OrderBy(f => f).Select(File.ReadAllText).LastOrDefault();
-            try
-            {
-                action();
-                Ui.waitFor(() => last() != null);
-            }
-            finally
-            {
-                CashierPool.printSetting = saved;
-            }
-            return last() ?? "";
-        }
-
         // ---------------- A. Session / shell ----------------
 
         [Fact]
@@ -142,7 +100,7 @@ namespace CashierNew.Tests
                     Ui.click(Ui.find<Control>(MxUiManage.getInstance().currForm, "btnAgreement"));
                     return (FormLogin)MxUiManage.getInstance().currForm;
                 });
-                Assert.Equal("商户合作协议", Ui.run(() => dialog<AgreementDialog>().Text));
+                Assert.Equal("商户合作协议", Ui.run(() => Ui.dialog<AgreementDialog>().Text));
                 Ui.run(() =>
                 {
                     Ui.openForm<AgreementDialog>().Close();
@@ -189,9 +147,9 @@ namespace CashierNew.Tests
             Ui.run(() =>
             {
                 DialogManage.getInstance().showMenu(false);
-                Ui.click(Ui.find<Control>(dialog<WindowMenu>(), "btnMember"));
+                Ui.click(Ui.find<Control>(Ui.dialog<WindowMenu>(), "btnMember"));
             });
-            page<ChildMember>();
+            Ui.page<ChildMember>();
             Assert.True(Ui.waitFor(() => Ui.find<TabButton>(main, "tabMember").Checked && !Ui.find<TabButton>(main, "tabCashier").Checked));
         }
 
@@ -214,7 +172,7 @@ namespace CashierNew.Tests
                 mouse(Ui.find<Label>(window, "lbAmount"), "OnMouseDown");
                 mouse(Ui.find<Label>(window, "lbAmount"), "OnMouseUp");
             });
-            WindowMenu menu = dialog<WindowMenu>();
+            WindowMenu menu = Ui.dialog<WindowMenu>();
             Assert.True(Ui.run(() => menu.IsFromSuspend));
             Ui.run(() => menu.Hide());
         }
@@ -230,7 +188,7 @@ namespace CashierNew.Tests
             try
             {
                 later(() => Program.logout(false, true));
-                answer(DialogResult.Cancel);
+                Ui.answer(false);
                 Assert.NotNull(Ui.run(() => CashierPool.loginResult));
                 // the back office no longer knows the token: status -2
                 Ui.run(() =>
@@ -238,7 +196,7 @@ namespace CashierNew.Tests
                     CashierPool.loginResult.AccessToken = "expired";
                     HttpAction.getUserList();
                 });
-                Assert.True(toast("登陆信息过期，请重新登陆"));
+                Assert.True(Session.toast("登陆信息过期，请重新登陆"));
                 Assert.True(Ui.waitFor(() => Ui.openForm<FormLogin>() != null && CashierPool.loginResult == null));
                 Assert.Null(Ui.openForm<FormMain>());
             }
@@ -259,7 +217,7 @@ namespace CashierNew.Tests
                 UpdateHelper.updateDatas.Clear();
                 HttpAction.CheckUpdate(0);
             });
-            CheckUpdateDialog update = dialog<CheckUpdateDialog>();
+            CheckUpdateDialog update = Ui.dialog<CheckUpdateDialog>();
             Assert.Contains("发现1个新版本", Ui.run(() => Ui.find<Label>(update, "lbVersion").Text));
             Assert.Contains("V1.0.1", Ui.run(() => Ui.find<Control>(update, "tbDescription").Text));
             Ui.run(() => update.Close());
@@ -272,7 +230,7 @@ namespace CashierNew.Tests
         {
             ChildCheckout checkout = checkoutPage();
             Ui.run(() => checkout.PressEvent(Keys.Add));
-            RemarkDialog remark = dialog<RemarkDialog>();
+            RemarkDialog remark = Ui.dialog<RemarkDialog>();
             Ui.run(() =>
             {
                 set(remark, "etRemark", "少放冰");
@@ -297,7 +255,7 @@ namespace CashierNew.Tests
                 CashierPool.CUR_TRADE = null;
                 hotKey("key_quick_checkout");
             });
-            Assert.Contains("收款金额：6.00元", Ui.run(() => dialog<PayResultDialog>().Msg));
+            Assert.Contains("收款金额：6.00元", Ui.run(() => Ui.dialog<PayResultDialog>().Msg));
             Ui.run(() => MainController.requestCode(Device.scanner.Code_Type.barcode_type, WX_CODE));
             Assert.True(Ui.waitFor(() => CashierPool.CUR_TRADE?.IncomeAmount == 6m, 20));
         }
@@ -314,12 +272,12 @@ namespace CashierNew.Tests
                 set(checkout, "etCode", "163688000000000002");
                 checkout.PressEvent(Keys.Return);
             });
-            PayCardDialog picker = dialog<PayCardDialog>();
+            PayCardDialog picker = Ui.dialog<PayCardDialog>();
             MxDataGridView grid = Ui.run(() => Ui.find<MxDataGridView>(picker, "gridView"));
             Assert.True(Ui.waitFor(() => grid.Count() > 0));
             Label income = Ui.run(() => Ui.find<Label>(picker, "lbIncomeAmount")), card = Ui.run(() => Ui.find<Label>(picker, "lbCard"));
             Ui.run(() => Ui.click(Ui.find<Control>(picker, "btnPay")));
-            Assert.True(toast("会员余额不足，不可以支付"));
+            Assert.True(Session.toast("会员余额不足，不可以支付"));
             Ui.run(() => Ui.click(grid.getTotalData()[grid.Source.FindIndex(c => ((CardCouponData)c).CardMemberRelationId == 50003)]));
             Assert.True(Ui.waitFor(() => card.Visible && card.Text == "￥10.00"));
             Ui.run(() => Ui.click(Ui.find<Control>(picker, "btnPay")));
@@ -339,16 +297,16 @@ namespace CashierNew.Tests
             Assert.Equal("OPERATE_SUCCESS", first.PayStatus);
             // 待处理押金, and the detail of the first
             Ui.run(() => Ui.click(Ui.find<Control>(checkout, "btnWaitFinish")));
-            MxListView<TradeData> list = Ui.run(() => Ui.find<MxListView<TradeData>>(page<ChildAuthorization>(), "listView"));
+            MxListView<TradeData> list = Ui.run(() => Ui.find<MxListView<TradeData>>(Ui.page<ChildAuthorization>(), "listView"));
             Func<AuthorizationAdapter> row = () => Ui.descendants(list).OfType<AuthorizationAdapter>().FirstOrDefault(a => a.Controls.OfType<Label>().Any(l => l.Text == first.TradeId.ToString()));
             Assert.True(Ui.waitFor(() => row() != null));
             Ui.run(() => Ui.click(row().Controls.OfType<Button>().First()));
             Assert.True(Ui.waitFor(() => MxUiManage.getInstance().currChildForm is ChildTradeDetail && CashierPool.CUR_TRADE.TradeId == first.TradeId));
-            ChildTradeDetail detail = page<ChildTradeDetail>();
+            ChildTradeDetail detail = Ui.page<ChildTradeDetail>();
             Ui.run(() => set(detail, "etAuthAmount", "30"));
             later(() => Ui.click(Ui.find<Control>(detail, "btnAuthFinish")));
-            answer(DialogResult.OK);
-            page<ChildTrade>();
+            Ui.answer(true);
+            Ui.page<ChildTrade>();
             TradeData completed = trade(first.TradeId);
             Assert.Equal(4, completed.RelevancePosType);
             Assert.Equal(30m, trade(completed.RelevanceTradeId).IncomeAmount);
@@ -359,10 +317,10 @@ namespace CashierNew.Tests
                 HttpAction.queryTradeDetail(second.TradeId, "", 2);
             });
             Assert.True(Ui.waitFor(() => MxUiManage.getInstance().currChildForm is ChildTradeDetail && CashierPool.CUR_TRADE.TradeId == second.TradeId));
-            detail = page<ChildTradeDetail>();
+            detail = Ui.page<ChildTradeDetail>();
             later(() => Ui.click(Ui.find<Control>(detail, "btnAuthRevoke")));
-            answer(DialogResult.OK);
-            page<ChildAuthorization>();
+            Ui.answer(true);
+            Ui.page<ChildAuthorization>();
             Assert.Equal(20m, trade(second.TradeId).RefundAmount);
         }
 
@@ -386,7 +344,7 @@ namespace CashierNew.Tests
                 // A: 微信支付, and an Alipay code comes
                 member.PressEvent(Keys.A);
                 MainController.requestCode(Device.scanner.Code_Type.barcode_type, "284567890123456789");
-                Assert.Equal("请扫码正确的微信付款码", Session.toast());
+                Assert.True(Session.toast("请扫码正确的微信付款码"));
                 member.PressEvent(Keys.D);
                 CashierPool.CUR_TRADE = null;
                 Ui.click(Ui.find<Control>(member, "btnPay"));
@@ -428,7 +386,7 @@ namespace CashierNew.Tests
                 {
                     set(mini, "etSku", "123");
                     mini.ConbindPressEvent(Keys.Control, Keys.Enter);
-                    Assert.Equal("查无此编码商品，请确保输入正确的商品编码", Session.toast());
+                    Assert.True(Session.toast("查无此编码商品，请确保输入正确的商品编码"));
                     Assert.Equal("共3个", Ui.find<Label>(mini, "lbSkuCount").Text);
                     Assert.Equal("￥9.00", Ui.find<Label>(mini, "lbSkuAmount").Text);
                     CashierPool.CUR_TRADE = null;
@@ -451,14 +409,14 @@ namespace CashierNew.Tests
         public void QuickPointTicketPrintsTheClaimCode()
         {
             Session.asManager();
-            string ticket = printed(() =>
+            string ticket = Session.printed(() =>
             {
                 Ui.run(() => hotKey("key_point_ticket"));
-                InputPointDialog input = dialog<InputPointDialog>();
+                InputPointDialog input = Ui.dialog<InputPointDialog>();
                 Ui.run(() =>
                 {
                     Ui.click(Ui.find<Control>(input, "btnSure"));
-                    Assert.Equal("请输入积分", Session.toast());
+                    Assert.True(Session.toast("请输入积分"));
                     set(input, "etPoint", "20");
                     Ui.click(Ui.find<Control>(input, "btnSure"));
                 });
@@ -487,13 +445,13 @@ namespace CashierNew.Tests
                     List<Control> rows = Ui.find<MxDataGridView>(picker, "gridView").getTotalData().Cast<Control>().ToList();
                     Ui.click(rows[0]);
                     Ui.click(rows[1]);
-                    Assert.Equal("已选优惠券存在不可叠加券", Session.toast());
+                    Assert.True(Session.toast("已选优惠券存在不可叠加券"));
                     Ui.click(rows[0]);
                     Ui.click(rows[1]);
                     Ui.click(rows[0]);
-                    Assert.Equal("当前优惠券不可叠加", Session.toast());
+                    Assert.True(Session.toast("当前优惠券不可叠加"));
                     Ui.click(rows[2]);
-                    Assert.Equal("该卡券不可用", Session.toast());
+                    Assert.True(Session.toast("该卡券不可用"));
                     Assert.Equal(new[] { other }, CashierPool.cardList);
                 });
             }
@@ -514,13 +472,13 @@ namespace CashierNew.Tests
             {
                 TradeController trades = TradeController.getInstance();
                 trades.authFinish(sale, "10");
-                Assert.Equal("非预授权请求流水无法操作", Session.toast());
+                Assert.True(Session.toast("非预授权请求流水无法操作"));
                 trades.authRevoke(done);
-                Assert.Equal("该流水已消费", Session.toast());
+                Assert.True(Session.toast("该流水已消费"));
                 trades.authFinish(open, "60");
-                Assert.Equal("消费金额不能大于总金额", Session.toast());
+                Assert.True(Session.toast("消费金额不能大于总金额"));
                 trades.authFinish(open, "10", "20");
-                Assert.Equal("不打折金额不能大于消费金额", Session.toast());
+                Assert.True(Session.toast("不打折金额不能大于消费金额"));
             });
         }
     }

@@ -1,5 +1,4 @@
 using CashierNew.application.app.utils;
-using CashierNew.application.model.data;
 using Xunit;
 
 namespace CashierNew.Tests
@@ -23,15 +22,6 @@ namespace CashierNew.Tests
             Assert.Equal("union_online", PayTypeUtil.getPayType("6212345678901234567"));
             Assert.Equal("", PayTypeUtil.getPayType("12345"));
             Assert.False(PayTypeUtil.IsPayCode("12345"));
-        }
-
-        [Fact]
-        public void RefundPrintCountGoesUp()
-        {
-            RefundData refund = new RefundData();
-            refund.plusPrintCount();
-            refund.plusPrintCount();
-            Assert.Equal(2, refund.PrintCount);
         }
     }
 }

@@ -6,7 +6,6 @@ using CashierNew.application.model.data;
 using CashierNew.application.view.form;
 using CashierNew.application.view.form.setting;
 using CashierNew.application.view.widget;
-using Device.print;
 using System;
 using System.IO;
 using System.Linq;
@@ -20,8 +19,6 @@ namespace CashierNew.Tests
     /// </summary>
     public class ShiftSettingTests
     {
-        private const string PRINTER = "shift-test";
-
         private static T first<T>(Control parent) where T : Control
         {
             foreach (Control child in parent.Controls)
@@ -53,27 +50,6 @@ namespace CashierNew.Tests
             Ui.run(() => Ui.find<MxButton>(MxUiManage.getInstance().currChildForm, "btnSave").PerformClick());
         }
 
-        /// <summary>
-        /// Runs the action with a receipt printer of this test's own; returns the ticket it printed last.
-        /// </summary>
-        internal static string printed(Action action)
-        {
-            SettingPrint setting = CashierPool.printSetting;
-            DateTime start = DateTime.Now.AddSeconds(-1);
-            CashierPool.printSetting = new SettingPrint { Printer = new PrinterDevice { Type = PrinterType.IP, Port = "127.0.0.1", Name = PRINTER } };
-            try
-            {
-                action();
-            }
-            finally
-            {
-                CashierPool.printSetting = setting;
-            }
-            string folder = Program.APP_PATH + "prints";
-            return Directory.GetFiles(folder, "*" + PRINTER + ".txt").Where(f => File.GetLastWriteTime(f) >= start)
-                .OrderBy(f => f).Select(File.ReadAllText).LastOrDefault() ?? "";
-        }
-
         [Fact]
         public void SettingSavedOnItsPageIsWhatConfigGivesAndThePageShowsAgain()
         {
@@ -83,7 +59,7 @@ namespace CashierNew.Tests
             {
                 Ui.run(() => Ui.find<NumericUpDown>(page, "numWindowTime").Value = 9);
                 save();
-                Assert.Equal("保存成功", Session.toast());
+                Assert.True(Session.toast("保存成功"));
                 Assert.Equal(9, CashierConfig.getOrderSetting().WindowTime);
                 Assert.Equal(9, Ui.run(() =>
                 {
@@ -180,7 +156,7 @@ namespace CashierNew.Tests
             });
             // the table is built again from the answer
             Assert.True(Ui.waitFor(() => table.Controls.Count > 0 && table.Controls[0] != shown));
-            string ticket = printed(() => Ui.run(() =>
+            string ticket = Session.printed(() => Ui.run(() =>
             {
                 Ui.find<MxButton>(settle, "btnPrint").PerformClick();
                 settle.close();
@@ -195,7 +171,7 @@ namespace CashierNew.Tests
             Session.asManager();
             try
             {
-                string slip = printed(() =>
+                string slip = Session.printed(() =>
                 {
                     BaseForm handOver = Ui.run(() =>
                     {
@@ -209,7 +185,7 @@ namespace CashierNew.Tests
                     Ui.run(() => first<Button>(Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == "MessageBoxForm")).PerformClick());
                     Assert.True(Ui.waitFor(() => CashierPool.loginResult == null && Ui.openForm<FormLogin>() != null));
                 });
-                Assert.Equal("交班成功", Session.toast());
+                Assert.True(Session.toast("交班成功"));
                 Assert.Contains("交班单", slip);
                 Assert.DoesNotContain("重打印", slip);
             }
@@ -223,7 +199,7 @@ namespace CashierNew.Tests
                 return Ui.find<Control>(MxUiManage.getInstance().currChildForm, "listView");
             });
             Assert.True(Ui.waitFor(() => first<Button>(list) != null));
-            string reprint = printed(() => Ui.run(() =>
+            string reprint = Session.printed(() => Ui.run(() =>
             {
                 Ui.click(first<Button>(list));
                 BaseForm detail = MxUiManage.getInstance().currChildForm;
@@ -243,7 +219,7 @@ namespace CashierNew.Tests
             File.WriteAllText(folder + "shift-test.log", "shift test");
             OtherSettingPanel page = settingPage<OtherSettingPanel>(12);
             Ui.run(() => Ui.find<MxButton>(page, "btnLog").PerformClick());
-            Assert.True(Ui.waitFor(() => Session.toast() == "上传成功", 20));
+            Assert.True(Session.toast("上传成功", 20));
             // the logs go once the toast is up
             Assert.True(Ui.waitFor(() => !File.Exists(folder + "shift-test.log")));
         }

@@ -21,22 +21,11 @@ namespace CashierNew.Tests
     /// </summary>
     public class TradeMemberTests
     {
-        internal static bool toast(string text)
-        {
-            return Ui.waitFor(() => Application.OpenForms.OfType<Toast>().Any(t => t.Visible && t.Controls.OfType<Label>().First().Text == text));
-        }
-
-        internal static T page<T>() where T : BaseForm
-        {
-            Assert.True(Ui.waitFor(() => MxUiManage.getInstance().currChildForm is T));
-            return Ui.run(() => (T)MxUiManage.getInstance().currChildForm);
-        }
-
         private static ChildTradeDetail openTrade(long tradeId)
         {
             Ui.run(() => HttpAction.queryTradeDetail(tradeId, "", 2));
             Assert.True(Ui.waitFor(() => MxUiManage.getInstance().currChildForm is ChildTradeDetail && CashierPool.CUR_TRADE?.TradeId == tradeId));
-            return page<ChildTradeDetail>();
+            return Ui.page<ChildTradeDetail>();
         }
 
         private static ChildMemberDetail openMember(long memberId)
@@ -44,7 +33,7 @@ namespace CashierNew.Tests
             Ui.run(() => CashierPool.CUR_MEMBER = null);
             Ui.run(() => HttpAction.getInstance().queryMemberDetail(memberId));
             Assert.True(Ui.waitFor(() => MxUiManage.getInstance().currChildForm is ChildMemberDetail && CashierPool.CUR_MEMBER?.MemberId == memberId));
-            return page<ChildMemberDetail>();
+            return Ui.page<ChildMemberDetail>();
         }
 
         /// <summary>
@@ -56,29 +45,6 @@ namespace CashierNew.Tests
             Ui.run(() => HttpAction.refreshMemberDetail(memberId));
             Assert.True(Ui.waitFor(() => CashierPool.CUR_MEMBER != null));
             return Ui.run(() => CashierPool.CUR_MEMBER);
-        }
-
-        /// <summary>
-        /// Asks again, from the test thread, until the condition holds (for conditions that wait themselves).
-        /// </summary>
-        private static bool eventually(Func<bool> condition)
-        {
-            for (int i = 0; i < 20 && !condition(); i++)
-            {
-                System.Threading.Thread.Sleep(250);
-            }
-            return condition();
-        }
-
-        internal static T dialog<T>() where T : Form
-        {
-            Assert.True(Ui.waitFor(() => Ui.openForm<T>() != null));
-            return Ui.openForm<T>();
-        }
-
-        internal static Form confirmBox()
-        {
-            return Ui.run(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Text == "温馨提示"));
         }
 
         [Fact]
@@ -111,8 +77,8 @@ namespace CashierNew.Tests
                 Ui.find<EditText>(detail, "etRefundAmount").Text = "35.51";
                 Ui.find<MxButton>(detail, "btnRefund").PerformClick();
             });
-            Assert.True(toast("退款金额不能大于可退金额"));
-            Assert.Null(confirmBox());
+            Assert.True(Session.toast("退款金额不能大于可退金额"));
+            Assert.Null(Ui.confirmBox());
         }
 
         [Fact]
@@ -127,17 +93,15 @@ namespace CashierNew.Tests
                     Ui.find<EditText>(detail, "etRefundAmount").Text = "1";
                     Ui.find<MxButton>(detail, "btnRefund").PerformClick();
                 });
-                PermissionDialog permission = dialog<PermissionDialog>();
-                Assert.Null(confirmBox());
+                PermissionDialog permission = Ui.dialog<PermissionDialog>();
+                Assert.Null(Ui.confirmBox());
                 Ui.run(() =>
                 {
                     Ui.find<EditText>(permission, "etAccount").Text = "admin";
                     Ui.find<EditText>(permission, "etPsw").Text = "admin123";
                     Ui.find<MxButton>(permission, "btnSure").PerformClick();
                 });
-                Form box = null;
-                Assert.True(Ui.waitFor(() => (box = confirmBox()) != null));
-                Ui.run(() => box.DialogResult = DialogResult.Cancel);
+                Ui.answer(false);
             }
             finally
             {
@@ -150,15 +114,15 @@ namespace CashierNew.Tests
         {
             Session.asManager();
             Ui.run(() => TradeController.getInstance().shortcutRefund());
-            ShortcutRefundDialog refund = dialog<ShortcutRefundDialog>();
+            ShortcutRefundDialog refund = Ui.dialog<ShortcutRefundDialog>();
             Ui.run(() =>
             {
                 Ui.find<EditText>(refund, "etTradeId").Text = "123456";
                 Ui.find<MxButton>(refund, "btnQuery").PerformClick();
             });
-            Assert.True(toast("找不到流水数据"));
+            Assert.True(Session.toast("找不到流水数据"));
             Ui.run(() => Ui.find<MxButton>(refund, "btnRefund").PerformClick());
-            Assert.True(toast("请先查找流水数据"));
+            Assert.True(Session.toast("请先查找流水数据"));
             Ui.run(() => TradeController.getInstance().closeShortcutRefund());
         }
 
@@ -168,14 +132,14 @@ namespace CashierNew.Tests
             Session.asManager();
             ChildTradeDetail detail = openTrade(100002);
             Ui.run(() => Ui.find<MxButton>(detail, "btnInvoice").PerformClick());
-            OpenInvoiceDialog invoice = dialog<OpenInvoiceDialog>();
+            OpenInvoiceDialog invoice = Ui.dialog<OpenInvoiceDialog>();
             Assert.True(Ui.waitFor(() => invoice.Controls.Find("openInvoicePanel", false).Length == 1));
             Ui.run(() =>
             {
                 Ui.find<EditText>(invoice, "tfAmount").Text = "35.51";
                 Ui.find<ImgButton>(invoice, "imgButton1").PerformClick();
             });
-            Assert.True(toast("开票金额不能大于流水金额"));
+            Assert.True(Session.toast("开票金额不能大于流水金额"));
             Ui.run(() =>
             {
                 Ui.find<EditText>(invoice, "tfAmount").Text = "30";
@@ -210,7 +174,7 @@ namespace CashierNew.Tests
             ChildMemberDetail detail = openMember(30002);
             MemberData before = Ui.run(() => CashierPool.CUR_MEMBER);
             Ui.run(() => Ui.find<MxButton>(detail, "btnEdit").PerformClick());
-            MemberEditInfoDialog edit = dialog<MemberEditInfoDialog>();
+            MemberEditInfoDialog edit = Ui.dialog<MemberEditInfoDialog>();
             Ui.run(() =>
             {
                 MxCombobox level = Ui.find<MxCombobox>(edit, "cbLevel");
@@ -218,7 +182,7 @@ namespace CashierNew.Tests
                 Ui.find<EditText>(edit, "etRemark").Text = "常客";
                 Ui.find<MxButton>(edit, "btnSure").PerformClick();
             });
-            Assert.True(toast("会员修改成功"));
+            Assert.True(Session.toast("会员修改成功"));
             MemberData after = reload(30002);
             Assert.NotEqual(before.LevelId, after.LevelId);
             Assert.Equal("常客", after.Remark);
@@ -227,7 +191,7 @@ namespace CashierNew.Tests
                 HttpAction.changeMemberLevel(30002, before.LevelId, "");
                 HttpAction.getInstance().modifyMember(before.Nickname, 30002, before.Cellphone, before.Birthday, "", "", "", before.Remark ?? "");
             });
-            Assert.True(eventually(() => reload(30002).LevelId == before.LevelId));
+            Assert.True(Ui.waitFor(() => reload(30002).LevelId == before.LevelId, fromTestThread: true));
         }
 
         [Fact]
@@ -238,12 +202,12 @@ namespace CashierNew.Tests
             MemberData member = Ui.run(() => CashierPool.CUR_MEMBER);
             Assert.False(string.IsNullOrEmpty(member.EntityCardNumber));
             Ui.run(() => Ui.find<MxButton>(detail, "btnReturnCard").PerformClick());
-            MemberReturnCardDialog returnCard = dialog<MemberReturnCardDialog>();
+            MemberReturnCardDialog returnCard = Ui.dialog<MemberReturnCardDialog>();
             Ui.run(() => Ui.find<MxButton>(returnCard, "btnSure").PerformClick());
-            page<ChildMember>();
+            Ui.page<ChildMember>();
             Assert.True(string.IsNullOrEmpty(reload(30002).EntityCardNumber));
             Ui.run(() => HttpAction.issueCard(member));
-            IssueCardSucceedDialog issued = dialog<IssueCardSucceedDialog>();
+            IssueCardSucceedDialog issued = Ui.dialog<IssueCardSucceedDialog>();
             Ui.run(() => issued.Close());
             Assert.Equal(member.EntityCardNumber, reload(30002).EntityCardNumber);
         }
@@ -256,7 +220,7 @@ namespace CashierNew.Tests
             try
             {
                 Ui.run(() => MemberController.getInstance().memberChangeBalance(member));
-                MemberChangeBalanceDialog balance = dialog<MemberChangeBalanceDialog>();
+                MemberChangeBalanceDialog balance = Ui.dialog<MemberChangeBalanceDialog>();
                 Assert.False(Ui.run(() => Ui.find<EditText>(balance, "etGiftAmount").Visible));
                 Ui.run(() => balance.Close());
             }
@@ -276,17 +240,17 @@ namespace CashierNew.Tests
             ChildMemberDetail detail = openMember(30003);
             decimal points = Ui.run(() => CashierPool.CUR_MEMBER.RemainPoint);
             Ui.run(() => Ui.find<MxButton>(detail, "btnPoint").PerformClick());
-            MemberChangePointDialog change = dialog<MemberChangePointDialog>();
+            MemberChangePointDialog change = Ui.dialog<MemberChangePointDialog>();
             Ui.run(() =>
             {
                 Ui.find<MxRadioButton>(change, "rbMinus").Checked = true;
                 Ui.find<EditText>(change, "etPoint").Text = "7";
                 Ui.find<MxButton>(change, "btnSure").PerformClick();
             });
-            Assert.True(toast("修改积分成功！"));
+            Assert.True(Session.toast("修改积分成功！"));
             Assert.Equal(points - 7, reload(30003).RemainPoint);
             Ui.run(() => HttpAction.getInstance().modifyMemberPoint(30003, "", "", "7", ""));
-            Assert.True(eventually(() => reload(30003).RemainPoint == points));
+            Assert.True(Ui.waitFor(() => reload(30003).RemainPoint == points, fromTestThread: true));
         }
 
         [Fact]
@@ -295,7 +259,7 @@ namespace CashierNew.Tests
             Session.asManager();
             ChildMemberDetail detail = openMember(30003);
             Ui.run(() => Ui.find<MxButton>(detail, "btnTimesCard").PerformClick());
-            MemberChangeTimesCardDialog change = dialog<MemberChangeTimesCardDialog>();
+            MemberChangeTimesCardDialog change = Ui.dialog<MemberChangeTimesCardDialog>();
             TimesCardData card = Ui.run(() => (TimesCardData)Ui.find<ComboBox>(change, "cbTimesCard").SelectedItem);
             Ui.run(() =>
             {
@@ -303,7 +267,7 @@ namespace CashierNew.Tests
                 Ui.find<EditText>(change, "etCount").Text = "1";
                 Ui.find<MxButton>(change, "btnSure").PerformClick();
             });
-            Assert.True(toast("次卡修改成功"));
+            Assert.True(Session.toast("次卡修改成功"));
             Ui.run(() => Ui.find<MxButton>(detail, "btnTimesCard").PerformClick());
             Assert.True(Ui.waitFor(() => Ui.openForm<MemberChangeTimesCardDialog>() != null && Ui.openForm<MemberChangeTimesCardDialog>() != change));
             TimesCardData after = Ui.run(() => (TimesCardData)Ui.find<ComboBox>(Ui.openForm<MemberChangeTimesCardDialog>(), "cbTimesCard").SelectedItem);
@@ -320,10 +284,10 @@ namespace CashierNew.Tests
         {
             Session.asManager();
             Ui.run(() => MemberController.getInstance().memberGiftCouponCard(new MemberData { MemberId = 30003 }));
-            MemberGiftCouponCardDialog gift = dialog<MemberGiftCouponCardDialog>();
+            MemberGiftCouponCardDialog gift = Ui.dialog<MemberGiftCouponCardDialog>();
             Assert.True(Ui.waitFor(() => Ui.find<Control>(gift, "cardPanel").Controls.OfType<MxCombobox>().Any()));
             Ui.run(() => Ui.find<MxButton>(gift, "btnSure").PerformClick());
-            Assert.True(toast("请选择卡券"));
+            Assert.True(Session.toast("请选择卡券"));
             Ui.run(() => gift.Close());
         }
 
@@ -337,7 +301,7 @@ namespace CashierNew.Tests
                 CashierPool.curRechargeMember = member;
                 MxUiManage.getInstance().showChildForm<FormChild, ChildMemberRecharge>();
             });
-            ChildMemberRecharge recharge = page<ChildMemberRecharge>();
+            ChildMemberRecharge recharge = Ui.page<ChildMemberRecharge>();
             Ui.run(() =>
             {
                 Ui.find<EditText>(recharge, "etAmount").Text = "12";
@@ -355,14 +319,14 @@ namespace CashierNew.Tests
         {
             Session.asManager();
             Ui.run(() => MxUiManage.getInstance().showChildForm<FormChild, ChildSendCard>());
-            ChildSendCard send = page<ChildSendCard>();
+            ChildSendCard send = Ui.page<ChildSendCard>();
             Ui.run(() =>
             {
                 Ui.find<EditText>(send, "etPhone").Text = "13800000003";
                 Ui.find<EditText>(send, "etCardNumber").Text = "";
                 Ui.find<MxButton>(send, "btnIssue").PerformClick();
             });
-            Assert.True(toast("请先刷卡"));
+            Assert.True(Session.toast("请先刷卡"));
         }
     }
 }

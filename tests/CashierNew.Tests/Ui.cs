@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 namespace CashierNew.Tests
 {
@@ -49,14 +50,15 @@ namespace CashierNew.Tests
         }
 
         /// <summary>
-        /// Waits on the test thread, the UI thread running, until the condition holds.
+        /// Waits on the test thread, the UI thread running, until the condition holds. It is asked on the UI thread, or
+        /// on the test thread if it waits itself (asks the back office and waits for the answer).
         /// </summary>
-        public static bool waitFor(Func<bool> condition, int seconds = 10)
+        public static bool waitFor(Func<bool> condition, int seconds = 10, bool fromTestThread = false)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (DateTime.Now < end)
             {
-                if (run(condition))
+                if (fromTestThread ? condition() : run(condition))
                 {
                     return true;
                 }
@@ -68,6 +70,45 @@ namespace CashierNew.Tests
         public static T openForm<T>() where T : Form
         {
             return run(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible));
+        }
+
+        /// <summary>
+        /// The window of the type, once it is up.
+        /// </summary>
+        public static T dialog<T>() where T : Form
+        {
+            Assert.True(waitFor(() => openForm<T>() != null));
+            return openForm<T>();
+        }
+
+        /// <summary>
+        /// The page of the type, once the program shows it.
+        /// </summary>
+        public static T page<T>() where T : BaseForm
+        {
+            Assert.True(waitFor(() => MxUiManage.getInstance().currChildForm is T && MxUiManage.getInstance().currChildForm.Visible));
+            return run(() => (T)MxUiManage.getInstance().currChildForm);
+        }
+
+        /// <summary>
+        /// The modal box 温馨提示 (a confirm or a message) the program waits in, not yet answered.
+        /// </summary>
+        public static Form confirmBox()
+        {
+            return run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "温馨提示" && f.DialogResult == DialogResult.None));
+        }
+
+        /// <summary>
+        /// Answers the box 温馨提示 once it is up; the message it showed.
+        /// </summary>
+        public static string answer(bool ok)
+        {
+            Form box = null;
+            Assert.True(waitFor(() => (box = confirmBox()) != null));
+            string message = run(() => box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string);
+            run(() => box.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel);
+            Assert.True(waitFor(() => !box.Visible));
+            return message;
         }
 
         public static T find<T>(Control parent, string name) where T : Control

@@ -623,12 +623,14 @@ namespace CashierNew.Tests
         {
             Session.asManager();
             string sound = Program.APP_PATH + "sound.log";
-            connected();
             ChildOrder page = orderPage("takeOut", 8);
             Control list = Ui.find<Control>(page, "listView");
             Func<string, bool> offers = text => Ui.waitFor(() => Ui.descendants(list).Any(c => c is Label && c.Text == "300007" && Ui.descendants(c.Parent).OfType<Button>().Any(b => b.Text == text)));
             press(button(row(list, "300007"), "呼叫骑手"));
             Assert.True(offers("取消配送"));
+            // the push comes to a fresh reader once the lists asked for again have come
+            settle();
+            connected();
             int spoken = File.Exists(sound) ? File.ReadAllLines(sound).Length : 0;
             // the client takes the newest delivery record by its time, in seconds: the rider cancels a second after the call
             System.Threading.Thread.Sleep(1100);

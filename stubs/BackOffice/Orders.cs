@@ -185,13 +185,13 @@ namespace BackOffice
                 {
                     JObject d = ((JArray)o["detailList"]).OfType<JObject>().FirstOrDefault(x => (long)x["detailId"] == (long)line["detailId"]);
                     int n = (int)line["count"];
-                    if (d == null || n <= 0 || (int)d["refundCount"] + n > (int)d["count"]) return Fail("退款数量有误");
+                    if (d == null || n <= 0 || (int)d["cancelCount"] + n > (int)d["count"]) return Fail("退款数量有误");
                     fee += Dec(d["price"]) * n;
                 }
                 foreach (JObject line in q.A("refundData").OfType<JObject>())
                 {
                     JObject d = ((JArray)o["detailList"]).OfType<JObject>().First(x => (long)x["detailId"] == (long)line["detailId"]);
-                    d["refundCount"] = (int)d["refundCount"] + (int)line["count"];
+                    d["cancelCount"] = (int)d["cancelCount"] + (int)line["count"];
                     JObject copy = Clone(d);
                     copy["count"] = line["count"];
                     copy["refundTime"] = Now;
@@ -787,7 +787,7 @@ namespace BackOffice
             o2["isSm"] = false;
             o2["dailySerialNumber"] = Arr("orders").Count + 1;
             o2.Remove("remindInfo");
-            foreach (JObject d in ((JArray)o2["detailList"]).OfType<JObject>()) { d["detailId"] = NewId(); d["orderId"] = id; d["refundCount"] = 0; }
+            foreach (JObject d in ((JArray)o2["detailList"]).OfType<JObject>()) { d["detailId"] = NewId(); d["orderId"] = id; d["cancelCount"] = 0; }
             Arr("orders").Add(o2);
             Push(2001, new JObject { ["taskId"] = NewId(), ["orderId"] = id, ["module"] = module });
             return Ok(OrderOut(o2));

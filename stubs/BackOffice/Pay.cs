@@ -12,6 +12,8 @@ namespace BackOffice
         static JObject Trade(long id) { return Find("trades", "tradeId", id); }
         static bool Paid(JObject t) { return Str(t["payStatus"]) == "SUCCESS" || Str(t["payStatus"]) == "OPERATE_SUCCESS" || Str(t["payStatus"]) == "REVOKED"; }
         static string PayName(string payType) { string s = Str(S["payTypeNames"][payType ?? ""]); return s != "" ? s : payType; }
+        /// <summary>A trade's module as the client names it (ApplicationConfig: pay 收款, recharge 会员充值; its screens: consume 手动消费, order 商城订单), for a refund's module_text, the refund slip's 交易类型.</summary>
+        static string ModuleName(string module) { string s = Str(S["moduleNames"][module ?? ""]); return s != "" ? s : module; }
 
         static JObject NewTrade(Q q, string module, string payType, decimal order, decimal income, long memberId, int posType)
         {
@@ -280,7 +282,7 @@ namespace BackOffice
                 ["memberId"] = t["memberId"], ["wordRecordId"] = 0, ["module"] = t["module"], ["fromType"] = "pc_cashier", ["refundAmount"] = fee,
                 ["refundStatus"] = 1, ["refund_status_text"] = "退款成功", ["refundMessage"] = "", ["refundTime"] = Now, ["createTime"] = Now, ["remark"] = remark,
                 ["printCount"] = 0, ["posType"] = t["posType"], ["posTypeText"] = t["posTypeText"], ["retryTime"] = "", ["from_type_text"] = "收银台",
-                ["module_text"] = t["module"], ["userInfo"] = q.User == null ? null : UserInfo(q.User)
+                ["module_text"] = ModuleName(Str(t["module"])), ["userInfo"] = q.User == null ? null : UserInfo(q.User)
             };
             ((JArray)t["refundList"]).Add(r);
             t["refundAmount"] = Dec(t["refundAmount"]) + fee;

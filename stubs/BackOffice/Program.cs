@@ -85,6 +85,16 @@ namespace BackOffice
 
         static void Handle(HttpListenerContext ctx)
         {
+            // The seed's logo address (shopInfo.logoUrl, cardLogoUrl) is no API call: it answers the client's blank placeholder image.
+            if (ctx.Request.Url.AbsolutePath == "/logo.png")
+            {
+                byte[] png = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logo.png"));
+                ctx.Response.ContentType = "image/png";
+                ctx.Response.OutputStream.Write(png, 0, png.Length);
+                ctx.Response.Close();
+                Console.WriteLine("{0} {1} -> image/png", DateTime.Now.ToString("HH:mm:ss"), ctx.Request.Url.AbsolutePath);
+                return;
+            }
             string text;
             try
             {

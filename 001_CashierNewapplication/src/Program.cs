@@ -24,7 +24,8 @@ namespace CashierNew
         {
             log4net.Config.XmlConfigurator.Configure();
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
+            // GDI+ 绘制文字:Mono 的 TextRenderer 在标签高度容不下整行时什么也不画,订单详情里按空标签定高的商品行就会空白
+            Application.SetCompatibleTextRenderingDefault(true);
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             Application.ThreadException += (sender, e) => WriteLog(e.Exception, "ThreadException");
             AppDomain.CurrentDomain.UnhandledException += (sender, e) => WriteLog(e.ExceptionObject as Exception, "UnhandledException");

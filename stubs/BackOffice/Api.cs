@@ -111,7 +111,7 @@ namespace BackOffice
             }, "登录成功");
         }
 
-        /// <summary>Never answers -1 (§1.4): a known refresh token gets a new access token, an unknown one ends the session (-2).</summary>
+        /// <summary>Never answers -1 (the client refreshes on -1, but not the refresh itself): a known refresh token gets a new access token, an unknown one ends the session (-2).</summary>
         static R RefreshToken(Q q)
         {
             long uid;
@@ -258,7 +258,7 @@ namespace BackOffice
             decimal fromBase = wallet >= 0 ? wallet : -Math.Min(Dec(m["baseAmount"]), -wallet), fromGift = wallet >= 0 ? gift : wallet - fromBase;
             string remark = q.S("remark");
             Wallet(m, fromBase, fromGift, wallet >= 0 ? "手动充值" : "手动扣款", remark);
-            JObject t = NewTrade(q, wallet >= 0 ? "recharge" : "consume", wallet >= 0 ? "cash" : "member_wallet", Math.Abs(wallet), Math.Abs(wallet), (long)m["memberId"], 1);
+            JObject t = NewTrade(q, wallet >= 0 ? "recharge" : "pay", wallet >= 0 ? "cash" : "member_wallet", Math.Abs(wallet), Math.Abs(wallet), (long)m["memberId"], 1);
             t["remark"] = remark;
             if (wallet >= 0) t["giftAmount"] = gift;
             else { t["walletBase"] = -fromBase; t["walletGift"] = -fromGift; }

@@ -194,7 +194,10 @@ namespace BackOffice
                     d["cancelCount"] = (int)d["cancelCount"] + (int)line["count"];
                     JObject copy = Clone(d);
                     copy["count"] = line["count"];
-                    copy["refundTime"] = Now;
+                    // an after-sale row as the order detail reads it: its refunded sum, reason (remark) and time (createTime)
+                    copy["cancelAmount"] = (Dec(d["price"]) * (int)line["count"]).ToString("0.00");
+                    copy["remark"] = q.S("remark");
+                    copy["createTime"] = copy["refundTime"] = Now;
                     ((JArray)o["refundDetailList"]).Add(copy);
                 }
             }

@@ -12,7 +12,7 @@ namespace BackOffice
         static JObject Trade(long id) { return Find("trades", "tradeId", id); }
         static bool Paid(JObject t) { return Str(t["payStatus"]) == "SUCCESS" || Str(t["payStatus"]) == "OPERATE_SUCCESS" || Str(t["payStatus"]) == "REVOKED"; }
         static string PayName(string payType) { string s = Str(S["payTypeNames"][payType ?? ""]); return s != "" ? s : payType; }
-        /// <summary>A trade's module as the client names it (ApplicationConfig: pay 收款, recharge 会员充值; its screens: consume 手动消费, order 商城订单), for a refund's module_text, the refund slip's 交易类型.</summary>
+        /// <summary>A trade's module as the client names it (ApplicationConfig: pay 收款, recharge 会员充值, eatIn 堂食 ...), for a refund's module_text, the refund slip's 交易类型.</summary>
         static string ModuleName(string module) { string s = Str(S["moduleNames"][module ?? ""]); return s != "" ? s : module; }
 
         static JObject NewTrade(Q q, string module, string payType, decimal order, decimal income, long memberId, int posType)

@@ -163,7 +163,7 @@ namespace BackOffice
         static string Str(JToken t) { return t == null || t.Type == JTokenType.Null ? "" : t.ToString(); }
         static JObject Clone(JToken t) { return t == null || t.Type == JTokenType.Null ? null : (JObject)t.DeepClone(); }
 
-        /// <summary>Paging of §1.7: the requested index echoed, totalCount of the whole filtered list.</summary>
+        /// <summary>Paging as the client reads it: the requested index echoed, totalCount of the whole filtered list.</summary>
         static JObject Page(IEnumerable<JToken> items, Q q, string list, string more = null)
         {
             List<JToken> all = items.ToList();

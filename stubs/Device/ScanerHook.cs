@@ -17,7 +17,8 @@ namespace Device.scanner
     /// hook watches the key presses of the application's message loop: characters that follow each
     /// other within the delay, ended by Enter, form a code; a code equal to one of equalsString
     /// (ignoring case) or matching one of the patterns of matchString goes to ScanerEvent, and
-    /// that Enter is not passed on. The keys themselves still reach the focused control. While
+    /// that Enter is not passed on. The keys themselves reach the focused control first; once they
+    /// form a code they are taken back out of its text box, as a scanner hook takes them. While
     /// isNoInput is set the hook takes no keys.
     /// </summary>
     public class ScanerHook : IMessageFilter
@@ -30,6 +31,9 @@ namespace Device.scanner
 
         private readonly System.Text.StringBuilder code = new System.Text.StringBuilder();
         private int lastKeyTime;
+        // the text box the code's keys went into, and where they began
+        private TextBoxBase target;
+        private int targetStart;
         private int delay = 50;
         private bool started;
 
@@ -90,6 +94,13 @@ namespace Device.scanner
                 code.Clear();
                 if (scanned.Length > 0 && matches(scanned))
                 {
+                    // what the box let in of the code (it may cut a code too long for it)
+                    int typed = target == null ? 0 : target.SelectionStart - targetStart;
+                    if (typed > 0 && scanned.StartsWith(target.Text.Substring(targetStart, typed)))
+                    {
+                        target.Text = target.Text.Remove(targetStart, typed);
+                        target.SelectionStart = targetStart;
+                    }
                     ScanerEvent?.Invoke(Code_Type.barcode_type, scanned);
                     return true;
                 }
@@ -101,6 +112,11 @@ namespace Device.scanner
                 if (!inTime)
                 {
                     code.Clear();
+                }
+                if (code.Length == 0)
+                {
+                    target = Control.FromChildHandle(m.HWnd) as TextBoxBase;
+                    targetStart = target?.SelectionStart ?? 0;
                 }
                 code.Append(c);
                 lastKeyTime = now;

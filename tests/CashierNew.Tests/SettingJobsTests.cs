@@ -24,29 +24,11 @@ namespace CashierNew.Tests
 {
     /// <summary>
     /// The report buttons, the receipt printer, the proxy, amount recognition, auto checkout and the
-    /// scanner (jobs 42, 45-49), each driven from the screen the program opens it on.
+    /// scanner, each driven from the screen the program opens it on.
     /// </summary>
     public class SettingJobsTests
     {
         private static readonly string CONFIG = Program.APP_PATH + "data/config/";
-
-        /// <summary>
-        /// The settings page at index, as the settings screen of the main window shows it.
-        /// </summary>
-        private static T page<T>(int index) where T : Control
-        {
-            return Ui.run(() =>
-            {
-                MxUiManage.getInstance().showChildForm<FormMain, ChildSetting>();
-                MxUiManage.getInstance().sendMessage<ChildSetting>(1, index);
-                return Ui.descendants(MxUiManage.getInstance().currChildForm).OfType<T>().First(p => p.Visible);
-            });
-        }
-
-        private static void save()
-        {
-            Ui.run(() => Ui.find<MxButton>(MxUiManage.getInstance().currChildForm, "btnSave").PerformClick());
-        }
 
         private static T shown<T>(string name) where T : Control
         {
@@ -86,16 +68,16 @@ namespace CashierNew.Tests
             string site = MxConfig.Default.URL_HTTP.TrimEnd('/');
             // no browser on this machine: the program tells the address to go to
             Ui.run(() => Ui.click(shown<Control>("ibBusinessReport")));
-            Assert.Equal("打开浏览器失败，请手动访问：" + site + "/report", Session.toast());
+            Assert.True(Session.toast("打开浏览器失败，请手动访问：" + site + "/report"));
             Ui.run(() => Ui.click(shown<Control>("ibBackstage")));
-            Assert.Equal("打开浏览器失败，请手动访问：" + site + "/", Session.toast());
+            Assert.True(Session.toast("打开浏览器失败，请手动访问：" + site + "/"));
         }
 
         [Fact]
         public void ReceiptPrinterAndOrderTemplateAreSavedTogetherAndTheTestPagePrints()
         {
             Session.asManager();
-            PrintSettingPanel print = page<PrintSettingPanel>(2);
+            PrintSettingPanel print = ShiftSettingTests.settingPage<PrintSettingPanel>(2);
             DateTime start = DateTime.Now.AddSeconds(-1);
             try
             {
@@ -108,7 +90,7 @@ namespace CashierNew.Tests
                     Ui.find<ComboBox>(template, "cbSpace").SelectedIndex = 2;
                     Ui.find<MxButton>(template, "btnSave").PerformClick();
                 });
-                Assert.Equal("保存成功", Session.toast());
+                Assert.True(Session.toast("保存成功"));
                 Ui.run(() =>
                 {
                     Ui.find<ComboBox>(print, "cbPrinterType").SelectedIndex = (int)PrinterType.IP;
@@ -116,7 +98,7 @@ namespace CashierNew.Tests
                     Ui.find<EditText>(print, "etName").Text = "前台打印机";
                     Ui.find<MxButton>(print, "btnTest").PerformClick();
                 });
-                save();
+                ShiftSettingTests.save();
                 SettingPrint saved = CashierConfig.getPrintSetting();
                 Assert.Equal("前台打印机", saved.Printer.Name);
                 Assert.False(saved.TemplateSetting.OrderTemplate["remark"].IsPrint);
@@ -150,7 +132,7 @@ namespace CashierNew.Tests
                 }
             });
             string port = ((IPEndPoint)proxy.LocalEndpoint).Port.ToString();
-            Ui.run(() => Ui.find<MxButton>(page<OtherSettingPanel>(12), "btnProxy").PerformClick());
+            Ui.run(() => Ui.find<MxButton>(ShiftSettingTests.settingPage<OtherSettingPanel>(12), "btnProxy").PerformClick());
             ProxySetDialog dialog = Ui.openForm<ProxySetDialog>();
             try
             {
@@ -164,7 +146,7 @@ namespace CashierNew.Tests
                 Assert.True(Ui.waitFor(() => Ui.find<Label>(dialog, "lbResult").Text == "连接成功", 20));
                 Assert.StartsWith("GET http://www.baidu.com/", asked);
                 Ui.run(() => Ui.find<MxButton>(dialog, "btnSave").PerformClick());
-                Assert.Equal("设置成功", Session.toast());
+                Assert.True(Session.toast("设置成功"));
                 Assert.Equal(new Uri("http://127.0.0.1:" + port + "/"), WebRequest.DefaultWebProxy.GetProxy(new Uri("http://www.baidu.com/")));
             }
             finally
@@ -180,7 +162,7 @@ namespace CashierNew.Tests
         {
             Session.asManager();
             // OCR finds nothing here (no engine): the page's part, framing the area and saving it
-            IdentifySettingPanel identify = page<IdentifySettingPanel>(6);
+            IdentifySettingPanel identify = ShiftSettingTests.settingPage<IdentifySettingPanel>(6);
             try
             {
                 Ui.run(() =>
@@ -198,8 +180,8 @@ namespace CashierNew.Tests
                     mouse(cutter, 0x202, 260, 160);
                 });
                 Assert.Equal("(100, 120)  160×40", Ui.run(() => Ui.find<Label>(identify, "tvArea").Text));
-                save();
-                Assert.Equal("保存成功", Session.toast());
+                ShiftSettingTests.save();
+                Assert.True(Session.toast("保存成功"));
                 CaptureData saved = CashierConfig.getIdentifySetting().CaptureData;
                 Assert.Equal(new Rectangle(100, 120, 160, 40), new Rectangle(saved.X, saved.Y, saved.Width, saved.Height));
             }
@@ -217,7 +199,7 @@ namespace CashierNew.Tests
         public void AutoCheckoutStepsKeyedOnItsPageAreSavedForEachPayType()
         {
             Session.asManager();
-            AutoCheckoutSettingPanel auto = page<AutoCheckoutSettingPanel>(4);
+            AutoCheckoutSettingPanel auto = ShiftSettingTests.settingPage<AutoCheckoutSettingPanel>(4);
             try
             {
                 Ui.run(() =>
@@ -231,8 +213,8 @@ namespace CashierNew.Tests
                     payType.SelectedIndex = 1;
                     keyDown(((EditText)rows.GetControlFromPosition(2, 1)).TextBox, Keys.Enter);
                 });
-                save();
-                Assert.Equal("保存成功", Session.toast());
+                ShiftSettingTests.save();
+                Assert.True(Session.toast("保存成功"));
                 SettingAutoCheckout saved = CashierConfig.getAutoCheckoutConfig();
                 Assert.True(saved.AutoCheckout && CashierConfig.getCheckoutSetting().IsAutoCheckout);
                 Assert.Equal(Keys.F5, saved.WechatData.HotKeyList[0].KeyCode);

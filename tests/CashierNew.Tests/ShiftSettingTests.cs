@@ -36,7 +36,7 @@ namespace CashierNew.Tests
         /// <summary>
         /// The settings page at index, in the settings screen of the main window.
         /// </summary>
-        private static T settingPage<T>(int index) where T : Control
+        internal static T settingPage<T>(int index) where T : Control
         {
             return Ui.run(() =>
             {
@@ -46,7 +46,7 @@ namespace CashierNew.Tests
             });
         }
 
-        private static void save()
+        internal static void save()
         {
             Ui.run(() => Ui.find<MxButton>(MxUiManage.getInstance().currChildForm, "btnSave").PerformClick());
         }

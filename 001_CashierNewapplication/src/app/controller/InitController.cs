@@ -241,9 +241,9 @@ namespace CashierNew.application.app.controller
 
             Device.scanner.ScanerHook.getInstance().matchString = listFilter;
             // The handler is removed before it is added, so repeated calls, including the 500 ms
-            // timer, never attach MainController.requestScannedCode twice.
-            Device.scanner.ScanerHook.getInstance().ScanerEvent -= new Device.scanner.ScanerHook.ScanerDelegate(MainController.requestScannedCode);
-            Device.scanner.ScanerHook.getInstance().ScanerEvent += new Device.scanner.ScanerHook.ScanerDelegate(MainController.requestScannedCode);
+            // timer, never attach MainController.requestCode twice.
+            Device.scanner.ScanerHook.getInstance().ScanerEvent -= new Device.scanner.ScanerHook.ScanerDelegate(MainController.requestCode);
+            Device.scanner.ScanerHook.getInstance().ScanerEvent += new Device.scanner.ScanerHook.ScanerDelegate(MainController.requestCode);
             // The hook runs only when monitoring is on and the delay is positive. Otherwise the
             // hook stops and the always-online timer is cancelled too.
             if (CashierPool.scanSetting.OpenScanMonitor && CashierPool.scanSetting.DelayTime > 0)

@@ -381,31 +381,6 @@ namespace CashierNew.application.app.controller
         }
 
         /// <summary>
-        /// 扫码枪送来的码。它的按键也打进了有焦点的输入框(金额框会多出码的数字):先去掉光标前打进去的那段码
-        /// </summary>
-        public static void requestScannedCode(Device.scanner.Code_Type type, string code)
-        {
-            Control box = MxUiManage.getInstance().currForm;
-            while (box is ContainerControl && ((ContainerControl)box).ActiveControl != null)
-            {
-                box = ((ContainerControl)box).ActiveControl;
-            }
-            TextBox text = box as TextBox;
-            int caret = text != null && text.Focused ? text.SelectionStart : 0;
-            int n = Math.Min(caret, code?.Length ?? 0);
-            while (n > 0 && string.CompareOrdinal(text.Text, caret - n, code, 0, n) != 0)
-            {
-                n--;
-            }
-            if (n > 0)
-            {
-                text.Text = text.Text.Remove(caret - n, n);
-                text.Select(caret - n, 0);
-            }
-            requestCode(type, code);
-        }
-
-        /// <summary>
         /// 金额识别送来的金额(每次识别都会调用,空为未识别到,null 为停止识别)。变化时填入收银界面
         /// </summary>
         public static void requestAmount(string amount)

@@ -50,7 +50,7 @@ namespace CashierNew.application.view.dialog
         }
 
         /// <summary>
-        /// The typed reason (with 其他原因 ticked, or none); without one, the ticked reason.
+        /// The typed reason when one is typed (as with 其他原因); otherwise the ticked reason.
         /// </summary>
         private string getReason()
         {

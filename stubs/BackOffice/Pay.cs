@@ -11,9 +11,11 @@ namespace BackOffice
     {
         static JObject Trade(long id) { return Find("trades", "tradeId", id); }
         static bool Paid(JObject t) { return Str(t["payStatus"]) == "SUCCESS" || Str(t["payStatus"]) == "OPERATE_SUCCESS" || Str(t["payStatus"]) == "REVOKED"; }
-        static string PayName(string payType) { string s = Str(S["payTypeNames"][payType ?? ""]); return s != "" ? s : payType; }
+        static string PayName(string payType) { return Named("payTypeNames", payType); }
         /// <summary>A trade's module as the client names it (ApplicationConfig: pay 收款, recharge 会员充值, eatIn 堂食 ...), for a refund's module_text, the refund slip's 交易类型.</summary>
-        static string ModuleName(string module) { string s = Str(S["moduleNames"][module ?? ""]); return s != "" ? s : module; }
+        static string ModuleName(string module) { return Named("moduleNames", module); }
+        /// <summary>The key's name in the seed's table of names; the key itself when the table has none.</summary>
+        static string Named(string table, string key) { string s = Str(S[table][key ?? ""]); return s != "" ? s : key; }
 
         static JObject NewTrade(Q q, string module, string payType, decimal order, decimal income, long memberId, int posType)
         {

@@ -35,7 +35,7 @@ namespace CashierNew.Tests
 
         private static void set(Control parent, string name, string text) => Ui.find<Control>(parent, name).Text = text;
 
-        private static ChildCheckout checkoutPage()
+        internal static ChildCheckout checkoutPage()
         {
             Session.asManager();
             return Ui.run(() =>

@@ -32,11 +32,8 @@ namespace CashierNew.Tests
 
         private static T shown<T>(string name) where T : Control
         {
-            return Ui.run(() =>
-            {
-                MxUiManage.getInstance().showChildForm<FormMain, ChildCheckout>();
-                return Ui.find<T>(MxUiManage.getInstance().currChildForm, name);
-            });
+            ChildCheckout checkout = CheckoutTests.checkoutPage();
+            return Ui.run(() => Ui.find<T>(checkout, name));
         }
 
         /// <summary>
@@ -44,7 +41,7 @@ namespace CashierNew.Tests
         /// </summary>
         private static void keyDown(Control control, Keys key)
         {
-            wndProc(control, 0x100, (IntPtr)key, IntPtr.Zero);
+            Ui.send(control, 0x100, (IntPtr)key, IntPtr.Zero);
         }
 
         /// <summary>
@@ -52,13 +49,7 @@ namespace CashierNew.Tests
         /// </summary>
         private static void mouse(Control control, int message, int x, int y)
         {
-            wndProc(control, message, (IntPtr)1, (IntPtr)(y << 16 | x));
-        }
-
-        private static void wndProc(Control control, int message, IntPtr wParam, IntPtr lParam)
-        {
-            MethodInfo method = control.GetType().GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            method.Invoke(control, new object[] { Message.Create(control.Handle, message, wParam, lParam) });
+            Ui.send(control, message, (IntPtr)1, (IntPtr)(y << 16 | x));
         }
 
         [Fact]

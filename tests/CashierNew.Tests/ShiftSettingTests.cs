@@ -20,18 +20,7 @@ namespace CashierNew.Tests
     /// </summary>
     public class ShiftSettingTests
     {
-        private static T first<T>(Control parent) where T : Control
-        {
-            foreach (Control child in parent.Controls)
-            {
-                T found = child as T ?? first<T>(child);
-                if (found != null && found.Visible)
-                {
-                    return found;
-                }
-            }
-            return null;
-        }
+        private static T first<T>(Control parent) where T : Control => Ui.descendants(parent).OfType<T>().FirstOrDefault(c => c.Visible);
 
         /// <summary>
         /// The settings page at index, in the settings screen of the main window.

@@ -121,11 +121,19 @@ namespace CashierNew.Tests
         /// </summary>
         public static void type(TextBox box, string text)
         {
-            MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (char c in text)
             {
-                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+                send(box, 0x0102, (IntPtr)c, IntPtr.Zero);
             }
+        }
+
+        /// <summary>
+        /// The message, handed to the control's window procedure as the system would.
+        /// </summary>
+        public static void send(Control control, int message, IntPtr wParam, IntPtr lParam)
+        {
+            MethodInfo wndProc = control.GetType().GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, wParam, lParam) });
         }
 
         /// <summary>

@@ -764,9 +764,10 @@ namespace BackOffice
         static R TestNewOrder(Q q)
         {
             string module = q.Has("module") ? q.S("module") : "takeOut";
-            JObject tpl = All("orders").FirstOrDefault(o => Str(o["module"]) == module);
+            // a copy of the seed's first order of the module, as it was before it was handled
+            JObject tpl = ((JArray)Seed["orders"]).OfType<JObject>().FirstOrDefault(o => Str(o["module"]) == module);
             if (tpl == null) return Fail("没有该类型的订单");
-            JObject o2 = Clone(tpl), t = Clone(Trade((long)tpl["tradeId"]));
+            JObject o2 = Clone(tpl), t = Clone(((JArray)Seed["trades"]).OfType<JObject>().First(x => (long)x["tradeId"] == (long)tpl["tradeId"]));
             long id = NewId();
             t["tradeId"] = NewId();
             t["orderId"] = id;

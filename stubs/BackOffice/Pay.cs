@@ -35,7 +35,9 @@ namespace BackOffice
                 ["relevanceTradeId"] = 0, ["refundId"] = 0, ["transactionId"] = payType == "cash" ? "" : "4200000000" + id.ToString("D18"), ["sn"] = "",
                 ["cardNum"] = "", ["isFromFacePay"] = q.I("isFromFacePay"), ["orderId"] = 0, ["reserveOrderId"] = 0, ["merchantUserName"] = u["realname"],
                 ["content"] = "", ["unionMerchantId"] = "", ["unionMerchantName"] = "", ["unionTerminalId"] = "", ["unionTradeNo"] = "", ["unionReferenceNo"] = "",
-                ["refundList"] = new JArray(), ["consumeCoupons"] = new JArray(), ["spentPoint"] = 0, ["earnPoint"] = 0
+                ["refundList"] = new JArray(), ["consumeCoupons"] = new JArray(), ["spentPoint"] = 0, ["earnPoint"] = 0,
+                // the member's consumptions so far; a consumption counts itself once it is paid
+                ["consumeCount"] = memberId == 0 ? 0 : Member(memberId)["consumeTimes"]
             };
             Arr("trades").Add(t);
             return t;
@@ -210,6 +212,7 @@ namespace BackOffice
                 t["earnPoint"] = (int)Math.Floor(p.Income);
                 Points(m, (int)Math.Floor(p.Income), "消费赠送", "", q, (long)t["tradeId"]);
                 m["consumeTimes"] = (int)m["consumeTimes"] + 1;
+                t["consumeCount"] = m["consumeTimes"];
                 m["consumeAmount"] = Dec(m["consumeAmount"]) + p.Income;
                 m["spentAmount"] = Dec(m["spentAmount"]) + p.Income;
             }

@@ -46,6 +46,8 @@ namespace BackOffice
     partial class Server
     {
         static JObject S;
+        // the store as seed.json gives it, before any request changed it
+        static JObject Seed;
         static readonly object L = new object();
         static string KEY = "cashier-local-key";
         static int Port = 18080;
@@ -64,6 +66,7 @@ namespace BackOffice
             string text = Regex.Replace(File.ReadAllText(path, Encoding.UTF8), @"\{d([+-]\d+)?\}",
                 m => DateTime.Today.AddDays(m.Groups[1].Success ? int.Parse(m.Groups[1].Value) : 0).ToString("yyyy-MM-dd"));
             S = Parse(text);
+            Seed = Parse(text);
             routes = Routes();
             new Thread(SocketLoop) { IsBackground = true }.Start();
             HttpListener http = new HttpListener();

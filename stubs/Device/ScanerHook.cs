@@ -18,8 +18,8 @@ namespace Device.scanner
     /// other within the delay, ended by Enter, form a code; a code equal to one of equalsString
     /// (ignoring case) or matching one of the patterns of matchString goes to ScanerEvent, and
     /// that Enter is not passed on. The keys themselves reach the focused control first; once they
-    /// form a code they are taken back out of its text box, as a scanner hook takes them. While
-    /// isNoInput is set the hook takes no keys.
+    /// form a code, its text box gets back the text and selection it had before the code's first
+    /// key, as a scanner hook takes them. While isNoInput is set the hook takes no keys.
     /// </summary>
     public class ScanerHook : IMessageFilter
     {
@@ -31,9 +31,11 @@ namespace Device.scanner
 
         private readonly System.Text.StringBuilder code = new System.Text.StringBuilder();
         private int lastKeyTime;
-        // the text box the code's keys went into, and where they began
+        // the text box the code's keys went into, with its text and selection before the first key
         private TextBoxBase target;
+        private string targetText;
         private int targetStart;
+        private int targetLength;
         private int delay = 50;
         private bool started;
 
@@ -94,12 +96,10 @@ namespace Device.scanner
                 code.Clear();
                 if (scanned.Length > 0 && matches(scanned))
                 {
-                    // what the box let in of the code (it may cut a code too long for it)
-                    int typed = target == null ? 0 : target.SelectionStart - targetStart;
-                    if (typed > 0 && scanned.StartsWith(target.Text.Substring(targetStart, typed)))
+                    if (target != null && target.Text != targetText)
                     {
-                        target.Text = target.Text.Remove(targetStart, typed);
-                        target.SelectionStart = targetStart;
+                        target.Text = targetText;
+                        target.Select(targetStart, targetLength);
                     }
                     ScanerEvent?.Invoke(Code_Type.barcode_type, scanned);
                     return true;
@@ -116,7 +116,9 @@ namespace Device.scanner
                 if (code.Length == 0)
                 {
                     target = Control.FromChildHandle(m.HWnd) as TextBoxBase;
+                    targetText = target?.Text;
                     targetStart = target?.SelectionStart ?? 0;
+                    targetLength = target?.SelectionLength ?? 0;
                 }
                 code.Append(c);
                 lastKeyTime = now;

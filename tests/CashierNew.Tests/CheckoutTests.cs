@@ -35,6 +35,20 @@ namespace CashierNew.Tests
 
         private static void set(Control parent, string name, string text) => Ui.find<Control>(parent, name).Text = text;
 
+        /// <summary>
+        /// The member window, opened from the checkout, with the member of the phone number asked for.
+        /// </summary>
+        private static FormMember memberWindow(ChildCheckout checkout, string cellphone)
+        {
+            return Ui.run(() =>
+            {
+                Ui.click(Ui.find<Control>(checkout, "btnQueryMember"));
+                set(MxUiManage.getInstance().currForm, "etInput", cellphone);
+                Ui.click(Ui.find<Control>(MxUiManage.getInstance().currForm, "btnQuery"));
+                return (FormMember)MxUiManage.getInstance().currForm;
+            });
+        }
+
         internal static ChildCheckout checkoutPage()
         {
             Session.asManager();
@@ -167,6 +181,11 @@ namespace CashierNew.Tests
             Assert.True(Ui.run(() => window.Visible && window.TopMost));
             Assert.Equal("￥12.5", Ui.run(() => Ui.find<Label>(window, "lbAmount").Text));
             Assert.Equal("待处理订单：3", Ui.run(() => Ui.find<Label>(window, "lbOrder").Text));
+            // the member the member window holds, until that window is closed
+            FormMember member = memberWindow(checkout, "13800000001");
+            Assert.True(Ui.waitFor(() => Ui.find<Label>(window, "lbMember").Text.StartsWith("会员：张三  余额：￥")));
+            Ui.run(() => Ui.click(Ui.find<Control>(member, "btnClose")));
+            Assert.Equal("未选择会员", Ui.run(() => Ui.find<Label>(window, "lbMember").Text));
             Ui.run(() =>
             {
                 mouse(Ui.find<Label>(window, "lbAmount"), "OnMouseDown");
@@ -332,14 +351,8 @@ namespace CashierNew.Tests
             try
             {
                 ChildCheckout checkout = checkoutPage();
-                FormMember member = Ui.run(() =>
-                {
-                    set(checkout, "etAmount", "20");
-                    Ui.click(Ui.find<Control>(checkout, "btnQueryMember"));
-                    set(MxUiManage.getInstance().currForm, "etInput", "13800000003");
-                    Ui.click(Ui.find<Control>(MxUiManage.getInstance().currForm, "btnQuery"));
-                    return (FormMember)MxUiManage.getInstance().currForm;
-                });
+                Ui.run(() => set(checkout, "etAmount", "20"));
+                FormMember member = memberWindow(checkout, "13800000003");
                 Assert.True(Ui.waitFor(() => Ui.find<Label>(member, "lbNickname").Text == "王五"));
                 // the back office works out the discount
                 Assert.True(Ui.waitFor(() => Ui.find<Label>(member, "lbIncomeAmount").Text.StartsWith("￥")));

@@ -95,6 +95,19 @@ namespace CashierNew.Tests
                 Assert.False(saved.TemplateSetting.OrderTemplate["remark"].IsPrint);
                 Assert.Equal(3, saved.TemplateSetting.OrderTemplate["space"].FeedPaperCount);
                 Assert.Contains(Directory.GetFiles(Program.APP_PATH + "prints", "*前台打印机.txt"), f => File.GetLastWriteTime(f) >= start);
+                // the hidden line opens drawn as hidden, and one click on 显示 shows it again
+                Ui.run(() => Ui.find<MxButton>(print, "btnTemplate").PerformClick());
+                template = Ui.openForm<TemplateOrderDialog>();
+                Ui.run(() =>
+                {
+                    ClickLabel remark = Ui.descendants(template).OfType<ClickLabel>().First(l => l.Text.StartsWith("备注："));
+                    Assert.Equal(MxColor.Default.text_edit, remark.ForeColor);
+                    Ui.click(remark);
+                    Assert.True(Ui.find<RadioButton>(template, "rbHide").Checked);
+                    Ui.click(Ui.find<RadioButton>(template, "rbShow"));
+                    Ui.find<MxButton>(template, "btnSave").PerformClick();
+                });
+                Assert.True(CashierConfig.getPrintSetting().TemplateSetting.OrderTemplate["remark"].IsPrint);
             }
             finally
             {
@@ -235,6 +248,8 @@ namespace CashierNew.Tests
             {
                 CashierPool.CUR_TRADE = null;
                 Ui.type(amount.TextBox, "7");
+                // selected whole, as the page leaves it when it is shown again
+                amount.TextBox.SelectAll();
             });
             // a keyboard-wedge scanner types the code and Enter, quickly, into the amount box that has
             // the focus: the code pays, the amount keyed stays

@@ -161,7 +161,7 @@ namespace CashierNew.application.view.dialog
             {
                 var label = new ClickLabel();
                 label.Text = data.Text + data.TemText;
-                label.ForeColor = MxColor.Default.text_1;
+                label.ForeColor = data.IsPrint ? MxColor.Default.text_1 : MxColor.Default.text_edit;
                 label.Size = new System.Drawing.Size(flPanel.Width - 25, 25);
                 switch (data.Font)
                 {
@@ -299,11 +299,11 @@ namespace CashierNew.application.view.dialog
                         rbHide.Visible = true;
                         if (data.IsPrint)
                         {
-                            rbShow.Select();
+                            rbShow.Checked = true;
                         }
                         else
                         {
-                            rbHide.Select();
+                            rbHide.Checked = true;
                         }
                         lbFont.Visible = !(data.Type == PrintDataType.PrintLine);
                         cbFont.Visible = !(data.Type == PrintDataType.PrintLine);

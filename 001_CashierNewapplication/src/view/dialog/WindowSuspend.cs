@@ -99,7 +99,7 @@ namespace CashierNew.application.view.dialog
                 return;
             }
             string name = string.IsNullOrEmpty(member.Nickname) ? member.Cellphone : member.Nickname;
-            lbMember.Text = string.Format("会员：{0}  余额：￥{1}", name, member.RemainAmount);
+            lbMember.Text = string.Format("会员：{0}  余额：￥{1}", name, DecimalUtil.decimal2String(member.RemainAmount));
         }
 
         private void onMouseDown(object sender, MouseEventArgs e)

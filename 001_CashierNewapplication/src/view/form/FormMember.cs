@@ -439,6 +439,8 @@ namespace CashierNew.application.view.form
 
             imgLogo.Image = Resources.no_header_gray_icon;
             memberData = data;
+            CashierPool.curMember = data;
+            DialogManage.getInstance().setWindowMemberInfo();
             if (data != null)
             {
                 if (!string.IsNullOrEmpty(data.HeadImg))
@@ -756,6 +758,8 @@ namespace CashierNew.application.view.form
 
         private void btnClose_Click(object sender, EventArgs e)
         {
+            CashierPool.curMember = null;
+            DialogManage.getInstance().setWindowMemberInfo();
             MxUiManage.getInstance().showCheckoutForm();
         }
 

@@ -421,8 +421,7 @@ namespace CashierNew.Tests
             }
             finally
             {
-                File.Delete(Program.APP_PATH + "data/config/checkout_setting.json");
-                CashierPool.checkoutSetting = CashierConfig.getCheckoutSetting();
+                ShiftSettingTests.defaultCheckoutSetting();
                 Ui.run(() => MxUiManage.getInstance().showCheckoutForm());
             }
         }

@@ -228,9 +228,8 @@ namespace CashierNew.Tests
             finally
             {
                 File.Delete(CONFIG + "auto_checkout_setting.json");
-                File.Delete(CONFIG + "checkout_setting.json");
                 CashierPool.autoCheckoutSetting = CashierConfig.getAutoCheckoutConfig();
-                CashierPool.checkoutSetting = CashierConfig.getCheckoutSetting();
+                ShiftSettingTests.defaultCheckoutSetting();
                 Ui.run(() =>
                 {
                     HotKeysUtil.UnregisterHotKey();

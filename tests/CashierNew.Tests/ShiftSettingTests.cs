@@ -40,6 +40,15 @@ namespace CashierNew.Tests
             Ui.run(() => Ui.find<MxButton>(MxUiManage.getInstance().currChildForm, "btnSave").PerformClick());
         }
 
+        /// <summary>
+        /// The checkout setting back to its default: its file gone, the pool read again.
+        /// </summary>
+        internal static void defaultCheckoutSetting()
+        {
+            File.Delete(Program.APP_PATH + "data/config/checkout_setting.json");
+            CashierPool.checkoutSetting = CashierConfig.getCheckoutSetting();
+        }
+
         [Fact]
         public void SettingSavedOnItsPageIsWhatConfigGivesAndThePageShowsAgain()
         {
@@ -64,8 +73,7 @@ namespace CashierNew.Tests
             }
             finally
             {
-                File.Delete(Program.APP_PATH + "data/config/checkout_setting.json");
-                CashierPool.checkoutSetting = CashierConfig.getCheckoutSetting();
+                defaultCheckoutSetting();
             }
         }
 
@@ -146,8 +154,7 @@ namespace CashierNew.Tests
             }
             finally
             {
-                File.Delete(Program.APP_PATH + "data/config/checkout_setting.json");
-                CashierPool.checkoutSetting = CashierConfig.getCheckoutSetting();
+                defaultCheckoutSetting();
                 Ui.run(() => MxUiManage.getInstance().showCheckoutForm());
             }
         }

@@ -131,10 +131,9 @@ namespace CashierNew.application.app.controller
             {
                 DialogManage.getInstance().showToast(e.GetType().Name + ":" + e.Message);
                 Program.WriteLog(e);
+                return false;
             }
 
-            // If an exception is thrown before init returns, errorCode is still 0, so this reports
-            // true.
             return errorCode == 0;
         }
 
@@ -194,6 +193,7 @@ namespace CashierNew.application.app.controller
             {
                 DialogManage.getInstance().showToast(e.GetType().Name + ":" + e.Message);
                 Program.WriteLog(e);
+                return false;
             }
 
             //对错误进行处理（提示）

@@ -334,6 +334,11 @@ namespace CashierNew.application.app.network
                                     post(uri, data, listener);
                                 });
                             }
+                            else
+                            {
+                                isRefreshTokening = false;
+                                cacheActions.Clear();
+                            }
                             break;
                         case -2:
                             DialogManage.getInstance().showToast("登陆信息过期，请重新登陆");
@@ -662,9 +667,17 @@ namespace CashierNew.application.app.network
                 }
             }, delegate (HttpResult Faile)
             {
-                // The failure path parses Faile.data without a null check, unlike recharge below,
-                // so a fail envelope without data throws inside the callback.
-                PayResult payResult = Json.parseObject<PayResult>(Faile.data.ToString());
+                // Like recharge below, a fail without data still reaches refreshPayResult, with an
+                // empty PayResult and its default PayStatus.
+                PayResult payResult;
+                if (Faile.data != null)
+                {
+                    payResult = Json.parseObject<PayResult>(Faile.data.ToString());
+                }
+                else
+                {
+                    payResult = new PayResult();
+                }
                 payData.Message = Faile.message;
                 MainController.getInstance().refreshPayResult(payData, payResult, payResult.PayStatus);
             }, null, true), 0);
@@ -3060,8 +3073,9 @@ namespace CashierNew.application.app.network
                 }
                 // Paging stops when the map reaches TotalCount. For example, TotalCount 45 takes
                 // pages 1, 2 and 3 (20 + 20 + 5). Barcodes skipped as empty keep the map below
-                // TotalCount, so paging goes on until a page adds nothing more.
-                if (CashierPool.wxCouponSkuMap.Count < queryResult.TotalCount)
+                // TotalCount, so paging also stops once a page is empty or all pages up to
+                // TotalCount have been requested.
+                if (CashierPool.wxCouponSkuMap.Count < queryResult.TotalCount && queryResult.List != null && queryResult.List.Count > 0 && index * 20 < queryResult.TotalCount)
                 {
                     index++;
                     getWxCouponSkuList(index);

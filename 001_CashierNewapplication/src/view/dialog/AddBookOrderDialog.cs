@@ -236,7 +236,7 @@ namespace CashierNew.application.view.dialog
                     case 4://日期时间
                         MxDatePicker datePicker = new MxDatePicker();
                         datePicker.AutoSize = false;
-                        datePicker.IsShowTimePanel = form.FormType == 3;
+                        datePicker.IsShowTimePanel = form.FormType == 4;
                         datePicker.Padding = new Padding(1);
                         datePicker.Size = new Size(305, 32);
                         fl.Controls.Add(datePicker);

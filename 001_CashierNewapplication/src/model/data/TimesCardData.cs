@@ -6,7 +6,7 @@ namespace CashierNew.application.model.data
     /// <summary>
     /// A times card or gift card entry. ToString builds the text shown for it.
     /// </summary>
-    public class TimesCardData
+    public class TimesCardData : ICloneable
     {
         private int cardStatus;
         /// <summary>
@@ -388,6 +388,15 @@ namespace CashierNew.application.model.data
                     return string.Format("{0}(剩余{1}天)", title, subTime.Days + 1);
                 }
             }
+        }
+
+        /// <summary>
+        /// MemberwiseClone copies every field, so changing the copy's TimeNum leaves the card in
+        /// the list untouched.
+        /// </summary>
+        public object Clone()
+        {
+            return this.MemberwiseClone();
         }
     }
 }

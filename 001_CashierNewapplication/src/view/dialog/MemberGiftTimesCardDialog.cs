@@ -280,8 +280,9 @@ namespace CashierNew.application.view.dialog
             foreach (model.data.GiftData data in selectList)
             {
                 // The gifted amount is sent in TimeNum for both visit cards and day cards.
-                data.TimesCardData.TimeNum = data.CouponNumber;
-                timesCardList.Add(data.TimesCardData);
+                var card = (model.data.TimesCardData)data.TimesCardData.Clone();
+                card.TimeNum = data.CouponNumber;
+                timesCardList.Add(card);
             }
 
             HttpAction.getInstance().giveGiftCard(member, null, timesCardList);

@@ -400,6 +400,7 @@ namespace CashierNew.application.view.dialog
                                     btnPane.Controls.Add(btnRefund);
                                     btnPane.Controls.Add(btnPrint);
                                     btnPane.Controls.Add(btnCancel);
+                                    btnDeliver.Text = "发货";
                                     btnPane.Controls.Add(btnDeliver);
                                 }
                                 break;

@@ -147,7 +147,7 @@ namespace CashierNew.application.view.dialog
             {
                 timer.Stop();
                 checkPayStatusTimer?.Stop();
-                Close();
+                Invoke(new Action(() => Close()));
                 return;
             }
 

@@ -70,6 +70,7 @@ namespace CashierNew.application.view.form
             this.initUI();
             this.gridViewCard.DataGridViewItem = new GiftCardAdapter();
             this.gridViewCard.selectItem += selectItem;
+            this.gridViewCard.scrollToEnd += scrollToEnd;
         }
 
         protected override void initUI()

@@ -77,7 +77,7 @@ namespace CashierNew.application.view.form
             curSettleRecordData = CashierPool.curSettleRecordData;
             if (CashierPool.curSettleRecordData != null)
             {
-                SettleAccountResult settleResult = CashierPool.curSettleRecordData.StatInfo.Data;
+                SettleAccountResult settleResult = CashierPool.curSettleRecordData.StatInfo?.Data;
                 lbTime.Text = string.Format("{0} 至 {1}", CashierPool.curSettleRecordData.StartTime, CashierPool.curSettleRecordData.EndTime);
                 if (settleResult != null)
                 {
@@ -391,7 +391,7 @@ namespace CashierNew.application.view.form
             {
                 curSettleRecordData.StatInfo.Data.CodeId = curSettleRecordData.CodeId;
             }
-            PrintHelper.getInstance().offDuty(curSettleRecordData.StatInfo.Data, curSettleRecordData.StartTime, curSettleRecordData.EndTime, true);
+            PrintHelper.getInstance().offDuty(curSettleRecordData.StatInfo?.Data, curSettleRecordData.StartTime, curSettleRecordData.EndTime, true);
         }
         public override void close()
         {

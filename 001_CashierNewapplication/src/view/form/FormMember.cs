@@ -622,6 +622,11 @@ namespace CashierNew.application.view.form
                 System.Collections.Generic.List<CardCouponData> list = new System.Collections.Generic.List<CardCouponData>();
                 foreach (CardCouponData selected in CashierPool.cardList)
                 {
+                    if (payCardResult.CardData == null || payCardResult.CardData.CardList == null)
+                    {
+                        break;
+                    }
+
                     foreach (CardCouponData data in payCardResult.CardData.CardList)
                     {
                         if (selected != null && data != null && selected.CardMemberRelationId == data.CardMemberRelationId)

@@ -128,6 +128,15 @@ namespace CashierNew.application.view.widget
             // today is not in the shown month.
             todayLabel = null;
             datePane.SuspendLayout();
+            for (var k = datePane.Controls.Count - 1; k >= 0; k--)
+            {
+                if (datePane.Controls[k] is DateLabel oldLabel)
+                {
+                    var oldFont = oldLabel.Font;
+                    oldLabel.Dispose();
+                    oldFont.Dispose();
+                }
+            }
             datePane.Controls.Clear();
             var now = DateTime.Now;
 

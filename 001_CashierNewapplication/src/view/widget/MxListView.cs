@@ -262,7 +262,7 @@ namespace CashierNew.application.view.widget
 		public void refreshData(ListSourceType sourceType)
 		{
 			base.SuspendLayout();
-			if (sourceType != ListSourceType.source_add)
+			if (sourceType != ListSourceType.source_add || !base.Controls.Contains(this.listView))
 			{
 				this.listView.Dispose();
 				base.Controls.Clear();

@@ -92,10 +92,9 @@ namespace CommonLib
         /// </summary>
         public static long getTimestamp()
         {
-            // Ticks since 0001-01-01 minus this offset, divided by 10000 ticks per millisecond,
-            // gives milliseconds. The offset is taken from local Now, not UtcNow, so the result
-            // shifts with the machine's time zone.
-            return (DateTime.Now.Ticks - 621356256000000000L) / 10000;
+            // Ticks since 1970-01-01 UTC, divided by 10000 ticks per millisecond, gives
+            // milliseconds. UtcNow is used, so the result does not depend on the machine's time zone.
+            return (DateTime.UtcNow - new System.DateTime(1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc)).Ticks / 10000;
         }
 
         /// <summary>

@@ -261,7 +261,7 @@ namespace BackOffice
         }
 
         /// <summary>The client's own timestamp rule (DateTimeUtil.getTimestamp): local wall-clock ms from 1970-01-01 08:00.</summary>
-        static long ClientTime() { return (DateTime.Now.Ticks - 621356256000000000L) / 10000; }
+        static long ClientTime() { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); }
 
         static void Push(int action, JToken data)
         {

@@ -330,7 +330,7 @@ namespace CashierNew.application.app.network
                     break;
                 case SocketInterface.CHECK_TIME:
                     {
-                        // The server answers in the client's own timestamp rule; the clock itself is set by the HTTP
+                        // The server answers in milliseconds since 1970 UTC, as getTimestamp counts; the clock itself is set by the HTTP
                         // getServerTime at login, so only a large difference is told here.
                         long time = long.Parse(Json.parseObject<VerifyTimeData>(json).CurrentTimestamp);
                         if (Math.Abs(DateTimeUtil.getTimestamp() - time) > 10800000)

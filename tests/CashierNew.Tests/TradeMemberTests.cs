@@ -296,6 +296,36 @@ namespace CashierNew.Tests
         }
 
         [Fact]
+        public void GiftingOneTimesCardInTwoRowsGivesEachRowItsCount()
+        {
+            Session.asManager();
+            Ui.run(() => MemberController.getInstance().memberGiftTimesCard(new MemberData { MemberId = 30003 }));
+            MemberGiftTimesCardDialog gift = Ui.dialog<MemberGiftTimesCardDialog>();
+            Control rows = Ui.run(() => Ui.find<Control>(gift, "cardPanel"));
+            Assert.True(Ui.waitFor(() => rows.Controls.OfType<MxCombobox>().Any()));
+            Ui.run(() =>
+            {
+                Ui.click(Ui.find<Control>(gift, "btnAdd"));
+                List<MxCombobox> cards = rows.Controls.OfType<MxCombobox>().ToList();
+                List<EditText> counts = rows.Controls.OfType<EditText>().ToList();
+                for (int i = 0; i < 2; i++)
+                {
+                    cards[i].SelectedItem = cards[i].Items.Cast<TimesCardData>().First(c => c.TimesId == 42001);
+                    counts[i].Text = (i + 1).ToString();
+                }
+                Ui.find<MxButton>(gift, "btnSure").PerformClick();
+            });
+            Assert.True(Session.toast("操作成功"));
+            ChildMemberDetail detail = openMember(30003);
+            Ui.run(() => Ui.find<MxButton>(detail, "btnTimesCard").PerformClick());
+            MemberChangeTimesCardDialog change = Ui.dialog<MemberChangeTimesCardDialog>();
+            List<TimesCardData> given = Ui.run(() => Ui.find<ComboBox>(change, "cbTimesCard").Items.Cast<TimesCardData>()
+                .Where(c => c.TimesId == 42001).OrderByDescending(c => c.RecordId).Take(2).ToList());
+            Assert.Equal(new[] { 2, 1 }, given.Select(c => c.RetainTimes));
+            Ui.run(() => change.Close());
+        }
+
+        [Fact]
         public void RechargeRaisesTheBalanceShown()
         {
             Session.asManager();

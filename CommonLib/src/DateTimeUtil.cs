@@ -78,13 +78,8 @@ namespace CommonLib
         [System.ComponentModel.Description("获取本地当前时间")]
         public static string getLacalDateTime()
         {
-            DateTime current = DateTime.Now;
-
-            // DateTime.Now already has Kind Local, so ToLocalTime returns it unchanged; this gives
-            // the same text as getDateTime.
-            current = current.ToLocalTime();
-
-            return current.ToString();
+            // The same text as getDateTime: DateTime.Now is local time already.
+            return DateTime.Now.ToString();
         }
 
         /// <summary>

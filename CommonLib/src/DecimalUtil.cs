@@ -21,8 +21,7 @@ namespace CommonLib
             // The "0.00" format rounds rather than truncates, so 1.005 becomes 1.01. The text is
             // parsed back with the current culture, so the format and parse must use the same
             // decimal separator.
-            decimal s = decimal.Parse(d.ToString("#0.00"));
-            return s;
+            return decimal.Parse(d.ToString("#0.00"));
         }
 
         /// <summary>
@@ -30,8 +29,7 @@ namespace CommonLib
         /// </summary>
         public static decimal decimalFloor_1(decimal d)
         {
-            decimal s = decimal.Parse(d.ToString("#0.0"));
-            return s;
+            return decimal.Parse(d.ToString("#0.0"));
         }
 
         /// <summary>
@@ -39,8 +37,7 @@ namespace CommonLib
         /// </summary>
         public static decimal decimalFloor_0(decimal d)
         {
-            decimal s = decimal.Parse(d.ToString("#0"));
-            return s;
+            return decimal.Parse(d.ToString("#0"));
         }
 
         /// <summary>

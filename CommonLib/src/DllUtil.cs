@@ -45,7 +45,7 @@ namespace CommonLib
         ///API方式取得视窗设置是否有效
         /// </summary>
         [DllImport("user32.dll ", EntryPoint = "SetWindowLong")]
-        private static extern int SetWindowLong(IntPtr hWnd, int nIndex, int wndproc);
+        private static extern int SetWindowLong(IntPtr hWnd, int nIndex, int dwNewLong);
 
         /// <summary>
         ///API方式取得视窗设置非效
@@ -172,11 +172,11 @@ namespace CommonLib
             // Capture must be released first, or the window keeps the mouse and the system move
             // loop does not start.
             DllUtil.ReleaseCapture();
-            // 61458 is SC_MOVE (61456) plus 2. Sent with the button held, it starts a system drag
-            // from any point. SendMessage returns only when the drag ends.
-            SendMessage(form.Handle, WM_SYSCOMMAND, 61458, 0);
-            // This sends 514, a left-button-up, to end the press after the move loop returns.
-            SendMessage(form.Handle, 514, 0, 0);
+            // SC_MOVE plus HTCAPTION, sent with the button held, starts a system drag from any
+            // point. SendMessage returns only when the drag ends.
+            SendMessage(form.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
+            // A left-button-up then ends the press after the move loop returns.
+            SendMessage(form.Handle, WM_LBUTTONUP, 0, 0);
         }
 
         /// <summary>
@@ -186,11 +186,10 @@ namespace CommonLib
         public static void NeverGotFocus(IntPtr Handle)
         {
             //窗体
-            IntPtr FormInt = Handle;
             // WS_EX_NOACTIVATE keeps clicks from activating the window. Reading through the
             // pointer-sized wrapper keeps this correct in 64-bit processes; ToInt32 keeps only the
             // low 32 bits.
-            SetWindowLong(FormInt, GWL_EXSTYLE, new IntPtr(getWindowLong(FormInt, GWL_EXSTYLE).ToInt32() | WS_EX_NOACTIVATE));
+            SetWindowLong(Handle, GWL_EXSTYLE, new IntPtr(getWindowLong(Handle, GWL_EXSTYLE).ToInt32() | WS_EX_NOACTIVATE));
         }
 
         /// <summary>

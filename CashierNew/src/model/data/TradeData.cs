@@ -991,8 +991,7 @@ namespace CashierNew.application.model.data
         /// </summary>
         public String getPayTypeText(bool isSplit = false)
         {
-            int isFromFacePay = this.IsFromFacePay;
-            if (isFromFacePay == 1)
+            if (IsFromFacePay == 1)
             {
                 // PayType must be non-null on this path, or Equals throws.
                 if (PayType.Equals("ali_pay") || PayType.Equals("wx_pay"))

@@ -54,9 +54,9 @@ namespace CashierNew.application.model.net
             // The whole message object is serialized as it stands, not just Data. The server key
             // is appended as "data=<json>&key=<key>" and the result is MD5 hashed.
             String json = Json.toJsonString(socketData, true);
-            String salt = "data=" + json + "&key=" + MxConfig.Default.URL_KEY;
+            String signSource = "data=" + json + "&key=" + MxConfig.Default.URL_KEY;
             // md5 签名
-            this.sign = MD5Util.getMD5Code(salt);
+            this.sign = MD5Util.getMD5Code(signSource);
         }
 
         public int Action { get => action; set => action = value; }

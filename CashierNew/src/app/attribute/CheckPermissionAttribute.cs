@@ -18,11 +18,10 @@ namespace CashierNew.application.app.attribute
         /// </summary>
         public override ICallHandler CreateHandler(Microsoft.Practices.Unity.IUnityContainer container)
         {
-            CheckPermissionHandle checkPermissionHandle = new CheckPermissionHandle()
+            return new CheckPermissionHandle()
             {
                 permission = permission
             };
-            return checkPermissionHandle;
         }
     }
 }

@@ -13,11 +13,10 @@ namespace CashierNew.application.app.attribute
         public int second { set; get; }
         public override ICallHandler CreateHandler(Microsoft.Practices.Unity.IUnityContainer container)
         {
-            LimitClickHandle handle = new LimitClickHandle()
+            return new LimitClickHandle()
             {
                 second = second
             };
-            return handle;
         }
     }
 }

@@ -19,36 +19,35 @@ namespace CashierNew.application.app.attribute
             // A period of zero or less, or an empty name, means a single plain call with no timer.
             if (period > 0 && !String.IsNullOrEmpty(name))
             {
-                System.Timers.Timer query_pay_timer;
+                System.Timers.Timer timer;
                 // Any older timer with the same name is stopped and disposed first, so each name
                 // has only one running timer.
                 if (MxUiManage.getInstance().Timers.ContainsKey(name))
                 {
-                    query_pay_timer = MxUiManage.getInstance().Timers[name];
-                    query_pay_timer.Stop();
-                    query_pay_timer.Dispose();
-                    query_pay_timer = null;
-                    query_pay_timer = new System.Timers.Timer();
-                    MxUiManage.getInstance().Timers[name] = query_pay_timer;
+                    timer = MxUiManage.getInstance().Timers[name];
+                    timer.Stop();
+                    timer.Dispose();
+                    timer = new System.Timers.Timer();
+                    MxUiManage.getInstance().Timers[name] = timer;
                 }
                 else
                 {
-                    query_pay_timer = new System.Timers.Timer();
-                    MxUiManage.getInstance().Timers.Add(name, query_pay_timer);
+                    timer = new System.Timers.Timer();
+                    MxUiManage.getInstance().Timers.Add(name, timer);
                 }
                 // The first call happens at once, before the timer is started, so it is not
                 // delayed by one period.
                 getNext()(input, getNext);
-                query_pay_timer.Elapsed += new System.Timers.ElapsedEventHandler((o, e) =>
+                timer.Elapsed += new System.Timers.ElapsedEventHandler((o, e) =>
                 {
                     // Elapsed fires on a thread-pool thread, so later calls do not run on the UI
                     // thread.
                     getNext()(input, getNext);
                 });
                 // For example, a period of 3000 repeats the call every 3 seconds.
-                query_pay_timer.Interval = period;   //设置计时器的时间间隔
-                query_pay_timer.AutoReset = true;
-                query_pay_timer.Enabled = true;
+                timer.Interval = period;   //设置计时器的时间间隔
+                timer.AutoReset = true;
+                timer.Enabled = true;
             }
             else
             {

@@ -12,8 +12,7 @@ namespace CashierNew.application.app.attribute
 	{
 		public override ICallHandler CreateHandler(Microsoft.Practices.Unity.IUnityContainer container)
 		{
-			UpdateUIHandle callHandler = new UpdateUIHandle();
-			return callHandler;
+			return new UpdateUIHandle();
 		}
 	}
 }

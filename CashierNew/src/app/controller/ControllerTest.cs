@@ -21,7 +21,7 @@ namespace CashierNew.application.app.controller {
 
 		public static ControllerTest getInstance() {
 			if (instance == null) {
-				instance = (ControllerTest)Microsoft.Practices.EnterpriseLibrary.PolicyInjection.PolicyInjection.Create<ControllerTest>();
+				instance = Microsoft.Practices.EnterpriseLibrary.PolicyInjection.PolicyInjection.Create<ControllerTest>();
 			}
 			return instance;
 		}

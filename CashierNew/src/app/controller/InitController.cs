@@ -81,12 +81,12 @@ namespace CashierNew.application.app.controller
                     // If reading the device code fails, FIPS algorithm enforcement is switched off
                     // in the registry and the user is expected to start the program again. If that
                     // write fails, the user is told to edit the key by hand and the process exits.
-                    var key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Lsa\\FipsAlgorithmPolicy", true);
-                    key.SetValue("Enabled", 0);  //FIPS算法，0为禁用，1为开启
-                    var key0 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Lsa", true);
-                    key0.SetValue("fipsalgorithmpolicy", 0);
-                    key0.Close();
-                    key.Close();
+                    var fipsPolicyKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Lsa\\FipsAlgorithmPolicy", true);
+                    fipsPolicyKey.SetValue("Enabled", 0);  //FIPS算法，0为禁用，1为开启
+                    var lsaKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Lsa", true);
+                    lsaKey.SetValue("fipsalgorithmpolicy", 0);
+                    lsaKey.Close();
+                    fipsPolicyKey.Close();
                 }
                 catch
                 {

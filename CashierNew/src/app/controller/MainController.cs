@@ -448,7 +448,7 @@ namespace CashierNew.application.app.controller
                 return;
             }
             InitController.getInstance().checkNewOrderCount();
-            MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+            MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
         }
 
         /// <summary>

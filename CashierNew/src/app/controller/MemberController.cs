@@ -43,7 +43,7 @@ namespace CashierNew.application.app.controller
         {
             if (instance == null)
             {
-                instance = (MemberController)Microsoft.Practices.EnterpriseLibrary.PolicyInjection.PolicyInjection.Create<MemberController>();
+                instance = Microsoft.Practices.EnterpriseLibrary.PolicyInjection.PolicyInjection.Create<MemberController>();
             }
             return instance;
         }
@@ -154,11 +154,11 @@ namespace CashierNew.application.app.controller
         {
             if (MxUiManage.getInstance().currChildForm is ChildMemberDetail)
             {
-                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(1004);
+                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(ChildMemberDetail.MEMBER_MODIFIED);
             }
             else if (MxUiManage.getInstance().currChildForm is ChildMemberRecharge)
             {
-                MxUiManage.getInstance().sendMessage<ChildMemberRecharge>(1007);
+                MxUiManage.getInstance().sendMessage<ChildMemberRecharge>(ChildMemberRecharge.MEMBER_MODIFIED);
             }
         }
 
@@ -184,7 +184,7 @@ namespace CashierNew.application.app.controller
         {
             if (MxUiManage.getInstance().currChildForm is ChildGiftCard)
             {
-                MxUiManage.getInstance().sendMessage<ChildGiftCard>(1001, giftCardResult, false);
+                MxUiManage.getInstance().sendMessage<ChildGiftCard>(ChildGiftCard.QUERY_COUPON_CARD, giftCardResult, false);
             }
             else if (MxUiManage.getInstance().currChildForm is ChildMemberDetail)//当前页面在会员卡详情
             {
@@ -238,7 +238,7 @@ namespace CashierNew.application.app.controller
 
             memberListChooseDialog = new MemberListChooseDialog();
             memberListChooseDialog.show(search, memberDatas, (MemberData memberdata) => {
-                MxUiManage.getInstance().sendMessage<FormMember>(1, memberdata, false);
+                MxUiManage.getInstance().sendMessage<FormMember>(FormMember.INIT_MEMBER_DATA, memberdata, false);
             });
         }
 

@@ -22,7 +22,7 @@ namespace CashierNew.application.app.controller {
 
 		public static OrderController getInstance() {
 			if (instance == null) {
-				instance = (OrderController)Microsoft.Practices.EnterpriseLibrary.PolicyInjection.PolicyInjection.Create<OrderController>();
+				instance = Microsoft.Practices.EnterpriseLibrary.PolicyInjection.PolicyInjection.Create<OrderController>();
 			}
 			return instance;
 		}

@@ -24,7 +24,7 @@ namespace CashierNew.application.app.controller
         {
             if (instance == null)
             {
-                instance = (ProxyController)Microsoft.Practices.EnterpriseLibrary.PolicyInjection.PolicyInjection.Create<ProxyController>();
+                instance = Microsoft.Practices.EnterpriseLibrary.PolicyInjection.PolicyInjection.Create<ProxyController>();
             }
             return instance;
         }
@@ -90,12 +90,12 @@ namespace CashierNew.application.app.controller
         {
             try
             {
-                ProxyType proyType = CashierConfig.getProxyType();
+                ProxyType proxyType = CashierConfig.getProxyType();
                 
                 WebProxy myProxy = new WebProxy();
-                if (!string.IsNullOrEmpty(proyType.Type) && proyType.Type.Contains("HTTP") && !string.IsNullOrEmpty(proyType.ProxyIp) && !string.IsNullOrEmpty(proyType.ProxyPort))
+                if (!string.IsNullOrEmpty(proxyType.Type) && proxyType.Type.Contains("HTTP") && !string.IsNullOrEmpty(proxyType.ProxyIp) && !string.IsNullOrEmpty(proxyType.ProxyPort))
                 {
-                    myProxy.Address = new Uri($"http://{proyType.ProxyIp}:{proyType.ProxyPort}");
+                    myProxy.Address = new Uri($"http://{proxyType.ProxyIp}:{proxyType.ProxyPort}");
                 }
 
                 WebRequest.DefaultWebProxy = myProxy;

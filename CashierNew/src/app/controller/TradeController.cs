@@ -24,7 +24,7 @@ namespace CashierNew.application.app.controller {
 
         public static TradeController getInstance() {
 			if (instance == null) {
-				instance = (TradeController)Microsoft.Practices.EnterpriseLibrary.PolicyInjection.PolicyInjection.Create<TradeController>();
+				instance = Microsoft.Practices.EnterpriseLibrary.PolicyInjection.PolicyInjection.Create<TradeController>();
 			}
 			return instance;
 		}
@@ -84,7 +84,7 @@ namespace CashierNew.application.app.controller {
             }
             else
             {
-                MxUiManage.getInstance().sendMessage<ChildTradeDetail>(1001, tradeData.PayStatus, false);
+                MxUiManage.getInstance().sendMessage<ChildTradeDetail>(ChildTradeDetail.CHANGE_PAY_STATUS, tradeData.PayStatus, false);
             }
         }
 

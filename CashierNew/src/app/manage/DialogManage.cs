@@ -141,7 +141,7 @@ namespace CashierNew.application.app.manage
         [UpdateUI]
         public void showLoadingDialog(string message, Action action)
         {
-            bool flag = false;
+            bool isInvoked = false;
             try
             {
                 if (loadingDialog == null || loadingDialog.IsDisposed)
@@ -156,7 +156,7 @@ namespace CashierNew.application.app.manage
                     {
                         action?.Invoke();
                     }
-                    flag = true;
+                    isInvoked = true;
                     loadingDialog.changeMessage(message);
                 }
                 else
@@ -165,7 +165,7 @@ namespace CashierNew.application.app.manage
                     {
                         action?.Invoke();
                     }
-                    flag = true;
+                    isInvoked = true;
                     loadingDialog.initMessage(string.IsNullOrEmpty(message) ? "加载中" : message);
                     // ShowDialog is modal and blocks until closeLoadingDialog disposes the dialog.
                     // The action has to run before this call because code placed after it would
@@ -178,7 +178,7 @@ namespace CashierNew.application.app.manage
                 // The retry runs only when the failure came before the action ran, so the action
                 // is never invoked twice. The retry goes through getInstance() so the policy proxy
                 // handles it again.
-                if (!flag)
+                if (!isInvoked)
                 {
                     getInstance().showLoadingDialog(message, action);
                 }

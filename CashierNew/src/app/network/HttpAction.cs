@@ -102,9 +102,9 @@ namespace CashierNew.application.app.network
             if (isFirst)
             {
                 ServicePointManager.DefaultConnectionLimit = 512;
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object b, X509Certificate c, X509Chain e, SslPolicyErrors g)
+                ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
                 {
-                    return g == SslPolicyErrors.None;
+                    return sslPolicyErrors == SslPolicyErrors.None;
                 };
                 isFirst = false;
             }
@@ -286,30 +286,30 @@ namespace CashierNew.application.app.network
                         }));
                         return;
                     }
-                    string str = encoding.GetString(result);
+                    string responseText = encoding.GetString(result);
                     if (isPayAction)
                     {
-                        LogHelper.Info(string.Format("HTTP:uuid={0};responseData={1}", uuid, RSAHelper.RsaEncrypt(str)));
+                        LogHelper.Info(string.Format("HTTP:uuid={0};responseData={1}", uuid, RSAHelper.RsaEncrypt(responseText)));
                     }
                     // An empty body or a body starting with "<" (an HTML error page) is treated as
                     // a server error. Neither listener callback runs, so callers waiting on
                     // success or fail get no callback in this case.
-                    if (string.IsNullOrEmpty(str) || str.StartsWith("<"))
+                    if (string.IsNullOrEmpty(responseText) || responseText.StartsWith("<"))
                     {
                         DialogManage.getInstance().showToast("服务器出错，请通知技术人员");
                         return;
                     }
-                    HttpResult result2 = Json.parseObject<HttpResult>(str);
+                    HttpResult response = Json.parseObject<HttpResult>(responseText);
                     // Envelope status codes: 1 goes to success, 0 goes to fail, -1 means the
                     // access token expired, -2 means the session is over and the user is logged
                     // out. -4 and -6 are also delivered to success; microPay tells them apart by
                     // Success.status. Any other status invokes no callback at all.
-                    switch (result2.status)
+                    switch (response.status)
                     {
                         case 0:
                             MxUiManage.getInstance().currForm?.Invoke(new Action(() =>
                             {
-                                listener?.fail?.Invoke(result2);
+                                listener?.fail?.Invoke(response);
                             }));
                             break;
                         case 1:
@@ -317,7 +317,7 @@ namespace CashierNew.application.app.network
                             // current form when a success arrives.
                             MxUiManage.getInstance().currForm.Invoke(new Action(() =>
                             {
-                                listener?.success?.Invoke(result2);
+                                listener?.success?.Invoke(response);
                             }));
                             break;
                         case -1:
@@ -347,13 +347,13 @@ namespace CashierNew.application.app.network
                         case -4:
                             MxUiManage.getInstance().currForm.Invoke(new Action(() =>
                             {
-                                listener?.success?.Invoke(result2);
+                                listener?.success?.Invoke(response);
                             }));
                             break;
                         case -6:
                             MxUiManage.getInstance().currForm.Invoke(new Action(() =>
                             {
-                                listener?.success?.Invoke(result2);
+                                listener?.success?.Invoke(response);
                             }));
                             break;
                     }
@@ -593,7 +593,7 @@ namespace CashierNew.application.app.network
             // The socket error callback closes the pay dialog and asks the cashier to check
             // whether the customer was already charged. Only on confirmation is the payment
             // re-sent, and then forced over HTTP so it is not sent to the socket again.
-            if (!isUseHttp && CashierPool.checkoutSetting.IsUseSocket && SocketAction.getInstance().sendPayData(payData, 1007, delegate ()
+            if (!isUseHttp && CashierPool.checkoutSetting.IsUseSocket && SocketAction.getInstance().sendPayData(payData, SocketInterface.MICRO_PAY_NEW, delegate ()
                 {
                     MainController.getInstance().closePayDialog(delegate
                     {
@@ -809,16 +809,16 @@ namespace CashierNew.application.app.network
                         if (!string.IsNullOrEmpty(search) && index == 1 && queryTradeListResult.TotalCount == 1 && queryTradeListResult.TradeList.Count == 1)
                         {
                             queryTradeDetail(queryTradeListResult.TradeList[0].TradeId, "正在加载...", 2);
-                            MxUiManage.getInstance().sendMessage<ChildTrade>(1002);
+                            MxUiManage.getInstance().sendMessage<ChildTrade>(ChildTrade.OPEN_ONE_TRADE);
                         }
                         else
                         {
-                            MxUiManage.getInstance().sendMessage<ChildTrade>(1001, queryTradeListResult);
+                            MxUiManage.getInstance().sendMessage<ChildTrade>(ChildTrade.QUERY_TRADE, queryTradeListResult);
                         }
                     }
                     else if (MxUiManage.getInstance().currChildForm is ChildAuthorization)
                     {
-                        MxUiManage.getInstance().sendMessage<ChildAuthorization>(1001, queryTradeListResult);
+                        MxUiManage.getInstance().sendMessage<ChildAuthorization>(ChildAuthorization.QUERY_TRADE, queryTradeListResult);
                     }
                 }
             }, delegate (HttpResult Faile)
@@ -998,26 +998,26 @@ namespace CashierNew.application.app.network
                     if (queryMemberResult != null && queryMemberResult.MemberList != null && queryMemberResult.MemberList.Count > 0)
                     {
                         memberData = queryMemberResult.MemberList[0];
-                        MxUiManage.getInstance().sendMessage<ChildSendCard>(1001, memberData);
+                        MxUiManage.getInstance().sendMessage<ChildSendCard>(ChildSendCard.FIND_MEMBER, memberData);
                     }
                     else
                     {
-                        MxUiManage.getInstance().sendMessage<ChildSendCard>(1002);
+                        MxUiManage.getInstance().sendMessage<ChildSendCard>(ChildSendCard.NO_MEMBER);
                     }
                 }
                 else if (MxUiManage.getInstance().currChildForm is ChildMemberRecharge)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildMemberRecharge>(1001, queryMemberResult);
+                    MxUiManage.getInstance().sendMessage<ChildMemberRecharge>(ChildMemberRecharge.LOAD_DATA, queryMemberResult);
                 }
                 else
                 {
-                    MxUiManage.getInstance().sendMessage<ChildMember>(1001, queryMemberResult);
+                    MxUiManage.getInstance().sendMessage<ChildMember>(ChildMember.QUERY_MEMBER, queryMemberResult);
                 }
             }, delegate (HttpResult Faile)
             {
                 if (MxUiManage.getInstance().currChildForm is ChildSendCard)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildSendCard>(1002);
+                    MxUiManage.getInstance().sendMessage<ChildSendCard>(ChildSendCard.NO_MEMBER);
                 }
                 else
                 {
@@ -1043,7 +1043,7 @@ namespace CashierNew.application.app.network
                     // Exactly one match opens that member directly. Several matches open a picker.
                     if (queryMemberResult.MemberList.Count == 1)
                     {
-                        MxUiManage.getInstance().sendMessage<FormMember>(1, queryMemberResult.MemberList[0]);
+                        MxUiManage.getInstance().sendMessage<FormMember>(FormMember.INIT_MEMBER_DATA, queryMemberResult.MemberList[0]);
                     }
                     else
                     {
@@ -1102,7 +1102,7 @@ namespace CashierNew.application.app.network
                 else
                 {
                     CashierPool.CUR_MEMBER = memberData;
-                    MxUiManage.getInstance().sendMessage<ChildMemberDetail>(1003);
+                    MxUiManage.getInstance().sendMessage<ChildMemberDetail>(ChildMemberDetail.REFRESH_MEMBER);
                 }
             }, delegate (HttpResult Faile)
             {
@@ -1206,10 +1206,10 @@ namespace CashierNew.application.app.network
             post("/api/Member/pointList", dictionary, "正在加载...", new HttpListener(delegate (HttpResult Success)
             {
                 QueryMemberPointResult queryMemberPointResult = Json.parseObject<QueryMemberPointResult>(Success.data.ToString());
-                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(1002, queryMemberPointResult);
+                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(ChildMemberDetail.LOAD_RECORD, queryMemberPointResult);
             }, delegate (HttpResult Faile)
             {
-                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(1001);
+                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(ChildMemberDetail.LOAD_FAIL);
             }, null, false));
         }
 
@@ -1222,10 +1222,10 @@ namespace CashierNew.application.app.network
             post("/api/Member/walletList", dictionary, "正在加载...", new HttpListener(delegate (HttpResult Success)
             {
                 QueryWalletResult queryWalletResult = Json.parseObject<QueryWalletResult>(Success.data.ToString());
-                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(1002, queryWalletResult);
+                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(ChildMemberDetail.LOAD_RECORD, queryWalletResult);
             }, delegate (HttpResult Faile)
             {
-                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(1001);
+                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(ChildMemberDetail.LOAD_FAIL);
             }, null, false));
         }
 
@@ -1238,10 +1238,10 @@ namespace CashierNew.application.app.network
             post("/api/Member/cardList", dictionary, "正在加载...", new HttpListener(delegate (HttpResult Success)
             {
                 QueryMemberCardResult queryMemberCardResult = Json.parseObject<QueryMemberCardResult>(Success.data.ToString());
-                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(1002, queryMemberCardResult);
+                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(ChildMemberDetail.LOAD_RECORD, queryMemberCardResult);
             }, delegate (HttpResult Faile)
             {
-                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(1001);
+                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(ChildMemberDetail.LOAD_FAIL);
             }, null, false));
         }
 
@@ -1254,10 +1254,10 @@ namespace CashierNew.application.app.network
             post("/api/Member/consumeList", dictionary, "正在加载...", new HttpListener(delegate (HttpResult Success)
             {
                 MemberTradeListResult memberTradeListResult = Json.parseObject<MemberTradeListResult>(Success.data.ToString());
-                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(1002, memberTradeListResult);
+                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(ChildMemberDetail.LOAD_RECORD, memberTradeListResult);
             }, delegate (HttpResult Faile)
             {
-                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(1001);
+                MxUiManage.getInstance().sendMessage<ChildMemberDetail>(ChildMemberDetail.LOAD_FAIL);
             }, null, false));
         }
 
@@ -1274,7 +1274,7 @@ namespace CashierNew.application.app.network
                 // change-times-card flow for that member.
                 if (isMain)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildMemberDetail>(1002, queryTimesCardResult);
+                    MxUiManage.getInstance().sendMessage<ChildMemberDetail>(ChildMemberDetail.LOAD_RECORD, queryTimesCardResult);
                 }
                 else
                 {
@@ -1292,8 +1292,8 @@ namespace CashierNew.application.app.network
             dictionary.Add("pageCount", pageCount);
             post("/api/Card/cardList", dictionary, "正在加载...", new HttpListener(delegate (HttpResult Success)
             {
-                GiftCardResult option = Json.parseObject<GiftCardResult>(Success.data.ToString());
-                MemberController.getInstance().memberInitCouponCard(option);
+                GiftCardResult giftCardResult = Json.parseObject<GiftCardResult>(Success.data.ToString());
+                MemberController.getInstance().memberInitCouponCard(giftCardResult);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -1307,8 +1307,8 @@ namespace CashierNew.application.app.network
             dictionary.Add("pageCount", pageCount);
             post("/api/Card/timesCardList", dictionary, "正在加载...", new HttpListener(delegate (HttpResult Success)
             {
-                QueryTimesCardResult option = Json.parseObject<QueryTimesCardResult>(Success.data.ToString());
-                MemberController.getInstance().memberInitTimesCard(option);
+                QueryTimesCardResult timesCardResult = Json.parseObject<QueryTimesCardResult>(Success.data.ToString());
+                MemberController.getInstance().memberInitTimesCard(timesCardResult);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -1323,44 +1323,44 @@ namespace CashierNew.application.app.network
             // list sends [].
             if (memberList != null)
             {
-                List<object> list = new List<object>();
-                dictionary.Add("memberList", list);
+                List<object> members = new List<object>();
+                dictionary.Add("memberList", members);
                 foreach (MemberData item in memberList)
                 {
-                    Dictionary<string, object> dictionary2 = new Dictionary<string, object>();
-                    dictionary2.Add("id", item.MemberId);
-                    dictionary2.Add("nickname", item.Nickname);
-                    list.Add(dictionary2);
+                    Dictionary<string, object> memberEntry = new Dictionary<string, object>();
+                    memberEntry.Add("id", item.MemberId);
+                    memberEntry.Add("nickname", item.Nickname);
+                    members.Add(memberEntry);
                 }
             }
             if (couponList != null)
             {
-                List<object> list2 = new List<object>();
-                dictionary.Add("coupon", list2);
-                foreach (MemberCouponsData item2 in couponList)
+                List<object> coupons = new List<object>();
+                dictionary.Add("coupon", coupons);
+                foreach (MemberCouponsData coupon in couponList)
                 {
-                    Dictionary<string, object> dictionary3 = new Dictionary<string, object>();
-                    dictionary3.Add("couponId", item2.CardInfoId);
-                    dictionary3.Add("couponName", item2.Title);
-                    dictionary3.Add("couponNumber", item2.CouponNumber);
-                    list2.Add(dictionary3);
+                    Dictionary<string, object> couponEntry = new Dictionary<string, object>();
+                    couponEntry.Add("couponId", coupon.CardInfoId);
+                    couponEntry.Add("couponName", coupon.Title);
+                    couponEntry.Add("couponNumber", coupon.CouponNumber);
+                    coupons.Add(couponEntry);
                 }
             }
             if (timesCardList != null)
             {
-                List<object> list3 = new List<object>();
-                dictionary.Add("timesCard", list3);
-                foreach (TimesCardData item3 in timesCardList)
+                List<object> timesCards = new List<object>();
+                dictionary.Add("timesCard", timesCards);
+                foreach (TimesCardData timesCard in timesCardList)
                 {
-                    Dictionary<string, object> dictionary4 = new Dictionary<string, object>();
-                    dictionary4.Add("couponId", item3.CardInfoId);
-                    dictionary4.Add("couponName", item3.Title);
+                    Dictionary<string, object> timesCardEntry = new Dictionary<string, object>();
+                    timesCardEntry.Add("couponId", timesCard.CardInfoId);
+                    timesCardEntry.Add("couponName", timesCard.Title);
                     // Times cards are always given one at a time (couponNumber "1"), each carrying
                     // its own times count.
-                    dictionary4.Add("couponNumber", "1");
-                    dictionary4.Add("timesInfoId", item3.TimesId);
-                    dictionary4.Add("times", item3.TimeNum);
-                    list3.Add(dictionary4);
+                    timesCardEntry.Add("couponNumber", "1");
+                    timesCardEntry.Add("timesInfoId", timesCard.TimesId);
+                    timesCardEntry.Add("times", timesCard.TimeNum);
+                    timesCards.Add(timesCardEntry);
                 }
             }
             post("/api/Member/giveGiftCard", dictionary, "赠送中...", new HttpListener(delegate (HttpResult Success)
@@ -1437,11 +1437,11 @@ namespace CashierNew.application.app.network
                 // current, and is dropped if neither is.
                 if (MxUiManage.getInstance().currChildForm is ChildMemberTimesCardRecord)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildMemberTimesCardRecord>(1001, verifyTimesRecordResult);
+                    MxUiManage.getInstance().sendMessage<ChildMemberTimesCardRecord>(ChildMemberTimesCardRecord.QUERY_RECORD, verifyTimesRecordResult);
                 }
                 else if (MxUiManage.getInstance().currChildForm is ChildVerifyCard)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildVerifyCard>(1002, verifyTimesRecordResult);
+                    MxUiManage.getInstance().sendMessage<ChildVerifyCard>(ChildVerifyCard.QUERY_TIMES_RECORD, verifyTimesRecordResult);
                 }
             }, delegate (HttpResult Faile)
             {
@@ -1457,7 +1457,7 @@ namespace CashierNew.application.app.network
             post("/api/Member/rechargeList", dictionary, "查询中", new HttpListener(delegate (HttpResult Success)
             {
                 QueryRechargeResult queryRechargeResult = Json.parseObject<QueryRechargeResult>(Success.data.ToString());
-                MxUiManage.getInstance().sendMessage<ChildMemberRecharge>(1001, queryRechargeResult);
+                MxUiManage.getInstance().sendMessage<ChildMemberRecharge>(ChildMemberRecharge.LOAD_DATA, queryRechargeResult);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -1471,7 +1471,7 @@ namespace CashierNew.application.app.network
             // Unlike microPay, this always tries the socket first, whatever the IsUseSocket
             // setting. A forced HTTP retry after a socket error is allowed only after the cashier
             // confirms.
-            if (!isUseHttp && SocketAction.getInstance().sendPayData(payData, 1004, delegate ()
+            if (!isUseHttp && SocketAction.getInstance().sendPayData(payData, SocketInterface.RECHARGE, delegate ()
                 {
                     MainController.getInstance().closePayDialog(delegate
                     {
@@ -1540,7 +1540,7 @@ namespace CashierNew.application.app.network
                 }
                 else if (MxUiManage.getInstance().currChildForm is ChildVerifyCard)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildVerifyCard>(1003);
+                    MxUiManage.getInstance().sendMessage<ChildVerifyCard>(ChildVerifyCard.VERIFY_COUPON_SUCCESS);
                 }
             }, delegate (HttpResult Faile)
             {
@@ -1552,7 +1552,7 @@ namespace CashierNew.application.app.network
         {
             // couponStatic goes to the socket whenever it accepts the data. The HTTP fallback has
             // no retry and no user prompt.
-            if (SocketAction.getInstance().sendPayData(payData, 1006))
+            if (SocketAction.getInstance().sendPayData(payData, SocketInterface.CALCULATE_PAY_COUPON))
             {
                 return;
             }
@@ -1610,11 +1610,11 @@ namespace CashierNew.application.app.network
                 VerifyRecordResult verifyRecordResult = Json.parseObject<VerifyRecordResult>(Success.data.ToString());
                 if (MxUiManage.getInstance().currChildForm is ChildVerifyCard)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildVerifyCard>(1001, verifyRecordResult);
+                    MxUiManage.getInstance().sendMessage<ChildVerifyCard>(ChildVerifyCard.QUERY_COUPON_RECORD, verifyRecordResult);
                 }
                 else if (MxUiManage.getInstance().currChildForm is ChildVerifyCardRecord)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildVerifyCardRecord>(1001, verifyRecordResult);
+                    MxUiManage.getInstance().sendMessage<ChildVerifyCardRecord>(ChildVerifyCardRecord.QUERY_RECORD, verifyRecordResult);
                 }
             }, delegate (HttpResult Faile)
             {
@@ -1657,7 +1657,7 @@ namespace CashierNew.application.app.network
                 }
                 if (MxUiManage.getInstance().currChildForm is ChildVerifyCard)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildVerifyCard>(1004);
+                    MxUiManage.getInstance().sendMessage<ChildVerifyCard>(ChildVerifyCard.VERIFY_TIMES_SUCCESS);
                 }
             }, delegate (HttpResult Faile)
             {
@@ -1678,10 +1678,10 @@ namespace CashierNew.application.app.network
             {
                 if (user == null)
                 {
-                    bool flag = false;
+                    bool isHandledLocally = false;
                     if (CashierPool.permissionList.Contains(permission))
                     {
-                        flag = true;
+                        isHandledLocally = true;
                         callBack?.Invoke(true);
                     }
                     else
@@ -1696,7 +1696,7 @@ namespace CashierNew.application.app.network
                         {
                             if (item.Key.Equals(permission))
                             {
-                                flag = true;
+                                isHandledLocally = true;
                                 // An "operate" permission the user lacks opens a supervisor
                                 // password dialog. member_wallet_cash_recharge_allow_give is
                                 // excluded and ends silently. Other types only show the tip.
@@ -1717,7 +1717,7 @@ namespace CashierNew.application.app.network
                     }
                     // A local hit, denied or not, ends the check here. A local denial never calls
                     // callBack(false).
-                    if (flag)
+                    if (isHandledLocally)
                     {
                         return;
                     }
@@ -1859,7 +1859,7 @@ namespace CashierNew.application.app.network
             post("/api/StaffStat/stat", dictionary, "正在查询中...", new HttpListener(delegate (HttpResult Success)
             {
                 SettleAccountResult settleAccount = Json.parseObject<SettleAccountResult>(Success.data.ToString());
-                MxUiManage.getInstance().sendMessage<ChildSettle>(1, settleAccount);
+                MxUiManage.getInstance().sendMessage<ChildSettle>(ChildSettle.LOAD_DATA, settleAccount);
             }, delegate (HttpResult Faile)
             {
             }, null, false));
@@ -1874,7 +1874,7 @@ namespace CashierNew.application.app.network
             post("/api/StaffStat/nearbyStatRecord", dictionary, "交班统计中...", new HttpListener(delegate (HttpResult Success)
             {
                 SettleResult settleResult = Json.parseObject<SettleResult>(Success.data.ToString());
-                MxUiManage.getInstance().sendMessage<ChildHandOver>(1001, settleResult);
+                MxUiManage.getInstance().sendMessage<ChildHandOver>(ChildHandOver.LOAD_DATA, settleResult);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(string.IsNullOrEmpty(Faile.message) ? "获取结算数据失败！" : Faile.message);
@@ -1897,7 +1897,7 @@ namespace CashierNew.application.app.network
             post("/api/StaffStat/printRecordList", dictionary, "加载中...", new HttpListener(delegate (HttpResult Success)
             {
                 SettleRecordResult settleRecordResult = Json.parseObject<SettleRecordResult>(Success.data.ToString());
-                MxUiManage.getInstance().sendMessage<ChildHandOverRecord>(1001, settleRecordResult);
+                MxUiManage.getInstance().sendMessage<ChildHandOverRecord>(ChildHandOverRecord.QUERY_RECORD, settleRecordResult);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -1974,7 +1974,7 @@ namespace CashierNew.application.app.network
                 switch (type)
                 {
                     case 0:
-                        MxUiManage.getInstance().sendMessage<ChildOrder>(1, queryOrderListResult);
+                        MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.QUERY_ORDER, queryOrderListResult);
                         break;
                     case 1:
                         // After logout, type 1 results are ignored so that no broadcasts fire for
@@ -2005,7 +2005,7 @@ namespace CashierNew.application.app.network
                         }
                         FormMain.temOrderCount = smOrderCount + orderCount;
                         DialogManage.getInstance().setWindowCount(FormMain.temOrderCount);
-                        MxUiManage.getInstance().sendMessage<FormMain>(3, FormMain.temOrderCount);
+                        MxUiManage.getInstance().sendMessage<FormMain>(FormMain.REFRESH_ORDER_COUNT, FormMain.temOrderCount);
                         break;
                     case 3:
                         callback?.Invoke(queryOrderListResult);
@@ -2015,7 +2015,7 @@ namespace CashierNew.application.app.network
             {
                 if (type == 0)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildOrder>(3);
+                    MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.QUERY_FAIL);
                     DialogManage.getInstance().showToast(Faile.message);
                 }
             }, null, false));
@@ -2030,18 +2030,18 @@ namespace CashierNew.application.app.network
             // inverted on the wire: smRefundType true sends 0, false sends 1.
             if (!smRefundType)
             {
-                List<Dictionary<string, object>> list = new List<Dictionary<string, object>>();
+                List<Dictionary<string, object>> refundData = new List<Dictionary<string, object>>();
                 foreach (OrderDetailData detail in orderData.DetailList)
                 {
                     if (detail.RefundCount > 0)
                     {
-                        Dictionary<string, object> dictionary2 = new Dictionary<string, object>();
-                        dictionary2.Add("detailId", detail.DetailId);
-                        dictionary2.Add("count", detail.RefundCount);
-                        list.Add(dictionary2);
+                        Dictionary<string, object> refundLine = new Dictionary<string, object>();
+                        refundLine.Add("detailId", detail.DetailId);
+                        refundLine.Add("count", detail.RefundCount);
+                        refundData.Add(refundLine);
                     }
                 }
-                dictionary.Add("refundData", list);
+                dictionary.Add("refundData", refundData);
             }
             dictionary.Add("remark", remark);
             dictionary.Add("smRefundType", smRefundType ? 0 : 1);
@@ -2052,7 +2052,7 @@ namespace CashierNew.application.app.network
                 {
                     DialogManage.getInstance().showToast(Success.message);
                 }
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
                 OrderController.getInstance().refreshOrderDetailDialog(orderData.OrderId);
             }, delegate (HttpResult Faile)
             {
@@ -2075,7 +2075,7 @@ namespace CashierNew.application.app.network
                 // callback gets it.
                 if (callback == null)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildOrder>(1, queryOrderListResult);
+                    MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.QUERY_ORDER, queryOrderListResult);
                 }
                 callback?.Invoke(queryOrderListResult);
             }, delegate (HttpResult Faile)
@@ -2125,7 +2125,7 @@ namespace CashierNew.application.app.network
                 }
                 if (MxUiManage.getInstance().currChildForm != null && MxUiManage.getInstance().currChildForm is ChildOrder)
                 {
-                    MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                    MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
                 }
                 InitController.getInstance().checkNewOrderCount();
                 // Kitchen tickets are printed on every accept, whether or not the receipt
@@ -2168,14 +2168,14 @@ namespace CashierNew.application.app.network
             {
                 // reserveFormData is parsed into FormData objects first, so that the final
                 // conversion to ReserveOrderData gets typed form entries.
-                Dictionary<string, object> dictionary2 = Json.parseObject<Dictionary<string, object>>(Success.data.ToString());
-                if (dictionary2.ContainsKey("reserveFormData"))
+                Dictionary<string, object> orderFields = Json.parseObject<Dictionary<string, object>>(Success.data.ToString());
+                if (orderFields.ContainsKey("reserveFormData"))
                 {
-                    List<FormData> data = Json.parseArray<FormData>(dictionary2["reserveFormData"].ToString());
-                    dictionary2["reserveFormData"] = data;
+                    List<FormData> data = Json.parseArray<FormData>(orderFields["reserveFormData"].ToString());
+                    orderFields["reserveFormData"] = data;
                 }
-                ReserveOrderData reserveOrderData = Json.parseObject<ReserveOrderData>(Json.toJsonString(dictionary2));
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                ReserveOrderData reserveOrderData = Json.parseObject<ReserveOrderData>(Json.toJsonString(orderFields));
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
                 if (CashierPool.orderSetting.AcceptAutoPrint)
                 {
                     PrintHelper.getInstance().printBookOrder(reserveOrderData, false);
@@ -2215,7 +2215,7 @@ namespace CashierNew.application.app.network
             post("/api/Order/refuseOrder", dictionary, "拒绝订单中", new HttpListener(delegate (HttpResult Success)
             {
                 InitController.getInstance().checkNewOrderCount();
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
                 OrderController.getInstance().refreshOrderDetailDialog(orderData.OrderId);
             }, delegate (HttpResult Faile)
             {
@@ -2249,7 +2249,7 @@ namespace CashierNew.application.app.network
             dictionary.Add("codeId", codeId);
             post("/api/Reserve/OrderRefuse", dictionary, "拒绝订单中", new HttpListener(delegate (HttpResult Success)
             {
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -2264,7 +2264,7 @@ namespace CashierNew.application.app.network
             dictionary.Add("replyText", replyText);
             post("/api/Order/readRemind", dictionary, "回复中", new HttpListener(delegate (HttpResult Success)
             {
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -2318,7 +2318,7 @@ namespace CashierNew.application.app.network
             dictionary.Add("codeId", codeId);
             post("/api/Order/cancelOrder", dictionary, "取消订单中", new HttpListener(delegate (HttpResult Success)
             {
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
                 OrderController.getInstance().refreshOrderDetailDialog(orderData.OrderId);
             }, delegate (HttpResult Faile)
             {
@@ -2355,7 +2355,7 @@ namespace CashierNew.application.app.network
             dictionary.Add("codeId", codeId);
             post("/api/Reserve/OrderCancel", dictionary, "取消订单中", new HttpListener(delegate (HttpResult Success)
             {
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -2372,7 +2372,7 @@ namespace CashierNew.application.app.network
             post("/api/Order/deliverOrder", dictionary, "请求配送中", new HttpListener(delegate (HttpResult Success)
             {
                 callback?.Invoke();
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
                 OrderController.getInstance().refreshOrderDetailDialog(orderData.OrderId);
             }, delegate (HttpResult Faile)
             {
@@ -2397,7 +2397,7 @@ namespace CashierNew.application.app.network
             dictionary.Add("orderId", orderData.OrderId);
             post("/api/Order/cancelDeliverOrder", dictionary, "正在取消配送", new HttpListener(delegate (HttpResult Success)
             {
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
                 OrderController.getInstance().refreshOrderDetailDialog(orderData.OrderId);
             }, delegate (HttpResult Faile)
             {
@@ -2439,7 +2439,7 @@ namespace CashierNew.application.app.network
             dictionary.Add("deliverStatus", "5");
             post("/api/Order/changeDeliverStatus", dictionary, "完成订单中", new HttpListener(delegate (HttpResult Success)
             {
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
                 OrderController.getInstance().refreshOrderDetailDialog(orderData.OrderId);
             }, delegate (HttpResult Faile)
             {
@@ -2465,7 +2465,7 @@ namespace CashierNew.application.app.network
             dictionary.Add("reserveOrderId", orderData.Id);
             post("/api/Reserve/orderFinish", dictionary, "完成订单中", new HttpListener(delegate (HttpResult Success)
             {
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -2492,8 +2492,8 @@ namespace CashierNew.application.app.network
             dictionary.Add("getTime", DateTimeUtil.getTimestamp());
             post("/api/Reserve/reserveCategoryList", dictionary, "加载中", new HttpListener(delegate (HttpResult Success)
             {
-                ReserveCategoryData[] obj = Json.parseObject<Newtonsoft.Json.Linq.JObject>(Success.data.ToString()).GetValue("cateList").ToObject<ReserveCategoryData[]>();
-                callback?.Invoke(obj);
+                ReserveCategoryData[] categories = Json.parseObject<Newtonsoft.Json.Linq.JObject>(Success.data.ToString()).GetValue("cateList").ToObject<ReserveCategoryData[]>();
+                callback?.Invoke(categories);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -2540,7 +2540,7 @@ namespace CashierNew.application.app.network
             post(order == null ? "/api/Reserve/addOrder" : "/api/Reserve/updateOrder", dictionary, order == null ? "新增中" : "修改中", new HttpListener(delegate (HttpResult Success)
             {
                 DialogManage.getInstance().showToast(order == null ? "预约成功" : "修改成功");
-                MxUiManage.getInstance().sendMessage<ChildOrder>(2);
+                MxUiManage.getInstance().sendMessage<ChildOrder>(ChildOrder.REFRESH);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -2684,22 +2684,22 @@ namespace CashierNew.application.app.network
             {
                 // Falls back to local time when the server value can't be read. The server sends
                 // seconds, converted here to milliseconds.
-                long num = DateTimeUtil.getTimestamp();
+                long serverTime = DateTimeUtil.getTimestamp();
                 try
                 {
-                    num = long.Parse(Newtonsoft.Json.Linq.JObject.Parse(Success.data.ToString())["time"].ToString()) * 1000L;
+                    serverTime = long.Parse(Newtonsoft.Json.Linq.JObject.Parse(Success.data.ToString())["time"].ToString()) * 1000L;
                 }
                 catch
                 {
                 }
                 // The clock is set to server time when possible. If that fails and the two differ
                 // by more than 10800000 ms (3 hours) in either direction, the user is warned.
-                if (!DateTimeUtil.SetLocalTimeByStr(DateTimeUtil.long2DateTime(num).ToString()))
+                if (!DateTimeUtil.SetLocalTimeByStr(DateTimeUtil.long2DateTime(serverTime).ToString()))
                 {
                     long timestamp = DateTimeUtil.getTimestamp();
-                    if (timestamp - num > 10800000 || num - timestamp > 10800000)
+                    if (timestamp - serverTime > 10800000 || serverTime - timestamp > 10800000)
                     {
-                        DialogManage.getInstance().showMessageDialog(string.Format("服务器时间为[{0}]与当前系统时间误差过大，请修正系统时间与服务器时间一致，确保功能正常", DateTimeUtil.long2DateTime(num).ToString("yyyy-MM-dd HH:mm:ss")));
+                        DialogManage.getInstance().showMessageDialog(string.Format("服务器时间为[{0}]与当前系统时间误差过大，请修正系统时间与服务器时间一致，确保功能正常", DateTimeUtil.long2DateTime(serverTime).ToString("yyyy-MM-dd HH:mm:ss")));
                     }
                 }
             }, null, null, false), 0);
@@ -2725,16 +2725,16 @@ namespace CashierNew.application.app.network
             dictionary.Add("remark", memberData.Remark);
             post("/api/Member/issueCard", dictionary, "实体卡发卡", new HttpListener(delegate (HttpResult Success)
             {
-                MemberData memberData2 = null;
+                MemberData issuedMember = null;
                 if (Success.data != null)
                 {
-                    memberData2 = Json.parseObject<MemberData>(Success.data.ToString());
+                    issuedMember = Json.parseObject<MemberData>(Success.data.ToString());
                 }
                 // When the server asks for it (IsRechargeJump 1), issuing a card goes straight to
                 // recharge for the new member. Otherwise a success dialog is shown.
-                if (memberData2 != null && memberData2.IsRechargeJump == 1)
+                if (issuedMember != null && issuedMember.IsRechargeJump == 1)
                 {
-                    CashierPool.curRechargeMember = memberData2;
+                    CashierPool.curRechargeMember = issuedMember;
                     MxUiManage.getInstance().showChildForm<FormChild, ChildMemberRecharge>("member_recharge");
                 }
                 else
@@ -2761,7 +2761,7 @@ namespace CashierNew.application.app.network
             post("/api/Deposit/orderProductList", dictionary, "加载中", new HttpListener(delegate (HttpResult Success)
             {
                 QueryResult<SaveItemData> queryResult = Json.parseObject<QueryResult<SaveItemData>>(Success.data.ToString());
-                MxUiManage.getInstance().sendMessage<ChildSave>(1, queryResult);
+                MxUiManage.getInstance().sendMessage<ChildSave>(ChildSave.QUERY_SAVE_ITEM, queryResult);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -2788,7 +2788,7 @@ namespace CashierNew.application.app.network
             {
                 AddSaveItemResult addSaveItemResult = Json.parseObject<AddSaveItemResult>(Success.data.ToString());
                 callback?.Invoke(addSaveItemResult);
-                MxUiManage.getInstance().sendMessage<ChildSave>(2);
+                MxUiManage.getInstance().sendMessage<ChildSave>(ChildSave.REFRESH);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -2890,7 +2890,7 @@ namespace CashierNew.application.app.network
             {
                 DialogManage.getInstance().showToast("取消寄存成功");
                 callback?.Invoke();
-                MxUiManage.getInstance().sendMessage<ChildSave>(2);
+                MxUiManage.getInstance().sendMessage<ChildSave>(ChildSave.REFRESH);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showMessageDialog(Faile.message);
@@ -2947,7 +2947,7 @@ namespace CashierNew.application.app.network
             {
                 DialogManage.getInstance().showToast("过期提取成功");
                 callback?.Invoke();
-                MxUiManage.getInstance().sendMessage<ChildSave>(2);
+                MxUiManage.getInstance().sendMessage<ChildSave>(ChildSave.REFRESH);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showMessageDialog(Faile.message);
@@ -2971,7 +2971,7 @@ namespace CashierNew.application.app.network
             }
             post("/api/Deposit/takeOrderProduct", dictionary, "", new HttpListener(delegate (HttpResult Success)
             {
-                MxUiManage.getInstance().sendMessage<ChildGet>(2);
+                MxUiManage.getInstance().sendMessage<ChildGet>(ChildGet.TAKE_SUCCESS);
                 DialogManage.getInstance().showMessageDialog("提取成功");
                 // The take record is parsed and printed only when deposit auto-print is on.
                 if (CashierPool.loginResult.DepositInfo.IsAutoPrint == 1)
@@ -3001,7 +3001,7 @@ namespace CashierNew.application.app.network
             post("/api/Deposit/orderRecordList", dictionary, "正在加载", new HttpListener(delegate (HttpResult Success)
             {
                 QueryResult<GetRecordData> queryResult = Json.parseObject<QueryResult<GetRecordData>>(Success.data.ToString());
-                MxUiManage.getInstance().sendMessage<ChildGet>(1, queryResult);
+                MxUiManage.getInstance().sendMessage<ChildGet>(ChildGet.QUERY_RECORD, queryResult);
             }, delegate (HttpResult Faile)
             {
                 DialogManage.getInstance().showToast(Faile.message);
@@ -3033,7 +3033,7 @@ namespace CashierNew.application.app.network
             }
             post("/api/Deposit/updateOrderProduct", dictionary, "", new HttpListener(delegate (HttpResult Success)
             {
-                MxUiManage.getInstance().sendMessage<ChildSave>(2);
+                MxUiManage.getInstance().sendMessage<ChildSave>(ChildSave.REFRESH);
                 callback?.Invoke();
             }, delegate (HttpResult Faile)
             {

@@ -24,7 +24,7 @@ namespace CashierNew.application.app.network
         public static string KEY = MxConfig.Default.URL_KEY;
         public static string HTTP = MxConfig.Default.URL_HTTP;
 
-        static string pathFile = AppDomain.CurrentDomain.BaseDirectory + "data/log/";
+        static string logDirectory = AppDomain.CurrentDomain.BaseDirectory + "data/log/";
 
         static string logFile = AppDomain.CurrentDomain.BaseDirectory + "data/log.zip";
 
@@ -43,15 +43,15 @@ namespace CashierNew.application.app.network
             // block for a long time.
             Task.Factory.StartNew(() =>
             {
-                if (FileUtil.GetAllFileNameInDirectoryRecursive(pathFile) == null
-                    || FileUtil.GetAllFileNameInDirectoryRecursive(pathFile).Count == 0)
+                if (FileUtil.GetAllFileNameInDirectoryRecursive(logDirectory) == null
+                    || FileUtil.GetAllFileNameInDirectoryRecursive(logDirectory).Count == 0)
                 {
                     DialogManage.getInstance().showToast("当前无日志可上传");
                     return;
                 }
 
                 // Only *.log files go into the archive; a false return stops the upload.
-                if (!ZipUtil.ZipCompress(pathFile, logFile, "*.log"))
+                if (!ZipUtil.ZipCompress(logDirectory, logFile, "*.log"))
                 {
                     DialogManage.getInstance().showToast("日志文件出错");
                     return;
@@ -70,8 +70,7 @@ namespace CashierNew.application.app.network
                 RestRequest request = new RestRequest(Method.POST);
                 request.AddHeader("Content-Type", "multipart/form-data");
 
-                string accessToken = "";
-                accessToken = CashierPool.loginResult.AccessToken;
+                string accessToken = CashierPool.loginResult.AccessToken;
                 string appType = MxConfig.Default.APP_TYPE;
                 string appVersion = UpdateHelper.getVersionName();
                 string lang = "zh-cn";
@@ -123,7 +122,7 @@ namespace CashierNew.application.app.network
                         DialogManage.getInstance().showToast("上传成功");
                         // Local logs are removed only after the server reports status 1, so a
                         // failed upload keeps them for a retry.
-                        FileUtil.DeleteDirectory(pathFile);
+                        FileUtil.DeleteDirectory(logDirectory);
                     }
                 }
 

@@ -87,7 +87,7 @@ namespace CashierNew.application.app.print
          */
         public static Dictionary<string, PrintData> Refund()
         {
-            Dictionary<string, PrintData> d = new Dictionary<string, PrintData> {
+            return new Dictionary<string, PrintData> {
 
                 { "title", new PrintData("", Device.print.Font.Big, Device.print.Align.Center, "", true) },
                 { "subbranchName", new PrintData("门店名称：") },
@@ -107,7 +107,6 @@ namespace CashierNew.application.app.print
                 { "address", new PrintData("地址：") },
                 { "space1", new PrintData(Device.print.PrintDataType.Space,4) },
             };
-            return d;
         }
 
         /**
@@ -145,7 +144,7 @@ namespace CashierNew.application.app.print
          */
         public static Dictionary<string, PrintData> VerifyCard()
         {
-            Dictionary<string, PrintData> d = new Dictionary<string, PrintData>
+            return new Dictionary<string, PrintData>
             {
                 { "title", new PrintData("卡券核销", Device.print.Font.Big, Device.print.Align.Center, "", true) },
                 { "space", new PrintData(Device.print.PrintDataType.Space,1) },
@@ -165,7 +164,6 @@ namespace CashierNew.application.app.print
                 { "address", new PrintData("地址：") },
                 { "space3", new PrintData(Device.print.PrintDataType.Space,4) }
             };
-            return d;
         }
 
         /**
@@ -173,7 +171,7 @@ namespace CashierNew.application.app.print
         */
         public static Dictionary<string, PrintData> MeasuredCard()
         {
-            Dictionary<string, PrintData> b = new Dictionary<string, PrintData> {
+            return new Dictionary<string, PrintData> {
                 { "title", new PrintData("", Device.print.Font.Big, Device.print.Align.Center, "", true) },
                 { "repeatPrint", new PrintData() },
                 { "space", new PrintData(Device.print.PrintDataType.Space,1) },
@@ -194,7 +192,6 @@ namespace CashierNew.application.app.print
                 { "address", new PrintData("地址：") },
                 { "space2", new PrintData(Device.print.PrintDataType.Space,3) },
             };
-            return b;
         }
 
         /**
@@ -247,7 +244,7 @@ namespace CashierNew.application.app.print
          */
         public static Dictionary<string, PrintData> Settlement()
         {
-            Dictionary<string, PrintData> d = new Dictionary<string, PrintData> {
+            return new Dictionary<string, PrintData> {
                 { "title", new PrintData("结算单", Device.print.Font.Big, Device.print.Align.Center, "", true) },
                 { "subbranchName", new PrintData("门    店：") },
                 { "startTime", new PrintData("开始时间：") },
@@ -261,7 +258,6 @@ namespace CashierNew.application.app.print
                 { "agentPhone", new PrintData("", Device.print.Font.Normal, Align.Center, "", true) },
                 { "space", new PrintData(Device.print.PrintDataType.Space,4) }
             };
-            return d;
         }
 
         /**
@@ -269,7 +265,7 @@ namespace CashierNew.application.app.print
          */ 
         public static Dictionary<string, PrintData> OffDuty()
         {
-            Dictionary<string, PrintData> d = new Dictionary<string, PrintData>
+            return new Dictionary<string, PrintData>
             {
                 { "title", new PrintData("交班单", Device.print.Font.Big, Device.print.Align.Center, "", true) },
                 { "repeatPrint", new PrintData("重打印/REPEAT PRINT") },
@@ -285,7 +281,6 @@ namespace CashierNew.application.app.print
                 { "agentPhone", new PrintData("", Device.print.Font.Normal, Align.Center, "", true) },
                 { "space", new PrintData(Device.print.PrintDataType.Space,4) }
             };
-            return d;
         }
 
         /**
@@ -354,26 +349,26 @@ namespace CashierNew.application.app.print
             d["lbProduct"] = new PrintData(PrintHelper.appendLine("商品", 32), Font.Normal, Align.Center, "",true);
             d["lbProduct"].IsCanChange = false;
             d["detailList"] = new PrintData(Device.print.PrintDataType.List, 0);
-            PrintData tem = new PrintData("可乐", "3.00");
+            PrintData row = new PrintData("可乐", "3.00");
             // Justify with a label and a value spreads the name and the price to the two ends of
             // the row.
-            tem.Align = Align.Justify;
-            d["detailList"].ListData.Add(tem);
-            tem = new PrintData("规格/属性");
-            d["detailList"].ListData.Add(tem);
-            tem = new PrintData("商品表单");
-            d["detailList"].ListData.Add(tem);
+            row.Align = Align.Justify;
+            d["detailList"].ListData.Add(row);
+            row = new PrintData("规格/属性");
+            d["detailList"].ListData.Add(row);
+            row = new PrintData("商品表单");
+            d["detailList"].ListData.Add(row);
             d["line"] = new PrintData(PrintHelper.appendLine("", 32), Font.Normal, Align.Center, "",true);
             d["line"].IsCanChange = false;
             d["otherList"] = new PrintData(Device.print.PrintDataType.List, 0);
-            tem = new PrintData("商品小计", "3.00");
-            tem.Align = Align.Justify;
-            tem.IsCanChange = false;
-            d["otherList"].ListData.Add(tem);
-            tem = new PrintData("优惠信息", "-0.5");
-            tem.Align = Align.Justify;
-            tem.IsCanChange = false;
-            d["otherList"].ListData.Add(tem);
+            row = new PrintData("商品小计", "3.00");
+            row.Align = Align.Justify;
+            row.IsCanChange = false;
+            d["otherList"].ListData.Add(row);
+            row = new PrintData("优惠信息", "-0.5");
+            row.Align = Align.Justify;
+            row.IsCanChange = false;
+            d["otherList"].ListData.Add(row);
             d["line2"] = new PrintData(PrintHelper.appendLine("", 32), Font.Normal, Align.Center, "",true);
             d["line2"].IsCanChange = false;
             d["payTypeText"] = new PrintData("支付方式", "微信支付");
@@ -498,7 +493,7 @@ namespace CashierNew.application.app.print
          */
         public static Dictionary<string, PrintData> OrderAll()
         {
-            Dictionary<string, PrintData> b = new Dictionary<string, PrintData> {
+            return new Dictionary<string, PrintData> {
                 { "moduleOrder", new PrintData("",Device.print.Font.Big, Align.Center) },
                 { "blockName", new PrintData("",Device.print.Font.Big, Align.Center) },
                 { "repeatPrint", new PrintData("重打印/REPEAT PRINT" , "", false)},
@@ -513,7 +508,6 @@ namespace CashierNew.application.app.print
                 { "line3", new PrintData(PrintHelper.appendLine("",32), Font.Normal, Align.Left, "",true) },
                 { "space", new PrintData(Device.print.PrintDataType.Space,4) },
             };
-            return b;
         }
 
         public static Dictionary<string, PrintData> PrintSaveResult()
@@ -544,7 +538,7 @@ namespace CashierNew.application.app.print
 
         public static Dictionary<string, PrintData> PrintGetRecord()
         {
-            Dictionary<string, PrintData> b = new Dictionary<string, PrintData> {
+            return new Dictionary<string, PrintData> {
                 { "title", new PrintData("提取详情",Device.print.Font.Big, Align.Center) },
                 { "line", new PrintData(PrintHelper.appendLine("",32), Font.Normal, Align.Left, "",true) },
                 { "shopName", new PrintData("门店名称：", Align.Justify,32,true) },
@@ -562,7 +556,6 @@ namespace CashierNew.application.app.print
                 { "printTime", new PrintData("打印时间：", Align.Justify, 32, true) },
                 { "space", new PrintData(Device.print.PrintDataType.Space,4) },
             };
-            return b;
         }
 
         public static Dictionary<string, PrintData> PrintPointTicket()

@@ -3,10 +3,9 @@ using System;
 namespace CashierNew.application.app.utils {
 	public class AmountTransitionUtil {
 		public static string MoneyToUpper(string LowerMoney) {
-			string text = null;
-			string text2 = null;
-			string text3 = null;
-			int num = 0;
+			string digitText = null;
+			string result;
+			int position;
 			LowerMoney = Math.Round(double.Parse(LowerMoney),2).ToString();
 			if (LowerMoney.IndexOf(".") > 0) {
 				if (LowerMoney.IndexOf(".") == LowerMoney.Length - 2) {
@@ -15,128 +14,127 @@ namespace CashierNew.application.app.utils {
 			} else {
 				LowerMoney += ".00";
 			}
-			text = LowerMoney;
-			num = 1;
-			text3 = "";
-			bool flag = false;
-			// The iterator still runs after each continue, so text2 is prepended every pass. text2
-			// must be "" whenever nothing should be added. Digits are read right to left: num 1–2
+			position = 1;
+			result = "";
+			bool isUnitsDigitShown = false;
+			// The iterator still runs after each continue, so digitText is prepended every pass. digitText
+			// must be "" whenever nothing should be added. Digits are read right to left: position 1–2
 			// are the decimals, 3 is the point and 4 is the units.
-			for (; num <= text.Length; text3 = text2 + text3, num++) {
-				switch (text.Substring(text.Length - num,1)) {
+			for (; position <= LowerMoney.Length; result = digitText + result, position++) {
+				switch (LowerMoney.Substring(LowerMoney.Length - position,1)) {
 				case ".":
-					if (text3.Length > 0) {
-						text2 = ".";
+					if (result.Length > 0) {
+						digitText = ".";
 					} else {
-						text2 = "";
+						digitText = "";
 					}
 					break;
 				case "0":
 					// A tens zero is kept only right after a nonzero units digit, and likewise at
-					// num 9 and 13. A tenths zero is kept only when the hundredths digit was
+					// position 9 and 13. A tenths zero is kept only when the hundredths digit was
 					// printed. So "105.00" gives "1百0十5".
-					if (flag && (num == 5 || num == 9 || num == 13) || (text3.Length > 0 && num == 2)) {
-						text2 = "0";
+					if (isUnitsDigitShown && (position == 5 || position == 9 || position == 13) || (result.Length > 0 && position == 2)) {
+						digitText = "0";
 					} else {
-						text2 = "";
+						digitText = "";
 					}
-					flag = false;
+					isUnitsDigitShown = false;
 					break;
 				case "1":
-					text2 = "1";
+					digitText = "1";
 					break;
 				case "2":
-					text2 = "2";
+					digitText = "2";
 					break;
 				case "3":
-					text2 = "3";
+					digitText = "3";
 					break;
 				case "4":
-					text2 = "4";
+					digitText = "4";
 					break;
 				case "5":
-					text2 = "5";
+					digitText = "5";
 					break;
 				case "6":
-					text2 = "6";
+					digitText = "6";
 					break;
 				case "7":
-					text2 = "7";
+					digitText = "7";
 					break;
 				case "8":
-					text2 = "8";
+					digitText = "8";
 					break;
 				case "9":
-					text2 = "9";
+					digitText = "9";
 					break;
 				}
-				switch (num) {
+				switch (position) {
 				// Positions 8 and 12 skip the empty check, so 万 and 亿 are appended even when that
 				// digit is zero.
 				case 8:
 				case 12:
 					break;
 				default:
-					if (string.IsNullOrEmpty(text2) || text2.Equals("零")) {
+					if (string.IsNullOrEmpty(digitText) || digitText.Equals("零")) {
 						continue;
 					}
 					break;
 				}
-				switch (num) {
+				switch (position) {
 				case 1:
 				case 2:
 				case 3:
 					break;
 				case 4:
-					flag = !string.IsNullOrEmpty(text2);
+					isUnitsDigitShown = !string.IsNullOrEmpty(digitText);
 					break;
 				case 5:
-					text2 += "十";
+					digitText += "十";
 					break;
 				case 6:
-					text2 += "百";
+					digitText += "百";
 					break;
 				case 7:
-					text2 += "千";
+					digitText += "千";
 					break;
 				case 8:
-					text2 += "万";
+					digitText += "万";
 					break;
 				case 9:
-					text2 += "十";
+					digitText += "十";
 					break;
 				case 10:
-					text2 += "百";
+					digitText += "百";
 					break;
 				case 11:
-					text2 += "千";
+					digitText += "千";
 					break;
 				case 12:
-					text2 += "亿";
+					digitText += "亿";
 					break;
 				case 13:
-					text2 += "十";
+					digitText += "十";
 					break;
 				case 14:
-					text2 += "百";
+					digitText += "百";
 					break;
 				case 15:
-					text2 += "千";
+					digitText += "千";
 					break;
 				case 16:
-					text2 += "万";
+					digitText += "万";
 					break;
 				default:
-					text2 = text2 ?? "";
+					digitText = digitText ?? "";
 					break;
 				}
 			}
 			// When the integer part collapses to nothing, a leading zero is restored. For example,
 			// "0.50" gives "0.5".
-			if (text3.Length > 0 && text3.Substring(0,1) == ".") {
-				text3 = "0" + text3;
+			if (result.Length > 0 && result.Substring(0,1) == ".") {
+				result = "0" + result;
 			}
-			return text3;
+			return result;
 		}
 	}
 }

@@ -147,8 +147,8 @@ namespace CashierNew.application.app.utils
             }
             else if (CashierPool.curCaptureData.Platform.Equals("ocr_platform_local2"))
             {
-                OpencvOCRResult ormResult = OpencvCore.startIndentify(ocrImage(capPic, CashierPool.curCaptureData, true), false, CashierPool.curCaptureData.IsClear);//opencv识别本地
-                resultValue = DecimalUtil.getDoubleByStr(ormResult?.Num?.ToString());
+                OpencvOCRResult ocrResult = OpencvCore.startIndentify(ocrImage(capPic, CashierPool.curCaptureData, true), false, CashierPool.curCaptureData.IsClear);//opencv识别本地
+                resultValue = DecimalUtil.getDoubleByStr(ocrResult?.Num?.ToString());
             }
             capPic.Dispose();
             // The failure toast is shown only for the Aliyun OCR path; other callers get an empty
@@ -393,26 +393,26 @@ namespace CashierNew.application.app.utils
                                 // growing again.
                                 map = map.OrderBy(p => p.Key).ToDictionary(p => p.Key, o => o.Value);
                                 int index = CashierPool.curRecognitionData.Index;
-                                int temporaryTceil = -1;
-                                int selectV = -1;
+                                int nearestDistance = -1;
+                                int nearestKey = -1;
                                 foreach (var item in map.Keys)
                                 {
                                     // When there is a single match, or Index is -1, the first
                                     // match is taken.
                                     if (map.Count == 1 || index == -1)
                                     {
-                                        selectV = item;
+                                        nearestKey = item;
                                         break;
                                     }
-                                    if (temporaryTceil != -1 && temporaryTceil <= Math.Abs(item - index))
+                                    if (nearestDistance != -1 && nearestDistance <= Math.Abs(item - index))
                                         break;
-                                    temporaryTceil = Math.Abs(item - index);
-                                    selectV = item;
+                                    nearestDistance = Math.Abs(item - index);
+                                    nearestKey = item;
                                 }
 
-                                if (map.ContainsKey(selectV))
+                                if (map.ContainsKey(nearestKey))
                                 {
-                                    findHWND = map[selectV];
+                                    findHWND = map[nearestKey];
                                 }
                             }
                             else

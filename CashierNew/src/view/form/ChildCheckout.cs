@@ -70,8 +70,8 @@ namespace CashierNew.application.view.form
                 // Dispatches on the button's current text, which initData sets through
                 // changeOtherButton. These strings must match those labels exactly, or the press
                 // does nothing.
-                String str = keyBoard1.OtherButton.Text;
-                switch (str)
+                String buttonText = keyBoard1.OtherButton.Text;
+                switch (buttonText)
                 {
                     case "备注":
                         btnRemark_Click(null, null);
@@ -106,19 +106,17 @@ namespace CashierNew.application.view.form
 
         protected override void initData()
         {
-            MxUiManage.getInstance().sendMessage<FormMain>(2, 0);
+            MxUiManage.getInstance().sendMessage<FormMain>(FormMain.REFRESH_TAB_BUTTON, 0);
 
             if (CashierPool.loginResult.ShopInfo.UsePreAuth == 1)
             {
                 btnWaitFinish.Visible = true;
-                btnRemark.Visible = true;
                 btnRemark.Visible = true;
                 keyBoard1.changeOtherButton(ButtonType.raduis4_fill_green, "押金收款(Y)"); ;
             }
             else
             {
                 btnWaitFinish.Visible = false;
-                btnRemark.Visible = false;
                 btnRemark.Visible = false;
                 keyBoard1.changeOtherButton(ButtonType.raduis4_line_gray, "备注");
             }
@@ -188,9 +186,9 @@ namespace CashierNew.application.view.form
         }
 
         [Action(action = REQUEST_AMOUNT)]
-        public void requestAmount(String mount)
+        public void requestAmount(String amount)
         {
-            etAmount.Text = mount;
+            etAmount.Text = amount;
         }
 
         void ibBtn_Click(object sender, EventArgs e)
@@ -333,7 +331,7 @@ namespace CashierNew.application.view.form
             base.ConbindPressEvent(conbind, keycode);
             if (conbind == Keys.Control && keycode == Keys.Tab)
             {
-                MxUiManage.getInstance().sendMessage<FormMain>(4, keycode);
+                MxUiManage.getInstance().sendMessage<FormMain>(FormMain.OPERATE_KEYCODE, keycode);
             }
         }
     }

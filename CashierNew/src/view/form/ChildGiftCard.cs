@@ -109,7 +109,7 @@ namespace CashierNew.application.view.form
         /// first coupon. A later page is appended only if its Index equals currentPage, so a reply
         /// for any other page is dropped.
         /// </summary>
-        [Action(action = 1001)]
+        [Action(action = QUERY_COUPON_CARD)]
         public void queryCouponCard(GiftCardResult giftCardResult)
         {
             this.giftCardResult = giftCardResult;
@@ -136,13 +136,12 @@ namespace CashierNew.application.view.form
                 DialogManage.getInstance().showToast("卡券异常，请刷新重试");
                 return;
             }
-            detailPanel.Visible = true;
             lbCardTypeText.Text = curMemberCouponsData.CardTypeText;
             // The claim link holds the login domain, merchant id, user id and this coupon's
             // CardInfoId. The QR code is rebuilt on every selection, so it always matches the
             // selected coupon.
-            string otherStr = string.Format("{0}/mobile/Card/getCard?mId={1}&merchantUserId={2}&cardInfoId={3}&type=wx ", CashierPool.loginResult.OemInfo.Domain, CashierPool.loginResult.MerchantInfo.MerchantId, CashierPool.loginResult.UserInfo.UserId, curMemberCouponsData.CardInfoId);
-            imgQR.BackgroundImage = ZxingUtil.CreateQrCode(otherStr, 156, 156, 0);
+            string claimUrl = string.Format("{0}/mobile/Card/getCard?mId={1}&merchantUserId={2}&cardInfoId={3}&type=wx ", CashierPool.loginResult.OemInfo.Domain, CashierPool.loginResult.MerchantInfo.MerchantId, CashierPool.loginResult.UserInfo.UserId, curMemberCouponsData.CardInfoId);
+            imgQR.BackgroundImage = ZxingUtil.CreateQrCode(claimUrl, 156, 156, 0);
             lbTitle.Text = curMemberCouponsData.Title;
             lbCardBrandName.Text = curMemberCouponsData.CardBrandName;
             imgLogo.LoadAsync(curMemberCouponsData.CardLogoUrl);
@@ -226,25 +225,25 @@ namespace CashierNew.application.view.form
             }
 
             //适用门店
-            StringBuilder stringBuilder2 = new StringBuilder();
+            StringBuilder shopNames = new StringBuilder();
             if (curMemberCouponsData.LimitShopList != null)
             {
                 foreach (LimitShop limitShop in curMemberCouponsData.LimitShopList)
                 {
                     // Every shop name is prefixed with the separator, and the leading one is
                     // removed below. Shops A and B give "、A、B", which becomes "A、B".
-                    stringBuilder2.Append("、").Append(limitShop.ShopName);
+                    shopNames.Append("、").Append(limitShop.ShopName);
                 }
             }
 
             // A null or empty shop list hides the row, and lbShops.Text is then left as it was.
-            lbShops_.Visible = stringBuilder2.Length > 0;
-            lbShops.Visible = stringBuilder2.Length > 0;
+            lbShops_.Visible = shopNames.Length > 0;
+            lbShops.Visible = shopNames.Length > 0;
 
-            if (stringBuilder2.Length > 0)
+            if (shopNames.Length > 0)
             {
-                stringBuilder2.Remove(0, 1);
-                lbShops.Text = stringBuilder2.ToString();
+                shopNames.Remove(0, 1);
+                lbShops.Text = shopNames.ToString();
             }
 
         }

@@ -19,10 +19,10 @@ namespace CashierNew.application.view.form
     public partial class ChildHandOver : BaseForm
     {
         /// <summary>
-        /// Width and height of one table cell in pixels. Header rows use height − 10.
+        /// Width and height of one table cell in pixels. Header rows use cellHeight − 10.
         /// </summary>
-        private int width = 120;
-        private int height = 50;
+        private int cellWidth = 120;
+        private int cellHeight = 50;
         /// <summary>
         /// Action id that routes data to loadData.
         /// </summary>
@@ -77,20 +77,20 @@ namespace CashierNew.application.view.form
             curSettleRecordData = CashierPool.curSettleRecordData;
             if (CashierPool.curSettleRecordData != null)
             {
-                SettleAccountResult settleResult = CashierPool.curSettleRecordData.StatInfo?.Data;
+                SettleAccountResult accountResult = CashierPool.curSettleRecordData.StatInfo?.Data;
                 lbTime.Text = string.Format("{0} 至 {1}", CashierPool.curSettleRecordData.StartTime, CashierPool.curSettleRecordData.EndTime);
-                if (settleResult != null)
+                if (accountResult != null)
                 {
-                    lbType.Text = string.Format("结算方式：{0}", settleResult.AcountTypeText);
-                    if (settleResult.SumInfo != null)
+                    lbType.Text = string.Format("结算方式：{0}", accountResult.AcountTypeText);
+                    if (accountResult.SumInfo != null)
                     {
-                        lbAmount.Text = string.Format("￥{0}", settleResult.SumInfo.Amount);
+                        lbAmount.Text = string.Format("￥{0}", accountResult.SumInfo.Amount);
                     }
                     else
                     {
                         lbAmount.Text = "￥0.00";
                     }
-                    initSettleData(settleResult);
+                    initSettleData(accountResult);
                 }
                 else
                 {
@@ -143,10 +143,10 @@ namespace CashierNew.application.view.form
             // One title column plus one column per payment type. For example, 4 types give 5 × 120
             // = 600 px. The deposit and discount rows reuse this width whatever their own column
             // count.
-            int tempWidth = (data.PayTypeList.Count + 1) * width;
+            int rowWidth = (data.PayTypeList.Count + 1) * cellWidth;
 
             flPanel.Controls.Clear();
-            FlowLayoutPanel titleTextPanel = addPanel(tempWidth, true);
+            FlowLayoutPanel titleTextPanel = addPanel(rowWidth, true);
             addText("支付方式", titleTextPanel, false);
             foreach (var item in data.PayTypeList)
             {
@@ -156,18 +156,18 @@ namespace CashierNew.application.view.form
             // the header row.
             foreach (var item in data.RecordList)
             {
-                FlowLayoutPanel textPanel = addPanel(tempWidth);
+                FlowLayoutPanel textPanel = addPanel(rowWidth);
                 addText(item["title"].ToString(), textPanel, true);
-                foreach (var item1 in data.PayTypeList)
+                foreach (var payType in data.PayTypeList)
                 {
-                    if (item.ContainsKey(item1.Key))
+                    if (item.ContainsKey(payType.Key))
                     {
                         // Each cell is a JSON array. Index 1 is the count and index 2 the amount,
                         // so [_, "3", "120.00"] shows "￥120.00\n3笔". Arrays shorter than 3 show
                         // "/".
-                        List<string> temp = Json.parseArray<string>(item[item1.Key].ToString());
+                        List<string> cell = Json.parseArray<string>(item[payType.Key].ToString());
 
-                        addText(temp.Count >= 3 ? string.Format("￥{0}\n{1}笔", temp[2], temp[1]) : "/", textPanel, true);
+                        addText(cell.Count >= 3 ? string.Format("￥{0}\n{1}笔", cell[2], cell[1]) : "/", textPanel, true);
                     }
                     else
                     {
@@ -181,14 +181,13 @@ namespace CashierNew.application.view.form
             // The deposit table is drawn only when both the items and their types are non-empty.
             if (data.DepositItem != null && data.DepositItem.Count > 0 && data.DepositPayType != null && data.DepositPayType.Count > 0)
             {
-                FlowLayoutPanel virtspanel = null;
+                FlowLayoutPanel depositSectionPanel = null;
                 FlowLayoutPanel depositTitlePanel = null;
-                isAddTitle = false;
                 if (data.DepositPayType != null)
                 {
-                    virtspanel = addPanel(tempWidth);
-                    addText("押金统计", virtspanel, false, height);
-                    depositTitlePanel = addPanel(tempWidth, true);
+                    depositSectionPanel = addPanel(rowWidth);
+                    addText("押金统计", depositSectionPanel, false, cellHeight);
+                    depositTitlePanel = addPanel(rowWidth, true);
                     addText("类型", depositTitlePanel, false);
                     foreach (var item in data.DepositPayType)
                     {
@@ -197,15 +196,15 @@ namespace CashierNew.application.view.form
                 }
                 foreach (var item in data.DepositItem)
                 {
-                    FlowLayoutPanel depositTextPanel = addPanel(tempWidth);
+                    FlowLayoutPanel depositTextPanel = addPanel(rowWidth);
                     addText(item["title"].ToString(), depositTextPanel, true);
-                    foreach (var item1 in data.DepositPayType)
+                    foreach (var payType in data.DepositPayType)
                     {
-                        if (item.ContainsKey(item1.Key))
+                        if (item.ContainsKey(payType.Key))
                         {
-                            List<string> temp = Json.parseArray<string>(item[item1.Key].ToString());
+                            List<string> cell = Json.parseArray<string>(item[payType.Key].ToString());
 
-                            addText(temp.Count >= 3 ? string.Format("￥{0}\n{1}笔", temp[2], temp[1]) : "/", depositTextPanel, true);
+                            addText(cell.Count >= 3 ? string.Format("￥{0}\n{1}笔", cell[2], cell[1]) : "/", depositTextPanel, true);
                         }
                         else
                         {
@@ -214,29 +213,29 @@ namespace CashierNew.application.view.form
                     }
                 }
             }
-            FlowLayoutPanel oppanel = null;
-            FlowLayoutPanel titlepanel1 = null;
+            FlowLayoutPanel discountSectionPanel = null;
+            FlowLayoutPanel discountTitlePanel = null;
 
             // The first pass builds the header row from element 0 of every array-valued entry. The
             // second pass builds the value row. Both walk data.Discount in the same order and skip
             // the same non-array entries, so the columns line up.
             if (data.Discount != null)
             {
-                foreach (var dis0 in data.Discount)
+                foreach (var discount in data.Discount)
                 {
-                    if (dis0.Value is JArray)
+                    if (discount.Value is JArray)
                     {
                         if (!isAddTitle)
                         {
                             isAddTitle = true;
-                            oppanel = addPanel(tempWidth);
-                            addText("优惠统计", oppanel, false, height);
+                            discountSectionPanel = addPanel(rowWidth);
+                            addText("优惠统计", discountSectionPanel, false, cellHeight);
 
-                            titlepanel1 = addPanel(tempWidth, true);
-                            addText("类型", titlepanel1, false);
+                            discountTitlePanel = addPanel(rowWidth, true);
+                            addText("类型", discountTitlePanel, false);
                         }
-                        List<string> resultDis = Json.parseArray<string>(dis0.Value.ToString());
-                        addText(resultDis[0], titlepanel1, false);
+                        List<string> discountCell = Json.parseArray<string>(discount.Value.ToString());
+                        addText(discountCell[0], discountTitlePanel, false);
                     }
                 }
             }
@@ -245,34 +244,34 @@ namespace CashierNew.application.view.form
             isAddTitle = false;
             if (data.Discount != null)
             {
-                foreach (var dis0 in data.Discount)
+                foreach (var discount in data.Discount)
                 {
-                    if (dis0.Value is JArray)
+                    if (discount.Value is JArray)
                     {
                         if (!isAddTitle)
                         {
                             isAddTitle = true;
-                            textDiscountPanel = addPanel(tempWidth);
+                            textDiscountPanel = addPanel(rowWidth);
 
                             addText("金额/积分", textDiscountPanel, true);
                         }
-                        List<string> resultDis = Json.parseArray<string>(dis0.Value.ToString());
+                        List<string> discountCell = Json.parseArray<string>(discount.Value.ToString());
                         // Points are shown as a bare number without the currency sign or count.
                         // Other discounts drop the count line when element 1 is empty. Each array
                         // is read up to index 2.
-                        if (dis0.Key.Equals("point"))
+                        if (discount.Key.Equals("point"))
                         {
-                            addText(resultDis[2], textDiscountPanel, true);
+                            addText(discountCell[2], textDiscountPanel, true);
                         }
                         else
                         {
-                            if (string.IsNullOrEmpty(resultDis[1]))
+                            if (string.IsNullOrEmpty(discountCell[1]))
                             {
-                                addText(string.Format("￥{0}", resultDis[2]), textDiscountPanel, true);
+                                addText(string.Format("￥{0}", discountCell[2]), textDiscountPanel, true);
                             }
                             else
                             {
-                                addText(string.Format("￥{0}\n{1}笔", resultDis[2], resultDis[1]), textDiscountPanel, true);
+                                addText(string.Format("￥{0}\n{1}笔", discountCell[2], discountCell[1]), textDiscountPanel, true);
                             }
                         }
                        
@@ -285,21 +284,20 @@ namespace CashierNew.application.view.form
         }
         /// <summary>
         /// Header rows are 10 px shorter and shaded. MinimumSize keeps each row at least as wide as
-        /// the scroll panel. Wider rows make it scroll sideways. The local flPanel shadows the
-        /// field, hence this.flPanel.
+        /// the scroll panel. Wider rows make it scroll sideways.
         /// </summary>
         private FlowLayoutPanel addPanel(int width, bool isAddBackColor = false)
         {
-            FlowLayoutPanel flPanel = new FlowLayoutPanel();
-            flPanel.Margin = new Padding(0, 0, 0, 0);
-            flPanel.MinimumSize = new Size(this.flPanel.Width, 0);
-            flPanel.Size = new Size(width, isAddBackColor ? height - 10 : height);
+            FlowLayoutPanel rowPanel = new FlowLayoutPanel();
+            rowPanel.Margin = new Padding(0, 0, 0, 0);
+            rowPanel.MinimumSize = new Size(this.flPanel.Width, 0);
+            rowPanel.Size = new Size(width, isAddBackColor ? cellHeight - 10 : cellHeight);
             if (isAddBackColor)
             {
-                flPanel.BackColor = Properties.MxColor.Default.line_under;
+                rowPanel.BackColor = Properties.MxColor.Default.line_under;
             }
-            this.flPanel.Controls.Add(flPanel);
-            return flPanel;
+            this.flPanel.Controls.Add(rowPanel);
+            return rowPanel;
         }
         private void addText(string text, Panel panel, bool isShowBorder = true, int spHeight = 0, string payTypeKey = "")
         {
@@ -310,10 +308,10 @@ namespace CashierNew.application.view.form
             label.Margin = new Padding(0, 0, 0, 0);
             // Unbordered cells are 40 px to match header rows. A non-zero spHeight overrides both
             // heights, as used for the 50 px section titles.
-            label.Size = new Size(width, isShowBorder ? height : height - 10);
+            label.Size = new Size(cellWidth, isShowBorder ? cellHeight : cellHeight - 10);
             if (spHeight != 0)
             {
-                label.Size = new Size(width, spHeight);
+                label.Size = new Size(cellWidth, spHeight);
             }
             label.Text = text;
             label.TextAlign = ContentAlignment.MiddleCenter;

@@ -41,7 +41,7 @@ namespace CashierNew.application.view.form
 
         protected override void initData()
         {
-            MxUiManage.getInstance().sendMessage<FormMain>(2, 4, false);
+            MxUiManage.getInstance().sendMessage<FormMain>(FormMain.REFRESH_TAB_BUTTON, 4, false);
             if (lbPages.SelectedIndex < 0)
             {
                 lbPages.SelectedIndex = 0;

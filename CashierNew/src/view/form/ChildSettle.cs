@@ -28,9 +28,9 @@ namespace CashierNew.application.view.form
 
 		private List<long> userIds = new List<long>();
 
-		private int width = 120;
+		private int cellWidth = 120;
 
-		private int height = 50;
+		private int cellHeight = 50;
 
 		public ChildSettle()
 		{
@@ -67,129 +67,128 @@ namespace CashierNew.application.view.form
 			this.btnSearch_Click(null, null);
 		}
 
-		[Action(action = 1)]
+		[Action(action = LOAD_DATA)]
 		public void loadData(SettleAccountResult data)
 		{
 			this.settleData = data;
 			// Each row is one 120-px label column plus one 120-px column per payment type, so 4
 			// payment types give (4 + 1) * 120 = 600 px.
-			int num = (data.PayTypeList.Count() + 1) * this.width;
+			int rowWidth = (data.PayTypeList.Count() + 1) * this.cellWidth;
 			this.flPanel.Controls.Clear();
-			FlowLayoutPanel flowLayoutPanel = this.addPanel(num, true);
-			this.addText("支付方式", flowLayoutPanel, false, 0, "");
-			foreach (KeyValuePair<string, string> current in data.PayTypeList)
+			FlowLayoutPanel titlePanel = this.addPanel(rowWidth, true);
+			this.addText("支付方式", titlePanel, false, 0, "");
+			foreach (KeyValuePair<string, string> payType in data.PayTypeList)
 			{
-				this.addText(current.Value, flowLayoutPanel, false, 0, current.Key);
+				this.addText(payType.Value, titlePanel, false, 0, payType.Key);
 			}
-			foreach (Dictionary<string, object> current2 in data.RecordList)
+			foreach (Dictionary<string, object> record in data.RecordList)
 			{
-				FlowLayoutPanel flowLayoutPanel2 = this.addPanel(num, false);
-				this.addText(current2["title"].ToString(), flowLayoutPanel2, true, 0, "");
-				foreach (KeyValuePair<string, string> current3 in data.PayTypeList)
+				FlowLayoutPanel recordPanel = this.addPanel(rowWidth, false);
+				this.addText(record["title"].ToString(), recordPanel, true, 0, "");
+				foreach (KeyValuePair<string, string> payType in data.PayTypeList)
 				{
-					if (current2.ContainsKey(current3.Key))
+					if (record.ContainsKey(payType.Key))
 					{
 						// Each cell is a JSON array: [2] is the amount and [1] is the count, so
 						// ["…","3","120.00"] shows "￥120.00\n3笔". Arrays with fewer than three
 						// elements show "/".
-						List<string> list = Json.parseArray<string>(current2[current3.Key].ToString());
-						this.addText((list.Count<string>() >= 3) ? string.Format("￥{0}\n{1}笔", list[2], list[1]) : "/", flowLayoutPanel2, true, 0, "");
+						List<string> cell = Json.parseArray<string>(record[payType.Key].ToString());
+						this.addText((cell.Count<string>() >= 3) ? string.Format("￥{0}\n{1}笔", cell[2], cell[1]) : "/", recordPanel, true, 0, "");
 					}
 					else
 					{
-						this.addText("/", flowLayoutPanel2, true, 0, "");
+						this.addText("/", recordPanel, true, 0, "");
 					}
 				}
 			}
-			bool flag = false;
+			bool isAddTitle = false;
 			// The deposit section appears only when both the items and the deposit payment types
 			// are non-empty.
 			if (data.DepositItem != null && data.DepositItem.Count > 0 && data.DepositPayType != null && data.DepositPayType.Count > 0)
 			{
-				FlowLayoutPanel flowLayoutPanel3;
-				FlowLayoutPanel flowLayoutPanel4 = null;
-				flag = false;
+				FlowLayoutPanel depositSectionPanel;
+				FlowLayoutPanel depositTitlePanel = null;
 				if (data.DepositPayType != null)
 				{
-					flowLayoutPanel3 = this.addPanel(num, false);
-					this.addText("押金统计", flowLayoutPanel3, false, this.height, "");
-					flowLayoutPanel4 = this.addPanel(num, true);
-					this.addText("类型", flowLayoutPanel4, false, 0, "");
-					foreach (KeyValuePair<string, string> current4 in data.DepositPayType)
+					depositSectionPanel = this.addPanel(rowWidth, false);
+					this.addText("押金统计", depositSectionPanel, false, this.cellHeight, "");
+					depositTitlePanel = this.addPanel(rowWidth, true);
+					this.addText("类型", depositTitlePanel, false, 0, "");
+					foreach (KeyValuePair<string, string> payType in data.DepositPayType)
 					{
-						this.addText(current4.Value, flowLayoutPanel4, false, 0, current4.Key);
+						this.addText(payType.Value, depositTitlePanel, false, 0, payType.Key);
 					}
 				}
-				foreach (Dictionary<string, object> current5 in data.DepositItem)
+				foreach (Dictionary<string, object> depositItem in data.DepositItem)
 				{
-					FlowLayoutPanel flowLayoutPanel5 = this.addPanel(num, false);
-					this.addText(current5["title"].ToString(), flowLayoutPanel5, true, 0, "");
-					foreach (KeyValuePair<string, string> current6 in data.DepositPayType)
+					FlowLayoutPanel depositPanel = this.addPanel(rowWidth, false);
+					this.addText(depositItem["title"].ToString(), depositPanel, true, 0, "");
+					foreach (KeyValuePair<string, string> payType in data.DepositPayType)
 					{
-						if (current5.ContainsKey(current6.Key))
+						if (depositItem.ContainsKey(payType.Key))
 						{
-							List<string> list2 = Json.parseArray<string>(current5[current6.Key].ToString());
-							this.addText((list2.Count >= 3) ? string.Format("￥{0}\n{1}笔", list2[2], list2[1]) : "/", flowLayoutPanel5, true, 0, "");
+							List<string> cell = Json.parseArray<string>(depositItem[payType.Key].ToString());
+							this.addText((cell.Count >= 3) ? string.Format("￥{0}\n{1}笔", cell[2], cell[1]) : "/", depositPanel, true, 0, "");
 						}
 						else
 						{
-							this.addText("/", flowLayoutPanel5, true, 0, "");
+							this.addText("/", depositPanel, true, 0, "");
 						}
 					}
 				}
 			}
-			FlowLayoutPanel flowLayoutPanel6 = null;
-			// The flag is reused so each section adds its title and header rows only on its first
+			FlowLayoutPanel discountTitlePanel = null;
+			// isAddTitle is reused so each section adds its title and header rows only on its first
 			// matching entry.
-			flag = false;
+			isAddTitle = false;
 			if (data.Discount != null)
 			{
-				foreach (KeyValuePair<string, object> current7 in data.Discount)
+				foreach (KeyValuePair<string, object> discount in data.Discount)
 				{
-					if (current7.Value is JArray)
+					if (discount.Value is JArray)
 					{
-						if (!flag)
+						if (!isAddTitle)
 						{
-							flag = true;
-							FlowLayoutPanel flowLayoutPanel7 = this.addPanel(num, false);
-							this.addText("优惠统计", flowLayoutPanel7, false, this.height, "");
-							flowLayoutPanel6 = this.addPanel(num, true);
-							this.addText("类型", flowLayoutPanel6, false, 0, "");
+							isAddTitle = true;
+							FlowLayoutPanel discountSectionPanel = this.addPanel(rowWidth, false);
+							this.addText("优惠统计", discountSectionPanel, false, this.cellHeight, "");
+							discountTitlePanel = this.addPanel(rowWidth, true);
+							this.addText("类型", discountTitlePanel, false, 0, "");
 						}
-						List<string> list3 = Json.parseArray<string>(current7.Value.ToString());
+						List<string> discountCell = Json.parseArray<string>(discount.Value.ToString());
 						// Every JArray discount entry needs [0] as its title and, in the next
 						// loop, [2] as its value.
-						this.addText(list3[0], flowLayoutPanel6, false, 0, "");
+						this.addText(discountCell[0], discountTitlePanel, false, 0, "");
 					}
 				}
 			}
-			FlowLayoutPanel flowLayoutPanel8 = null;
-			flag = false;
+			FlowLayoutPanel discountValuePanel = null;
+			isAddTitle = false;
 			if (data.Discount != null)
 			{
-				foreach (KeyValuePair<string, object> current8 in data.Discount)
+				foreach (KeyValuePair<string, object> discount in data.Discount)
 				{
-					if (current8.Value is JArray)
+					if (discount.Value is JArray)
 					{
-						if (!flag)
+						if (!isAddTitle)
 						{
-							flag = true;
-							flowLayoutPanel8 = this.addPanel(num, false);
-							this.addText("金额/积分", flowLayoutPanel8, true, 0, "");
+							isAddTitle = true;
+							discountValuePanel = this.addPanel(rowWidth, false);
+							this.addText("金额/积分", discountValuePanel, true, 0, "");
 						}
-						List<string> list4 = Json.parseArray<string>(current8.Value.ToString());
+						List<string> discountCell = Json.parseArray<string>(discount.Value.ToString());
 						// Points are not money, so they get no currency sign or count.
-						if (current8.Key.Equals("point"))
+						if (discount.Key.Equals("point"))
 						{
-							this.addText(list4[2], flowLayoutPanel8, true, 0, "");
+							this.addText(discountCell[2], discountValuePanel, true, 0, "");
 						}
-						else if (string.IsNullOrEmpty(list4[1]))
+						else if (string.IsNullOrEmpty(discountCell[1]))
 						{
-							this.addText(string.Format("￥{0}", list4[2]), flowLayoutPanel8, true, 0, "");
+							this.addText(string.Format("￥{0}", discountCell[2]), discountValuePanel, true, 0, "");
 						}
 						else
 						{
-							this.addText(string.Format("￥{0}\n{1}笔", list4[2], list4[1]), flowLayoutPanel8, true, 0, "");
+							this.addText(string.Format("￥{0}\n{1}笔", discountCell[2], discountCell[1]), discountValuePanel, true, 0, "");
 						}
 					}
 				}
@@ -200,20 +199,20 @@ namespace CashierNew.application.view.form
 
 		private FlowLayoutPanel addPanel(int width, bool isAddBackColor = false)
 		{
-			FlowLayoutPanel flowLayoutPanel = new FlowLayoutPanel();
-			flowLayoutPanel.Margin = new Padding(0, 0, 0, 0);
+			FlowLayoutPanel rowPanel = new FlowLayoutPanel();
+			rowPanel.Margin = new Padding(0, 0, 0, 0);
 			// The minimum width of the scroll panel keeps narrow tables stretched to the visible
 			// width. Wider tables scroll.
-			flowLayoutPanel.MinimumSize = new Size(this.flPanel.Width, 0);
+			rowPanel.MinimumSize = new Size(this.flPanel.Width, 0);
 			// Header rows are 10 px shorter than data rows, matching the borderless labels that
 			// addText puts in them.
-			flowLayoutPanel.Size = new Size(width, isAddBackColor ? (this.height - 10) : this.height);
+			rowPanel.Size = new Size(width, isAddBackColor ? (this.cellHeight - 10) : this.cellHeight);
 			if (isAddBackColor)
 			{
-				flowLayoutPanel.BackColor = MxColor.Default.line_under;
+				rowPanel.BackColor = MxColor.Default.line_under;
 			}
-			this.flPanel.Controls.Add(flowLayoutPanel);
-			return flowLayoutPanel;
+			this.flPanel.Controls.Add(rowPanel);
+			return rowPanel;
 		}
 
 		private void addText(string text, Panel panel, bool isShowBorder = true, int spHeight = 0, string payTypeKey = "")
@@ -223,12 +222,12 @@ namespace CashierNew.application.view.form
 			boderLabel.Font = MxFont.Default.font_10px;
 			boderLabel.ForeColor = MxColor.Default.text_1;
 			boderLabel.Margin = new Padding(0, 0, 0, 0);
-			boderLabel.Size = new Size(this.width, isShowBorder ? this.height : (this.height - 10));
+			boderLabel.Size = new Size(this.cellWidth, isShowBorder ? this.cellHeight : (this.cellHeight - 10));
 			// Section titles pass the full row height here, overriding the shorter borderless
 			// height.
 			if (spHeight != 0)
 			{
-				boderLabel.Size = new Size(this.width, spHeight);
+				boderLabel.Size = new Size(this.cellWidth, spHeight);
 			}
 			boderLabel.Text = text;
 			boderLabel.TextAlign = ContentAlignment.MiddleCenter;
@@ -238,62 +237,58 @@ namespace CashierNew.application.view.form
 			{
 				boderLabel.Padding = new Padding(10, 0, 0, 0);
 				boderLabel.ImageAlign = ContentAlignment.MiddleLeft;
-				string key = payTypeKey;
-				if (key != null)
+				if (!(payTypeKey == "total"))
 				{
-					if (!(key == "total"))
+					if (!(payTypeKey == "cash"))
 					{
-						if (!(key == "cash"))
+						if (!(payTypeKey == "wxPay"))
 						{
-							if (!(key == "wxPay"))
+							if (!(payTypeKey == "aliPay"))
 							{
-								if (!(key == "aliPay"))
+								if (!(payTypeKey == "memberWallet"))
 								{
-									if (!(key == "memberWallet"))
+									if (!(payTypeKey == "unionOffline"))
 									{
-										if (!(key == "unionOffline"))
+										if (!(payTypeKey == "unionOnline"))
 										{
-											if (!(key == "unionOnline"))
+											if (payTypeKey == "unionQrcode")
 											{
-												if (key == "unionQrcode")
-												{
-													boderLabel.Image = Resources.pay_unionpay_scan_hand_over_icon;
-												}
-											}
-											else
-											{
-												boderLabel.Image = Resources.pay_unionpay_hand_over_icon;
+												boderLabel.Image = Resources.pay_unionpay_scan_hand_over_icon;
 											}
 										}
 										else
 										{
-											boderLabel.Image = Resources.pay_unionpay_card_hand_over_icon;
+											boderLabel.Image = Resources.pay_unionpay_hand_over_icon;
 										}
 									}
 									else
 									{
-										boderLabel.Image = Resources.pay_member_wallet_hand_over_icon;
+										boderLabel.Image = Resources.pay_unionpay_card_hand_over_icon;
 									}
 								}
 								else
 								{
-									boderLabel.Image = Resources.pay_alipay_hand_over_icon;
+									boderLabel.Image = Resources.pay_member_wallet_hand_over_icon;
 								}
 							}
 							else
 							{
-								boderLabel.Image = Resources.pay_wechatpay_hand_over_icon;
+								boderLabel.Image = Resources.pay_alipay_hand_over_icon;
 							}
 						}
 						else
 						{
-							boderLabel.Image = Resources.pay_cashpay_hand_over_icon;
+							boderLabel.Image = Resources.pay_wechatpay_hand_over_icon;
 						}
 					}
 					else
 					{
-						boderLabel.Image = Resources.pay_total_hand_over_icon;
+						boderLabel.Image = Resources.pay_cashpay_hand_over_icon;
 					}
+				}
+				else
+				{
+					boderLabel.Image = Resources.pay_total_hand_over_icon;
 				}
 			}
 			panel.Controls.Add(boderLabel);

@@ -455,11 +455,11 @@ namespace CashierNew.application.view.form
         }
 
         [Action(action = REFRESH_NETWORK)]
-        public void refreshNetwork(Boolean b)
+        public void refreshNetwork(Boolean isNetworkGood)
         {
             //状态
-            lbNetwork.Image = b ? Resources.bar_network_good_icon : Resources.bar_network_bad_icon;
-            lbNetwork.Text = b ? "网络良好" : "网络异常";
+            lbNetwork.Image = isNetworkGood ? Resources.bar_network_good_icon : Resources.bar_network_bad_icon;
+            lbNetwork.Text = isNetworkGood ? "网络良好" : "网络异常";
         }
 
         private void btnQueryMember_Click(object sender, EventArgs e)

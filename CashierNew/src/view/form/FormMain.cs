@@ -27,7 +27,7 @@ namespace CashierNew.application.view.form
 
 		private TabGroup tabGroup;
 
-		private int currForm;
+		private int currTabIndex;
 
 		private IContainer components;
 
@@ -102,7 +102,7 @@ namespace CashierNew.application.view.form
 			};
 			base.VisibleChanged += delegate
 			{
-				MxUiManage.getInstance().sendMessage<ChildCheckout>(5, Visible, false);
+				MxUiManage.getInstance().sendMessage<ChildCheckout>(ChildCheckout.CLEAR_CODE, Visible, false);
 			};
 			base.initUI();
 		}
@@ -112,29 +112,29 @@ namespace CashierNew.application.view.form
 			refreshNetwork(SocketAction.getInstance().SocketLoginStatus);
 		}
 
-		[Action(action = 1)]
-		public void refreshNetwork(bool b)
+		[Action(action = REFRESH_NETWORK)]
+		public void refreshNetwork(bool isNetworkGood)
 		{
-			lbNetwork.Image = (b ? Resources.bar_network_good_icon : Resources.bar_network_bad_icon);
-			lbNetwork.Text = (b ? "网络良好" : "网络异常");
+			lbNetwork.Image = (isNetworkGood ? Resources.bar_network_good_icon : Resources.bar_network_bad_icon);
+			lbNetwork.Text = (isNetworkGood ? "网络良好" : "网络异常");
 		}
 
-		[Action(action = 2)]
-		public void refreshTabButton(int i)
+		[Action(action = REFRESH_TAB_BUTTON)]
+		public void refreshTabButton(int tabIndex)
 		{
-			// i indexes TabList, so it must be 0 to 4; exactly one tab ends up checked.
-			currForm = i;
+			// tabIndex indexes TabList, so it must be 0 to 4; exactly one tab ends up checked.
+			currTabIndex = tabIndex;
 			foreach (TabButton tab in tabGroup.TabList)
 			{
-				tab.Checked = tabGroup.TabList[i] == tab;
+				tab.Checked = tabGroup.TabList[tabIndex] == tab;
 			}
 		}
 
-		[Action(action = 3)]
-		public void refreshOrderCount(int i)
+		[Action(action = REFRESH_ORDER_COUNT)]
+		public void refreshOrderCount(int orderCount)
 		{
 			// Zero or a negative count hides the flag.
-			tabOrder.ShowTips = i > 0;
+			tabOrder.ShowTips = orderCount > 0;
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)
@@ -170,11 +170,11 @@ namespace CashierNew.application.view.form
 			// back to checkout (0).
 			if (conbind == Keys.Control && keycode == Keys.Tab)
 			{
-				((TabButton)tabGroup.TabList[(currForm + 1 > 4) ? 0 : (currForm + 1)]).performClick();
+				((TabButton)tabGroup.TabList[(currTabIndex + 1 > 4) ? 0 : (currTabIndex + 1)]).performClick();
 			}
 		}
 
-		[Action(action = 4)]
+		[Action(action = OPERATE_KEYCODE)]
 		public void operateKeycode(Keys keycode)
 		{
 			ConbindPressEvent(Keys.Control, keycode);

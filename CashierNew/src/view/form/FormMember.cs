@@ -964,26 +964,26 @@ namespace CashierNew.application.view.form
                         {
                             Task.Factory.StartNew(() =>
                             {
-                                long timer = 0;
-                                long time = DateTimeUtil.getTimestamp();
+                                long now = 0;
+                                long startTime = DateTimeUtil.getTimestamp();
                                 // Runs on a pool thread and polls every millisecond until
                                 // initPayCard or couponStaticFail clears isNeedStatic, then pays.
                                 // If neither answers within 15 seconds, it closes the loading
                                 // dialog and shows a network toast instead of paying.
                                 while (isNeedStatic)
                                 {
-                                    // timer starts at 0, so the first pass gives a negative
+                                    // now starts at 0, so the first pass gives a negative
                                     // difference and cannot time out. After that it holds the
                                     // latest timestamp, so this fires once more than 15000 ms have
                                     // passed.
-                                    if (timer - time > 15000 && timer - time > 0)
+                                    if (now - startTime > 15000 && now - startTime > 0)
                                     {
                                         DialogManage.getInstance().closeLoadingDialog();
                                         DialogManage.getInstance().showToast("计算优惠失败，请检查网络是否正常再重试");
                                         return;
                                     }
 
-                                    timer = DateTimeUtil.getTimestamp();
+                                    now = DateTimeUtil.getTimestamp();
                                     System.Threading.Thread.Sleep(1);
                                 }
 
@@ -1124,9 +1124,9 @@ namespace CashierNew.application.view.form
                     {
                         // Attribute 2 is DWMWA_NCRENDERING_POLICY. Value 2 enables non-client
                         // rendering, and 4 is the size of the int.
-                        var v = 2;
+                        var ncRenderingPolicy = 2;
 
-                        DwmSetWindowAttribute(this.Handle, 2, ref v, 4);
+                        DwmSetWindowAttribute(this.Handle, 2, ref ncRenderingPolicy, 4);
                         // Extending the frame 1 pixel into the client area lets DWM draw its
                         // shadow around the borderless form.
                         MARGINS margins = new MARGINS()

@@ -44,7 +44,7 @@ namespace CashierNew.application.view.form.setting
             cbCashDesk.Items.Clear();
             cbCashDesk.Items.Add(noneData);
 
-            CashDesk item = null;
+            CashDesk currentDesk = null;
             if (result != null && result.CodeList != null)
             {
                 foreach (var data in result.CodeList)
@@ -52,7 +52,7 @@ namespace CashierNew.application.view.form.setting
                     cbCashDesk.Items.Add(data);
                     if (result.CurrentCodeInfo != null && data.CodeId == result.CurrentCodeInfo.CodeId)
                     {
-                        item = data;
+                        currentDesk = data;
                     }
                 }
 
@@ -67,9 +67,9 @@ namespace CashierNew.application.view.form.setting
             if (result != null && result.CurrentCodeInfo != null)
             {
                 rbCashDesk.Checked = true;
-                if (item != null)
+                if (currentDesk != null)
                 {
-                    cbCashDesk.SelectedItem = item;
+                    cbCashDesk.SelectedItem = currentDesk;
                 }
             }
             else

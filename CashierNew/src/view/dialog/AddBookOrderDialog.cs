@@ -77,7 +77,7 @@ namespace CashierNew.application.view.dialog
                  }
                  if (order != null)
                  {
-                     string dateTime = string.Empty;
+                     string savedTime = string.Empty;
                      foreach (string time in cbTime.Items)
                      {
                          // This is a substring match against the saved reserve time, and the last
@@ -85,10 +85,10 @@ namespace CashierNew.application.view.dialog
                          // selected.
                          if (order.ReserveTime.Contains(time))
                          {
-                             dateTime = time;
+                             savedTime = time;
                          }
                      }
-                     cbTime.SelectedIndex = cbTime.Items.IndexOf(dateTime);
+                     cbTime.SelectedIndex = cbTime.Items.IndexOf(savedTime);
                  }
                  else if (cbTime.Items.Count > 0)
                  {

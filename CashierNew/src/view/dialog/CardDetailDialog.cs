@@ -84,18 +84,18 @@ namespace CashierNew.application.view.dialog {
 			if (memberCouponsData.LimitUseTimeFormat == null || memberCouponsData.LimitUseTimeFormat.Count == 0) {
 				i = addLabel("可用时间：", "周一至周日 全天", i);
 			} else {
-				StringBuilder sk = new StringBuilder();
+				StringBuilder useTimeText = new StringBuilder();
 				foreach (LimitUseTime time in memberCouponsData.LimitUseTimeFormat) {
-					sk.Append(time.Week);
-					sk.Append(" ");
-					sk.Append(time.Time);
-					sk.Append("\n");
+					useTimeText.Append(time.Week);
+					useTimeText.Append(" ");
+					useTimeText.Append(time.Time);
+					useTimeText.Append("\n");
 				}
 				// Drops the trailing newline, so two entries give "Week Time\nWeek Time".
-				if (sk.Length > 0) {
-					sk.Remove(sk.Length - 1, 1);
+				if (useTimeText.Length > 0) {
+					useTimeText.Remove(useTimeText.Length - 1, 1);
 				}
-				i = addLabel("可用时间：", sk.ToString(), i);
+				i = addLabel("可用时间：", useTimeText.ToString(), i);
 			}
 			if(!string.IsNullOrEmpty(memberCouponsData.EffectiveTime)) {
 				i = addLabel("可用日期：", memberCouponsData.EffectiveTime, i);
@@ -107,17 +107,17 @@ namespace CashierNew.application.view.dialog {
                 memberCouponsData.CardType = "";
             }
 			if(memberCouponsData.CardType.Equals("CASH")) {
-				StringBuilder sk = new StringBuilder();
-				sk.Append("价值");
-				sk.Append(memberCouponsData.ReduceCost);
-				sk.Append("元代金券一张;");
+				StringBuilder discountText = new StringBuilder();
+				discountText.Append("价值");
+				discountText.Append(memberCouponsData.ReduceCost);
+				discountText.Append("元代金券一张;");
 				// The minimum-spend line appears only when LeastCost is above zero.
 				if(memberCouponsData.LeastCost.CompareTo(Decimal.Zero)>0) {
-					sk.Append("\n消费满");
-					sk.Append(memberCouponsData.LeastCost);
-					sk.Append("可用");
+					discountText.Append("\n消费满");
+					discountText.Append(memberCouponsData.LeastCost);
+					discountText.Append("可用");
 				}
-				i = addLabel("优惠说明：", sk.ToString(), i);
+				i = addLabel("优惠说明：", discountText.ToString(), i);
 			}
 			else if(memberCouponsData.CardType.Equals("DISCOUNT")) {
 				i = addLabel("优惠折扣：", memberCouponsData.CouponText, i);
@@ -127,15 +127,15 @@ namespace CashierNew.application.view.dialog {
 				i = addLabel("团购详情：", memberCouponsData.DealDetail, i);
 			}
 			if (memberCouponsData.LimitShopList!=null && memberCouponsData.LimitShopList.Count>0) {
-				StringBuilder sk = new StringBuilder();
+				StringBuilder shopNames = new StringBuilder();
 				foreach (LimitShop shop in memberCouponsData.LimitShopList) {
-					sk.Append("、").Append(shop.ShopName);
+					shopNames.Append("、").Append(shop.ShopName);
 				}
 				// Each name was prefixed with a separator; removing the first one leaves "A、B".
-				if (sk.Length> 0) {
-					sk.Remove(0, 1);
+				if (shopNames.Length> 0) {
+					shopNames.Remove(0, 1);
 				}
-				i = addLabel("适用门店：", sk.ToString(), i);
+				i = addLabel("适用门店：", shopNames.ToString(), i);
 			}
 			i = addLabel("使用条件：", string.IsNullOrEmpty(memberCouponsData.Description)?"无": memberCouponsData.Description, i);
 		}
@@ -152,19 +152,19 @@ namespace CashierNew.application.view.dialog {
 			i = addLabel("操作员", timesCardRecordData.Status == 1 ? timesCardRecordData.Nickname : timesCardRecordData.Realname, i);
 			i = addLabel("类型", ApplicationConfig.get(timesCardRecordData.SystemType, ""), i);
 			if (timesCardRecordData.SystemType.Equals("TIMES")|| timesCardRecordData.SystemType.Equals("MONTH")) {
-				string num;
+				string amountText;
 				// Unlimited cards show Num with Unit only for "consume" records, otherwise Day in
 				// days. Limited cards fall back to a default unit when Unit is empty.
 				if (timesCardRecordData.IsInfinite == 1) {
 					if (timesCardRecordData.Type.Equals("consume")) {
-						num = string.Format("{0}{1}{2}", timesCardRecordData.Status == 1 ? "+" : "-", timesCardRecordData.Num, timesCardRecordData.Unit);
+						amountText = string.Format("{0}{1}{2}", timesCardRecordData.Status == 1 ? "+" : "-", timesCardRecordData.Num, timesCardRecordData.Unit);
 					} else {
-						num = string.Format("{0}{1}{2}", timesCardRecordData.Status == 1 ? "+" : "-", timesCardRecordData.Day, "天");
+						amountText = string.Format("{0}{1}{2}", timesCardRecordData.Status == 1 ? "+" : "-", timesCardRecordData.Day, "天");
 					}
 				} else {
-					num = string.Format("{0}{1}{2}", timesCardRecordData.Status == 1 ? "+" : "-", timesCardRecordData.Num, string.IsNullOrEmpty(timesCardRecordData.Unit) ? "次" : timesCardRecordData.Unit);
+					amountText = string.Format("{0}{1}{2}", timesCardRecordData.Status == 1 ? "+" : "-", timesCardRecordData.Num, string.IsNullOrEmpty(timesCardRecordData.Unit) ? "次" : timesCardRecordData.Unit);
 				}
-				i = addLabel("数量", num, i);
+				i = addLabel("数量", amountText, i);
 			}
 			i = addLabel("渠道", timesCardRecordData.ShopName, i);
 			i = addLabel(timesCardRecordData.Status==1?"充次时间":"核销时间", timesCardRecordData.CreateTime, i);

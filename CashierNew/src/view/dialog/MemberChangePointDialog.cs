@@ -40,10 +40,10 @@ namespace CashierNew.application.view.dialog
             // Without a member from show(), the click does nothing.
             if (this.memberData != null)
             {
-                string text = this.etPoint.Text;
+                string points = this.etPoint.Text;
                 // Only an empty box is rejected. The number itself is never parsed, so "0" is
                 // sent.
-                if (string.IsNullOrEmpty(text))
+                if (string.IsNullOrEmpty(points))
                 {
                     this.etPoint.requestFocus();
                     DialogManage.getInstance().showToast("请输入积分");
@@ -54,11 +54,11 @@ namespace CashierNew.application.view.dialog
                     {
                         // The direction is sent as a sign prefix, e.g. 50 with subtract checked
                         // becomes "-50".
-                        text = string.Format("-{0}", text);
+                        points = string.Format("-{0}", points);
                     }
                     // Shop name and username are read from CashierPool.loginResult, so a login
                     // must have finished. Slashes are stripped from the remark.
-                    HttpAction.getInstance().modifyMemberPoint(this.memberData.MemberId, CashierPool.loginResult.ShopInfo.ShopName, CashierPool.loginResult.UserInfo.Username, text, string.IsNullOrEmpty(this.etRemark.Text) ? "" : this.etRemark.Text.Replace("/", ""));
+                    HttpAction.getInstance().modifyMemberPoint(this.memberData.MemberId, CashierPool.loginResult.ShopInfo.ShopName, CashierPool.loginResult.UserInfo.Username, points, string.IsNullOrEmpty(this.etRemark.Text) ? "" : this.etRemark.Text.Replace("/", ""));
                     base.Close();
                 }
             }

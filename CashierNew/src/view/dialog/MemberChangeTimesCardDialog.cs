@@ -49,8 +49,8 @@ namespace CashierNew.application.view.dialog
                 }
                 else
                 {
-                    string text = this.etCount.Text;
-                    if (string.IsNullOrEmpty(text))
+                    string countText = this.etCount.Text;
+                    if (string.IsNullOrEmpty(countText))
                     {
                         this.etCount.requestFocus();
                         DialogManage.getInstance().showToast("请输入数量");
@@ -59,8 +59,8 @@ namespace CashierNew.application.view.dialog
                     {
                         int result = 0;
                         // If parsing fails, result stays 0, so non-numeric or overflowing input
-                        // gets the same zero message. The raw text is sent, not result.
-                        int.TryParse(text, out result);
+                        // gets the same zero message. The raw countText is sent, not result.
+                        int.TryParse(countText, out result);
                         if (result == 0)
                         {
                             this.etCount.requestFocus();
@@ -72,11 +72,11 @@ namespace CashierNew.application.view.dialog
                             {
                                 // The box takes an unsigned amount and the direction is added as a
                                 // sign, e.g. 5 with subtract checked is sent as "-5".
-                                text = string.Format("-{0}", text);
+                                countText = string.Format("-{0}", countText);
                             }
                             // Slashes are stripped from the remark and an empty remark is sent as
                             // "". The dialog closes without waiting for the request.
-                            HttpAction.modifyTimesCard(this.memberId, ((TimesCardData) this.cbTimesCard.SelectedItem).RecordId, text, string.IsNullOrEmpty(this.etRemark.Text) ? "" : this.etRemark.Text.Replace("/", ""));
+                            HttpAction.modifyTimesCard(this.memberId, ((TimesCardData) this.cbTimesCard.SelectedItem).RecordId, countText, string.IsNullOrEmpty(this.etRemark.Text) ? "" : this.etRemark.Text.Replace("/", ""));
                             base.Close();
                         }
                     }

@@ -110,13 +110,13 @@ namespace CashierNew.application.view.dialog
                     data.CouponNumber = int.TryParse(couponNumber.Text, out number) ? number : 0;
                 };
 
-                Label lbUtil = new Label();//单位
-                lbUtil.Text = "张";
-                lbUtil.Dock = DockStyle.Fill;
-                lbUtil.TextAlign = ContentAlignment.MiddleCenter;
-                lbUtil.Font = MxFont.Default.font_10px;
-                lbUtil.Margin = new Padding(0, 5, 0, 5);
-                lbUtil.Size = new Size(42, 32);
+                Label lbUnit = new Label();//单位
+                lbUnit.Text = "张";
+                lbUnit.Dock = DockStyle.Fill;
+                lbUnit.TextAlign = ContentAlignment.MiddleCenter;
+                lbUnit.Font = MxFont.Default.font_10px;
+                lbUnit.Margin = new Padding(0, 5, 0, 5);
+                lbUnit.Size = new Size(42, 32);
 
                 ImgButton del = new ImgButton();//删除按钮
                 del.Data = data;
@@ -130,7 +130,7 @@ namespace CashierNew.application.view.dialog
                 cardPanel.Controls.Add(xh, 0, i);
                 cardPanel.Controls.Add(cb, 1, i);
                 cardPanel.Controls.Add(couponNumber, 2, i);
-                cardPanel.Controls.Add(lbUtil, 3, i);
+                cardPanel.Controls.Add(lbUnit, 3, i);
                 cardPanel.Controls.Add(del, 4, i);
             }
             cardPanel.ResumeLayout(false);

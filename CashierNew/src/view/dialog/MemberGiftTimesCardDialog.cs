@@ -90,7 +90,6 @@ namespace CashierNew.application.view.dialog
                 {
                     Label xh = new Label();//序号
                     xh.Font = MxFont.Default.font_10px;
-                    xh.Margin = new Padding(0);
                     xh.AutoSize = true;
                     xh.Dock = DockStyle.Fill;
                     xh.Margin = new Padding(5);
@@ -137,23 +136,23 @@ namespace CashierNew.application.view.dialog
                     };
 
                     //单位
-                    Label lbUtil = new Label();
+                    Label lbUnit = new Label();
                     if(tcd != null)
                     {
                         // IsInfinite 0 counts visits, in the card's own unit or 次 when none is
                         // set. Any other value counts days.
-                        lbUtil.Text = tcd.IsInfinite == 0 ? (string.IsNullOrEmpty(tcd.Unit) ? "次" : tcd.Unit) : "天";
+                        lbUnit.Text = tcd.IsInfinite == 0 ? (string.IsNullOrEmpty(tcd.Unit) ? "次" : tcd.Unit) : "天";
                     }
                     else
                     {
-                        lbUtil.Text = "次";
+                        lbUnit.Text = "次";
                     }
                     
-                    lbUtil.Dock = DockStyle.Fill;
-                    lbUtil.TextAlign = ContentAlignment.MiddleCenter;
-                    lbUtil.Font = MxFont.Default.font_10px;
-                    lbUtil.Margin = new Padding(0, 5, 0, 5);
-                    lbUtil.Size = new Size(42, 32);
+                    lbUnit.Dock = DockStyle.Fill;
+                    lbUnit.TextAlign = ContentAlignment.MiddleCenter;
+                    lbUnit.Font = MxFont.Default.font_10px;
+                    lbUnit.Margin = new Padding(0, 5, 0, 5);
+                    lbUnit.Size = new Size(42, 32);
                         
                     //删除按钮
                     ImgButton del = new ImgButton();
@@ -181,13 +180,13 @@ namespace CashierNew.application.view.dialog
                         {
                             data.CouponNumber = timesCard.TimeNum;
                         }
-                        lbUtil.Text = timesCard.IsInfinite == 0 ? (string.IsNullOrEmpty(timesCard.Unit) ? "次" : timesCard.Unit) : "天";
+                        lbUnit.Text = timesCard.IsInfinite == 0 ? (string.IsNullOrEmpty(timesCard.Unit) ? "次" : timesCard.Unit) : "天";
                         couponNumber.Text = data.CouponNumber + "";
                     };
                     cardPanel.Controls.Add(xh, 0, i);
                     cardPanel.Controls.Add(cb, 1, i);
                     cardPanel.Controls.Add(couponNumber, 2, i);
-                    cardPanel.Controls.Add(lbUtil, 3, i);
+                    cardPanel.Controls.Add(lbUnit, 3, i);
                     cardPanel.Controls.Add(del, 4, i);
                 }
             }

@@ -14,8 +14,8 @@ namespace CashierNew.application.view.dialog
     {
         private ReserveOrderData data;
 
-        private int temHeight = 12;
-        private int scrobarWidth = 28;
+        private int rowHeight = 12;
+        private int scrollbarWidth = 28;
         public OrderBookDetailDialog(ReserveOrderData data)
         {
             // The data must be set, and InitializeComponent must run, before initData. The row
@@ -101,103 +101,102 @@ namespace CashierNew.application.view.dialog
                 }
             }
             // 第一列
-            Label label = new Label();
-            label.AutoSize = true;
-            label.Margin = new Padding(0, 2, 0, 0);
-            label.Text = text;
-            label.Font = MxFont.Default.font_10px;
-            fl.Controls.Add(label);
-            Label value2 = new Label();
-            value2.Font = MxFont.Default.font_10px;
-            value2.AutoSize = false;
-            value2.Margin = new Padding(0, 2, 0, 0);
+            Label lbCaption = new Label();
+            lbCaption.AutoSize = true;
+            lbCaption.Margin = new Padding(0, 2, 0, 0);
+            lbCaption.Text = text;
+            lbCaption.Font = MxFont.Default.font_10px;
+            fl.Controls.Add(lbCaption);
+            Label lbValue = new Label();
+            lbValue.Font = MxFont.Default.font_10px;
+            lbValue.AutoSize = false;
+            lbValue.Margin = new Padding(0, 2, 0, 0);
             // The "-" prefix is added only when text exactly equals one of these four strings.
             if (text.Equals("会员优惠") || text.Equals("活动优惠") || text.Equals("卡券优惠") || text.Equals("积分抵扣"))
             {
-                value2.Text = "-" + value;
+                lbValue.Text = "-" + value;
             }
             else
-                value2.Text = value;
-            value2.Height = label.Height;
-            // The one-argument addText and addProduct size their labels from temHeight, so they
+                lbValue.Text = value;
+            lbValue.Height = lbCaption.Height;
+            // The one-argument addText and addProduct size their labels from rowHeight, so they
             // must run after at least one call here. Before that it is still 12.
-            temHeight = value2.Height;
+            rowHeight = lbValue.Height;
             switch (valueColor)
             {
                 case 0:
-                    value2.ForeColor = MxColor.Default.text_1;
+                    lbValue.ForeColor = MxColor.Default.text_1;
                     break;
                 case 1:
-                    value2.ForeColor = MxColor.Default.text_red;
+                    lbValue.ForeColor = MxColor.Default.text_red;
                     break;
                 case 2:
-                    value2.ForeColor = MxColor.Default.them_main;
+                    lbValue.ForeColor = MxColor.Default.them_main;
                     break;
                 case 3:
-                    value2.ForeColor = MxColor.Default.text_greed;
+                    lbValue.ForeColor = MxColor.Default.text_greed;
                     break;
                 case 4:
-                    value2.Font = MxFont.Default.font_8px;
-                    value2.ForeColor = MxColor.Default.text_2;
-                    value2.Margin = new Padding(0);
+                    lbValue.Font = MxFont.Default.font_8px;
+                    lbValue.ForeColor = MxColor.Default.text_2;
+                    lbValue.Margin = new Padding(0);
                     break;
             }
-            // Each caption and value pair fills 1/weight of the panel minus scrobarWidth,
+            // Each caption and value pair fills 1/weight of the panel minus scrollbarWidth,
             // integer-divided. For example, 672 wide at weight 3 gives (672-28)/3 = 214, less the
             // caption width. Weight 1 takes a full row, so the next pair wraps.
-            value2.Width = (fl.Width - scrobarWidth) / weight - label.Width;
-            fl.Controls.Add(value2);
+            lbValue.Width = (fl.Width - scrollbarWidth) / weight - lbCaption.Width;
+            fl.Controls.Add(lbValue);
         }
 
         /// <summary>
         /// This makes a right-aligned label with no caption, 1/weight of the panel wide.
         /// </summary>
         private void addText(FlowLayoutPanel fl, string text,int weight = 2) {
-            Label value = new Label();
-            value.Font = MxFont.Default.font_10px;
-            value.AutoSize = true;
-            value.Margin = new Padding(0, 2, 0, 0);
-            value.Text = text;
-            value.AutoSize = false;
-            value.Height = temHeight;
-            value.Width = (fl.Width - scrobarWidth) / weight;
-            value.TextAlign = ContentAlignment.MiddleRight;
-            value.ForeColor = MxColor.Default.them_main;
-            fl.Controls.Add(value);
+            Label lbText = new Label();
+            lbText.Font = MxFont.Default.font_10px;
+            lbText.Margin = new Padding(0, 2, 0, 0);
+            lbText.Text = text;
+            lbText.AutoSize = false;
+            lbText.Height = rowHeight;
+            lbText.Width = (fl.Width - scrollbarWidth) / weight;
+            lbText.TextAlign = ContentAlignment.MiddleRight;
+            lbText.ForeColor = MxColor.Default.them_main;
+            fl.Controls.Add(lbText);
         }
 
         // 添加商品
         private void addProduct() {
             // 第一列 商品名 
-            Label label = new Label();
-            label.AutoSize = false;
-            label.Margin = new Padding(0, 2, 0, 0);
-            label.Text = data.ReserveProductName;
-            label.Font = MxFont.Default.font_10px;
-            label.Height = temHeight;
+            Label lbName = new Label();
+            lbName.AutoSize = false;
+            lbName.Margin = new Padding(0, 2, 0, 0);
+            lbName.Text = data.ReserveProductName;
+            lbName.Font = MxFont.Default.font_10px;
+            lbName.Height = rowHeight;
             // Name at 1/2 plus quantity and price at 1/4 each fill exactly one row.
-            label.Width = (flProduct.Width - scrobarWidth) / 2; 
-            flProduct.Controls.Add(label);
+            lbName.Width = (flProduct.Width - scrollbarWidth) / 2; 
+            flProduct.Controls.Add(lbName);
             // 第二列 购买数量
-            Label value2 = new Label();
-            value2.Font = MxFont.Default.font_10px;
-            value2.AutoSize = false;
-            value2.Margin = new Padding(0, 2, 0, 0);
-            value2.Text = "x" + data.OrderNum;
-            value2.Height = temHeight;
-            value2.Width = (flProduct.Width - scrobarWidth) / 4;
-            value2.TextAlign = ContentAlignment.MiddleCenter;
-            flProduct.Controls.Add(value2);
+            Label lbCount = new Label();
+            lbCount.Font = MxFont.Default.font_10px;
+            lbCount.AutoSize = false;
+            lbCount.Margin = new Padding(0, 2, 0, 0);
+            lbCount.Text = "x" + data.OrderNum;
+            lbCount.Height = rowHeight;
+            lbCount.Width = (flProduct.Width - scrollbarWidth) / 4;
+            lbCount.TextAlign = ContentAlignment.MiddleCenter;
+            flProduct.Controls.Add(lbCount);
             // 第三列 商品价格
-            Label value3 = new Label();
-            value3.Font = MxFont.Default.font_10px;
-            value3.AutoSize = false;
-            value3.Margin = new Padding(0, 2, 0, 0);
-            value3.Text = "￥" + data.ReservePrice;
-            value3.Height = temHeight;
-            value3.Width = (flProduct.Width - scrobarWidth) / 4;
-            value3.TextAlign = ContentAlignment.MiddleRight;
-            flProduct.Controls.Add(value3);
+            Label lbPrice = new Label();
+            lbPrice.Font = MxFont.Default.font_10px;
+            lbPrice.AutoSize = false;
+            lbPrice.Margin = new Padding(0, 2, 0, 0);
+            lbPrice.Text = "￥" + data.ReservePrice;
+            lbPrice.Height = rowHeight;
+            lbPrice.Width = (flProduct.Width - scrollbarWidth) / 4;
+            lbPrice.TextAlign = ContentAlignment.MiddleRight;
+            flProduct.Controls.Add(lbPrice);
 
             addText(flProduct, "服务员工:", string.IsNullOrEmpty(data.RelateUserName) ? "无" : data.RelateUserName, false, 0, 1);
 
@@ -209,8 +208,8 @@ namespace CashierNew.application.view.dialog
                 // array nor a string shows as "".
                 if (f.Value is JArray)
                 {
-                    IList<string> ff = Json.parseArray<string>(f.Value.ToString());
-                    foreach (string s in ff)
+                    IList<string> values = Json.parseArray<string>(f.Value.ToString());
+                    foreach (string s in values)
                     {
                         value += s + ";";
                     }

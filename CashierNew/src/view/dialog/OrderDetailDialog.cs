@@ -49,8 +49,8 @@ namespace CashierNew.application.view.dialog
         private Label lbRefundAmount;
         private FlowLayoutPanel btnPane;
 
-        private int temHeight = 12;
-        private int scrobarWidth = 28;
+        private int rowHeight = 12;
+        private int scrollbarWidth = 28;
 
         /// <summary>
         /// The buttons are built in InitUI and placed by initData, so InitUI must run first. The
@@ -484,7 +484,7 @@ namespace CashierNew.application.view.dialog
             tv_value.Height = tv_name.Height;
             // Every two-column row records its height here, and the right-aligned rows and product
             // rows reuse the last value. Before any two-column row has been added, 12 is used.
-            temHeight = tv_value.Height;
+            rowHeight = tv_value.Height;
             // Style 4 is for indented sub-lines: smaller font, secondary colour and no top margin.
             // Any value outside 0–4 keeps the label's default colour.
             switch (valueColor)
@@ -510,7 +510,7 @@ namespace CashierNew.application.view.dialog
             // The value takes its share of the row minus the name's width. For example, with a
             // panel 672 wide: (672 - 28) / 3 = 214, so a 60-wide name leaves 154 and three pairs
             // fill one row. Weight 1 spans the whole row. The division is integer.
-            tv_value.Width = (fl.Width - scrobarWidth) / weight - tv_name.Width;
+            tv_value.Width = (fl.Width - scrollbarWidth) / weight - tv_name.Width;
             fl.Controls.Add(tv_value);
         }
 
@@ -521,12 +521,11 @@ namespace CashierNew.application.view.dialog
             // (width - 28) / weight. With weight 2 that is 322.
             Label tv_value = new Label();
             tv_value.Font = MxFont.Default.font_10px;
-            tv_value.AutoSize = true;
             tv_value.Margin = new Padding(0, 2, 0, 0);
             tv_value.Text = text;
             tv_value.AutoSize = false;
-            tv_value.Height = temHeight;
-            tv_value.Width = (fl.Width - scrobarWidth) / weight;
+            tv_value.Height = rowHeight;
+            tv_value.Width = (fl.Width - scrollbarWidth) / weight;
             tv_value.TextAlign = ContentAlignment.MiddleRight;
             tv_value.ForeColor = MxColor.Default.them_main;
             fl.Controls.Add(tv_value);
@@ -540,18 +539,18 @@ namespace CashierNew.application.view.dialog
             productName.Margin = new Padding(0, 2, 0, 0);
             productName.Text = detail.SpuName;
             productName.Font = MxFont.Default.font_10px;
-            productName.Height = temHeight;
+            productName.Height = rowHeight;
             // Name, count and price take 1/2, 1/4 and 1/4 of (width - 28). With 672 that is 322,
             // 161 and 161, filling one 644 row.
-            productName.Width = (productPane.Width - scrobarWidth) / 2;
+            productName.Width = (productPane.Width - scrollbarWidth) / 2;
             productPane.Controls.Add(productName);
             Label number = new Label();
             number.Font = MxFont.Default.font_10px;
             number.AutoSize = false;
             number.Margin = new Padding(0, 2, 0, 0);
             number.Text = "x" + detail.Count;
-            number.Height = temHeight;
-            number.Width = (productPane.Width - scrobarWidth) / 4;
+            number.Height = rowHeight;
+            number.Width = (productPane.Width - scrollbarWidth) / 4;
             number.TextAlign = ContentAlignment.MiddleCenter;
             productPane.Controls.Add(number);
             Label price = new Label();
@@ -561,8 +560,8 @@ namespace CashierNew.application.view.dialog
             // The pane is told apart by reference. After-sale rows show CancelAmount and product
             // rows show PriceTotal.
             price.Text = "￥" + (productPane == flAfterSale ? detail.CancelAmount : detail.PriceTotal);
-            price.Height = temHeight;
-            price.Width = (productPane.Width - scrobarWidth) / 4;
+            price.Height = rowHeight;
+            price.Width = (productPane.Width - scrollbarWidth) / 4;
             price.TextAlign = ContentAlignment.MiddleRight;
             productPane.Controls.Add(price);
             if (!String.IsNullOrEmpty(detail.PropertiesText) || !String.IsNullOrEmpty(detail.SkuSpecString))
@@ -591,8 +590,8 @@ namespace CashierNew.application.view.dialog
                 lbReason.Text = String.Format("退款原因：{0}", String.IsNullOrEmpty(detail.Remark) ? "无" : detail.Remark);
                 lbReason.Font = MxFont.Default.font_10px;
                 lbReason.ForeColor = MxColor.Default.text_2;
-                lbReason.Height = temHeight;
-                lbReason.Width = (productPane.Width - scrobarWidth) / 2;
+                lbReason.Height = rowHeight;
+                lbReason.Width = (productPane.Width - scrollbarWidth) / 2;
                 productPane.Controls.Add(lbReason);
                 Label lbTime = new Label();
                 lbTime.AutoSize = false;
@@ -600,8 +599,8 @@ namespace CashierNew.application.view.dialog
                 lbTime.Text = String.Format("退款时间：{0}", detail.CreateTime);
                 lbTime.Font = MxFont.Default.font_10px;
                 lbTime.ForeColor = MxColor.Default.text_2;
-                lbTime.Height = temHeight;
-                lbTime.Width = (productPane.Width - scrobarWidth) / 2;
+                lbTime.Height = rowHeight;
+                lbTime.Width = (productPane.Width - scrollbarWidth) / 2;
                 lbTime.TextAlign = ContentAlignment.MiddleRight;
                 productPane.Controls.Add(lbTime);
             }

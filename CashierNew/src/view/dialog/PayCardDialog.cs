@@ -572,12 +572,12 @@ namespace CashierNew.application.view.dialog
                 {
                     while (enumerator.MoveNext())
                     {
-                        CardCouponData currP = enumerator.Current;
-                        foreach (CardCouponData cd2 in payCardResult.CardData.CardList)
+                        CardCouponData pickedCoupon = enumerator.Current;
+                        foreach (CardCouponData freshCoupon in payCardResult.CardData.CardList)
                         {
-                            if ((currP != null) && ((cd2 != null) && (currP.CardMemberRelationId == cd2.CardMemberRelationId)))
+                            if ((pickedCoupon != null) && ((freshCoupon != null) && (pickedCoupon.CardMemberRelationId == freshCoupon.CardMemberRelationId)))
                             {
-                                list.Add(cd2);
+                                list.Add(freshCoupon);
                                 break;
                             }
                         }
@@ -597,20 +597,20 @@ namespace CashierNew.application.view.dialog
             }
             else
             {
-                CardCouponData source = (CardCouponData) this.gridView.getSelectData();
-                if (source != null)
+                CardCouponData coupon = (CardCouponData) this.gridView.getSelectData();
+                if (coupon != null)
                 {
                     // Only coupons with CanUse == 1 can be picked.
-                    if (source.CanUse == 1)
+                    if (coupon.CanUse == 1)
                     {
                         // Clicking a picked coupon deselects it.
-                        if (CashierPool.cardList.Contains(source))
+                        if (CashierPool.cardList.Contains(coupon))
                         {
-                            CashierPool.cardList.Remove(source);
+                            CashierPool.cardList.Remove(coupon);
                             this.payData.CardList = CashierPool.cardList;
                             HttpAction.couponStatic(this.payData);
                         }
-                        else if (source.LimitSuperposed == 1)
+                        else if (coupon.LimitSuperposed == 1)
                         {
                             if (CashierPool.cardList.Count > 0)
                             {
@@ -618,8 +618,8 @@ namespace CashierNew.application.view.dialog
                             }
                             else
                             {
-                                CashierPool.cardList.Add(source);
-                                this.payData.CardCouponData = source;
+                                CashierPool.cardList.Add(coupon);
+                                this.payData.CardCouponData = coupon;
                                 this.payData.CardList = CashierPool.cardList;
                                 HttpAction.couponStatic(this.payData);
                             }
@@ -641,8 +641,8 @@ namespace CashierNew.application.view.dialog
                                     }
                                 }
                             }
-                            CashierPool.cardList.Add(source);
-                            this.payData.CardCouponData = source;
+                            CashierPool.cardList.Add(coupon);
+                            this.payData.CardCouponData = coupon;
                             this.payData.CardList = CashierPool.cardList;
                             HttpAction.couponStatic(this.payData);
                         }

@@ -92,12 +92,12 @@ namespace CashierNew.application.view.dialog
             }
             topTimer = new System.Windows.Forms.Timer();
             topTimer.Interval = 500;
-            topTimer.Tick += (o,sender)=>
+            topTimer.Tick += (sender,e)=>
             {
                 DllUtil.SetForegroundWindow2(Handle);
             };
             //激活置顶
-            this.Shown += (object o, EventArgs sender) =>
+            this.Shown += (object sender, EventArgs e) =>
             {
                 topTimer.Start();
             };
@@ -170,7 +170,7 @@ namespace CashierNew.application.view.dialog
         /// </summary>
         public void Show(Action action)
         {
-            this.Shown += (object o, EventArgs sender) =>
+            this.Shown += (object sender, EventArgs e) =>
             {
                 action.Invoke();
             };
@@ -381,9 +381,9 @@ namespace CashierNew.application.view.dialog
             // With a face device on a configured port, results for payments other than WeChat, or
             // an empty status, are sent and the method returns. WeChat results are sent here only
             // when the amount is zero. A null PayType with a non-empty status sends nothing.
-            string serialNo = CashierConfig.getFaceSetting().PortName;
+            string facePortName = CashierConfig.getFaceSetting().PortName;
             // 设置了人脸设备
-            if (!String.IsNullOrEmpty(serialNo))
+            if (!String.IsNullOrEmpty(facePortName))
             {
                 // 不是微信支付（微信支付交由微信面板回调设置结果）或结果为空时向人脸设备发送数据
                 if ((payResult.PayType != null && !payResult.PayType.Equals("wx_pay")) || String.IsNullOrEmpty(payStatus))
@@ -394,7 +394,7 @@ namespace CashierNew.application.view.dialog
             }
 
             // 设置了人脸设备
-            if (!String.IsNullOrEmpty(serialNo) && (payResult.PayType != null && payResult.PayType.Equals("wx_pay")))
+            if (!String.IsNullOrEmpty(facePortName) && (payResult.PayType != null && payResult.PayType.Equals("wx_pay")))
             {
                 if (payResult.Amount.CompareTo(0) == 0)
                 {
@@ -653,9 +653,9 @@ namespace CashierNew.application.view.dialog
 
             // Same face-device rule as the other refreshPayResult, with data.PayStatus as the
             // result sent.
-            string serialNo = CashierConfig.getFaceSetting().PortName;
+            string facePortName = CashierConfig.getFaceSetting().PortName;
             // 设置了人脸设备
-            if (!String.IsNullOrEmpty(serialNo))
+            if (!String.IsNullOrEmpty(facePortName))
             {
                 // 不是微信支付（微信支付交由微信面板回调设置结果）或结果为空时向人脸设备发送数据
                 if ((payResult.PayType != null && !payResult.PayType.Equals("wx_pay")) || String.IsNullOrEmpty(data.PayStatus))
@@ -665,7 +665,7 @@ namespace CashierNew.application.view.dialog
                 }
             }
             // 设置了人脸设备
-            if (!String.IsNullOrEmpty(serialNo) && (payResult.PayType!=null && payResult.PayType.Equals("wx_pay")))
+            if (!String.IsNullOrEmpty(facePortName) && (payResult.PayType!=null && payResult.PayType.Equals("wx_pay")))
             {
                 if (payResult.Amount.CompareTo(0) == 0)
                 {

@@ -52,13 +52,13 @@ namespace CashierNew.application.view.dialog
             item.Name = "HTTP代理";
             item.Type = "HTTP";
             this.cbProxyType.Items.Add(item);
-            var type = CashierConfig.getProxyType();
+            var savedProxy = CashierConfig.getProxyType();
             // A saved setting counts as a proxy only when its type, address and port are all
             // non-empty. Setting SelectedIndex fires the selection handler, which fills or clears
             // the fields.
-            if (string.IsNullOrEmpty(type.Type)
-                    || string.IsNullOrEmpty(type.ProxyIp)
-                    || string.IsNullOrEmpty(type.ProxyPort))
+            if (string.IsNullOrEmpty(savedProxy.Type)
+                    || string.IsNullOrEmpty(savedProxy.ProxyIp)
+                    || string.IsNullOrEmpty(savedProxy.ProxyPort))
             {
                 this.cbProxyType.SelectedIndex = 0;
             }
@@ -95,9 +95,9 @@ namespace CashierNew.application.view.dialog
             this.lbResult.Text = "正在尝试连接测试";
             // The third argument is true when no proxy is chosen. The callback writes the outcome
             // into lbResult.
-            ProxyController.getInstance().check(this.etAddress.Text, this.etProt.Text, this.cbProxyType.SelectedIndex == 0, (flag) =>
+            ProxyController.getInstance().check(this.etAddress.Text, this.etProt.Text, this.cbProxyType.SelectedIndex == 0, (isConnected) =>
             {
-                if (flag)
+                if (isConnected)
                 {
                     this.lbResult.Text = "连接成功";
                 }
@@ -133,11 +133,11 @@ namespace CashierNew.application.view.dialog
 
             // The chosen combo item itself is filled and saved. With no proxy, its Type and fields
             // are empty, so the next opening starts on index 0.
-            var type = (ProxyType) this.cbProxyType.SelectedItem;
-            type.ProxyIp = this.etAddress.Text;
-            type.ProxyPort = this.etProt.Text;
+            var proxy = (ProxyType) this.cbProxyType.SelectedItem;
+            proxy.ProxyIp = this.etAddress.Text;
+            proxy.ProxyPort = this.etProt.Text;
 
-            CashierConfig.SaveSetting("proxy_type", type);
+            CashierConfig.SaveSetting("proxy_type", proxy);
             ProxyController.getInstance().initProxy();
             DialogManage.getInstance().showToast("设置成功");
             this.Close();

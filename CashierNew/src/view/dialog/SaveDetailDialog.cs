@@ -62,7 +62,7 @@ namespace CashierNew.application.view.dialog
             // other status keeps the designer layout: both buttons visible and the label "取消寄存".
             switch (data.Status)
             {
-                case 1:
+                case SaveItemData.STATUS_SAVING:
                     if (data.IsGift == 1 || data.IsTake == 1)
                     {
                         this.tpOperate.Visible = false;
@@ -77,18 +77,18 @@ namespace CashierNew.application.view.dialog
                         btnOperate.Visible = true;
                     }
                     break;
-                case 3:
+                case SaveItemData.STATUS_CANCEL:
                     this.tpOperate.Visible = false;
                     btnEdit.Visible = false;
                     btnOperate.Visible = false;
                     break;
-                case 4:
+                case SaveItemData.STATUS_OVER:
                     tpOperate.Visible = true;
                     btnEdit.Visible = false;
                     btnOperate.Visible = true;
                     btnOperate.Text = "过期提取";
                     break;
-                case 2:
+                case SaveItemData.STATUS_TAKE:
                     this.tpOperate.Visible = false;
                     btnEdit.Visible = false;
                     btnOperate.Visible = false;
@@ -153,7 +153,7 @@ namespace CashierNew.application.view.dialog
             addPressEvent(Controls);
         }
 
-        private void primaryAddText(string title, string value, bool isSp = false)
+        private void primaryAddText(string title, string value, bool isHeader = false)
         {
             Label lbTitle = new Label();
             lbTitle.Text = title;
@@ -179,7 +179,7 @@ namespace CashierNew.application.view.dialog
             lbValue.AutoSize = true;
             this.fl.Controls.Add(lbValue);
             // The header row gets a bold title, a 10 px bottom gap and a 30 px high value.
-            if (isSp)
+            if (isHeader)
             {
                 lbTitle.Font = MxFont.Default.font_10px_bold;
                 lbTitle.ForeColor = MxColor.Default.text_1;
@@ -209,7 +209,7 @@ namespace CashierNew.application.view.dialog
             {
                 switch (data.Status)
                 {
-                    case 1:
+                    case SaveItemData.STATUS_SAVING:
                         if (data.IsGift == 1 && data.IsTake == 1)
                         {
                             return;
@@ -225,7 +225,7 @@ namespace CashierNew.application.view.dialog
                                 }
                             });
                         break;
-                    case 4:
+                    case SaveItemData.STATUS_OVER:
                         {
                             DialogManage.getInstance().showConfirmDialog("是否确定过期提取？",
                             isOk =>

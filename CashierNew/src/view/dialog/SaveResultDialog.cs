@@ -83,12 +83,12 @@ namespace CashierNew.application.view.dialog
 
         private void Timer_Tick(object sender, EventArgs e)
         {
-            HttpAction.checkSaveStatus(result.OrderId, result =>
+            HttpAction.checkSaveStatus(result.OrderId, checkResult =>
             {
                 // Status 0 means still waiting. Any other value is treated as finished.
-                if (result.Status != 0)
+                if (checkResult.Status != 0)
                 {
-                    orderResult = result;
+                    orderResult = checkResult;
 
                     // The timer stops first so later ticks do not repeat the panel switch and the
                     // printing.
@@ -98,7 +98,7 @@ namespace CashierNew.application.view.dialog
                     plSaveSuccess.Visible = true;
                     Text = "寄存结果";
 
-                    MxUiManage.getInstance().sendMessage<ChildSave>(2);
+                    MxUiManage.getInstance().sendMessage<ChildSave>(ChildSave.REFRESH);
 
                     // Prints automatically only when IsAutoPrint is non-zero. Otherwise the staff
                     // use the print button.

@@ -16,7 +16,7 @@ namespace CashierNew.application.view.dialog
     public partial class TemplateOrderDialog : BaseDialog
     {
         PrintData currPrintData = null;
-        Dictionary<ClickLabel, PrintData> lbList = new Dictionary<ClickLabel, PrintData>();
+        Dictionary<ClickLabel, PrintData> labelData = new Dictionary<ClickLabel, PrintData>();
         ClickLabel currLabel;
 
         List<ClickLabel> listLabel = new List<ClickLabel>();
@@ -97,22 +97,22 @@ namespace CashierNew.application.view.dialog
                     // TemText is rebuilt for the new size.
                     if (currPrintData.Align == Align.AlignBetween)
                     {
-                        bool isStop = true;
-                        string firstStr = " ";
-                        string lastStr = string.Empty;
-                        while (isStop)
+                        bool isPadding = true;
+                        string padding = " ";
+                        string paddedText = string.Empty;
+                        while (isPadding)
                         {
-                            lastStr = currPrintData.Text + firstStr + currPrintData.TemText;
-                            if (TextRenderer.MeasureText(lastStr, currLabel.Font).Width >= (currLabel.Width - 5))
+                            paddedText = currPrintData.Text + padding + currPrintData.TemText;
+                            if (TextRenderer.MeasureText(paddedText, currLabel.Font).Width >= (currLabel.Width - 5))
                             {
-                                isStop = false;
+                                isPadding = false;
                             }
                             else
                             {
-                                firstStr += " ";
+                                padding += " ";
                             }
                         }
-                        currLabel.Text = lastStr
+                        currLabel.Text = paddedText
                             ;
                     }
                 }
@@ -144,7 +144,7 @@ namespace CashierNew.application.view.dialog
                 showData(orderData);
             }
 
-            // This footer label is not added to lbList or listLabel, so it can't be selected or
+            // This footer label is not added to labelData or listLabel, so it can't be selected or
             // reached with the arrow keys.
             var lb = new ClickLabel();
             lb.Text = "底部打印空白行";
@@ -188,24 +188,24 @@ namespace CashierNew.application.view.dialog
                         // label width. TemText is not included.
                         if (label.Text.Contains("-----"))
                         {
-                            bool isStop = true;
-                            string firstStr = "-";
-                            string lastStr = string.Empty;
-                            while (isStop)
+                            bool isPadding = true;
+                            string padding = "-";
+                            string paddedText = string.Empty;
+                            while (isPadding)
                             {
-                                lastStr = firstStr + data.Text + firstStr;
-                                System.Drawing.Size size = TextRenderer.MeasureText(lastStr, label.Font);
+                                paddedText = padding + data.Text + padding;
+                                System.Drawing.Size size = TextRenderer.MeasureText(paddedText, label.Font);
                                 if (size.Width >= (label.Width - 10))
                                 {
-                                    isStop = false;
+                                    isPadding = false;
                                 }
                                 else
                                 {
-                                    firstStr += "-";
+                                    padding += "-";
                                 }
                             }
                             label.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-                            label.Text = lastStr;
+                            label.Text = paddedText;
                         }
                         break;
                     case Align.AlignRight:
@@ -217,25 +217,25 @@ namespace CashierNew.application.view.dialog
                     // minus 25 wide.
                     case Align.AlignBetween:
                         {
-                            bool isStop = true;
-                            string firstStr = " ";
-                            string lastStr = string.Empty;
-                            while (isStop)
+                            bool isPadding = true;
+                            string padding = " ";
+                            string paddedText = string.Empty;
+                            while (isPadding)
                             {
-                                lastStr = data.Text + firstStr + data.TemText;
-                                if (TextRenderer.MeasureText(lastStr, label.Font).Width >= (label.Width - 5))
+                                paddedText = data.Text + padding + data.TemText;
+                                if (TextRenderer.MeasureText(paddedText, label.Font).Width >= (label.Width - 5))
                                 {
-                                    isStop = false;
+                                    isPadding = false;
                                 }
                                 else
                                 {
-                                    firstStr += " ";
+                                    padding += " ";
                                 }
                             }
                             // The padded text already fills the width, so it is left-aligned
                             // rather than centred.
                             label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-                            label.Text = lastStr;
+                            label.Text = paddedText;
                         }
                         break;
                     default:
@@ -243,9 +243,9 @@ namespace CashierNew.application.view.dialog
                         break;
                 }
                 flPanel.Controls.Add(label);
-                // lbList links each label to its data for recolouring and lookup. listLabel keeps
+                // labelData links each label to its data for recolouring and lookup. listLabel keeps
                 // display order for arrow-key navigation.
-                lbList[label] = data;
+                labelData[label] = data;
                 listLabel.Add(label);
 
                 if (data.IsCanChange)
@@ -287,12 +287,12 @@ namespace CashierNew.application.view.dialog
                         currLabel = label;
                         currPrintData = data;
                         label.ForeColor = MxColor.Default.text_red;
-                        foreach (var element in lbList.Keys)
+                        foreach (var element in labelData.Keys)
                         {
                             label.BackColor = System.Drawing.Color.Transparent;
-                            if (element != label && lbList[element] != null)
+                            if (element != label && labelData[element] != null)
                             {
-                                element.ForeColor = lbList[element].IsPrint ? MxColor.Default.text_1 : MxColor.Default.text_edit;
+                                element.ForeColor = labelData[element].IsPrint ? MxColor.Default.text_1 : MxColor.Default.text_edit;
                             }
                         }
                         rbShow.Visible = true;
@@ -333,7 +333,7 @@ namespace CashierNew.application.view.dialog
             // Reloads from storage so the shared pool holds the saved settings.
             CashierPool.printSetting = CashierConfig.getPrintSetting();
             DialogManage.getInstance().showToast("保存成功");
-            MxUiManage.getInstance().sendMessage<FormMain>(2, 4, false);
+            MxUiManage.getInstance().sendMessage<FormMain>(FormMain.REFRESH_TAB_BUTTON, 4, false);
             this.Close();
         }
 
@@ -357,7 +357,7 @@ namespace CashierNew.application.view.dialog
                         if (index < 0)
                         {
                             index = listLabel.Count - 1;
-                            if (lbList[listLabel[index]].IsCanChange)
+                            if (labelData[listLabel[index]].IsCanChange)
                             {
                                 listLabel[index].PerformClick();
                                 break;
@@ -365,7 +365,7 @@ namespace CashierNew.application.view.dialog
                         }
                         else
                         {
-                            if (lbList[listLabel[index]].IsCanChange)
+                            if (labelData[listLabel[index]].IsCanChange)
                             {
                                 listLabel[index].PerformClick();
                                 break;
@@ -380,7 +380,7 @@ namespace CashierNew.application.view.dialog
                         if (index > listLabel.Count - 1)
                         {
                             index = 0;
-                            if (lbList[listLabel[index]].IsCanChange)
+                            if (labelData[listLabel[index]].IsCanChange)
                             {
                                 listLabel[index].PerformClick();
                                 break;
@@ -388,7 +388,7 @@ namespace CashierNew.application.view.dialog
                         }
                         else
                         {
-                            if (lbList[listLabel[index]].IsCanChange)
+                            if (labelData[listLabel[index]].IsCanChange)
                             {
                                 listLabel[index].PerformClick();
                                 break;

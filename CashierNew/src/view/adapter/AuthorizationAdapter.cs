@@ -45,7 +45,6 @@ namespace CashierNew.application.view.adapter
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 15));
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 18));
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 10));
-            this.Margin = new Padding(0);
             RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
 
             this.lbIndex = new Label();

@@ -34,7 +34,6 @@ namespace CashierNew.application.view.adapter
             RowCount = 2;
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             ColumnStyles.Add(new ColumnStyle());
-            Margin = new Padding(0);
             RowStyles.Add(new RowStyle(SizeType.Percent, 100));
             RowStyles.Add(new RowStyle());
         }

@@ -40,7 +40,6 @@ namespace CashierNew.application.view.adapter
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20));
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 15));
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 15));
-            Margin = new Padding(0);
             RowStyles.Add(new RowStyle(SizeType.Percent, 100));
 
             #region 列表

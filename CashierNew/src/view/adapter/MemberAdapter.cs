@@ -160,7 +160,7 @@ namespace CashierNew.application.view.adapter {
         public void setDefaultBackColor() {
             // Even indexes get white and odd indexes get line_under, so rows 0, 2, 4 are white and
             // rows 1, 3, 5 are shaded.
-            this.BackColor = index % 2 == 0 ? (Color)MxColor.Default.color_white : (Color)MxColor.Default.line_under;
+            this.BackColor = index % 2 == 0 ? MxColor.Default.color_white : MxColor.Default.line_under;
         }
 
         public bool isDefaultBackColor() {

@@ -121,7 +121,7 @@ namespace CashierNew.application.view.adapter {
         public void setDefaultBackColor() {
             // Alternating stripe: even indexes white, odd indexes line_under. The header is bound
             // with whatever index the list passes.
-            this.BackColor = index % 2 == 0 ? (Color)MxColor.Default.color_white : (Color)MxColor.Default.line_under;
+            this.BackColor = index % 2 == 0 ? MxColor.Default.color_white : MxColor.Default.line_under;
         }
 
         public void setSelect(bool isSelect) {

@@ -129,7 +129,7 @@ namespace CashierNew.application.view.adapter {
 
         public void setDefaultBackColor() {
             // Alternating stripe: even indexes white, odd indexes line_under.
-            this.BackColor = index % 2 == 0 ? (Color)MxColor.Default.color_white : (Color)MxColor.Default.line_under;
+            this.BackColor = index % 2 == 0 ? MxColor.Default.color_white : MxColor.Default.line_under;
         }
 
         public void setSelect(bool isSelect) {

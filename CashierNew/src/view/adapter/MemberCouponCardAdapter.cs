@@ -166,13 +166,13 @@ namespace CashierNew.application.view.adapter
         {
         }
 
-        private GraphicsPath DrawRoundRect(int x, int y, int width, int height, int radius)
+        private GraphicsPath DrawRoundRect(int x, int y, int right, int bottom, int radius)
         {
             GraphicsPath gp = new GraphicsPath();
             gp.AddArc(x, y, radius, radius, 180, 90);
-            gp.AddArc(width - radius, y, radius, radius, 270, 90);
-            gp.AddArc(width - radius, height - radius, radius, radius, 0, 90);
-            gp.AddArc(x, height - radius, radius, radius, 90, 90);
+            gp.AddArc(right - radius, y, radius, radius, 270, 90);
+            gp.AddArc(right - radius, bottom - radius, radius, radius, 0, 90);
+            gp.AddArc(x, bottom - radius, radius, radius, 90, 90);
             gp.CloseAllFigures();//闭合曲线
 
             return gp;

@@ -267,17 +267,17 @@ namespace CashierNew.application.view.adapter
         }
 
         /// <summary>
-        /// The width and height arguments act as right and bottom edges, not sizes, so this matches
+        /// right and bottom are absolute edges, so this matches
         /// the intended box only when x and y are 0. The radius is passed as the arc box size, so
         /// 12 gives 6px corners.
         /// </summary>
-        GraphicsPath DrawRoundRect(int x, int y, int width, int height, int radius)
+        GraphicsPath DrawRoundRect(int x, int y, int right, int bottom, int radius)
         {
             GraphicsPath gp = new GraphicsPath();
             gp.AddArc(x, y, radius, radius, 180, 90);
-            gp.AddArc(width - radius, y, radius, radius, 270, 90);
-            gp.AddArc(width - radius, height - radius, radius, radius, 0, 90);
-            gp.AddArc(x, height - radius, radius, radius, 90, 90);
+            gp.AddArc(right - radius, y, radius, radius, 270, 90);
+            gp.AddArc(right - radius, bottom - radius, radius, radius, 0, 90);
+            gp.AddArc(x, bottom - radius, radius, radius, 90, 90);
             gp.CloseAllFigures();
             return gp;
         }

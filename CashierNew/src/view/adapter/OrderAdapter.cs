@@ -35,7 +35,6 @@ namespace CashierNew.application.view.adapter
         public OrderAdapter()
         {
             this.Margin = new Padding(0);
-            this.Margin = new Padding(0);
             this.Height = 54;
             this.RowCount = 1;
             this.ColumnCount = 8;
@@ -687,12 +686,12 @@ namespace CashierNew.application.view.adapter
         /// Labels fill their cell and are centred by default. AutoSize is set together with
         /// Dock.Fill, so the table cell decides the label's size.
         /// </summary>
-        private void initLabel(Label lb, ContentAlignment aline = System.Drawing.ContentAlignment.MiddleCenter)
+        private void initLabel(Label lb, ContentAlignment alignment = System.Drawing.ContentAlignment.MiddleCenter)
         {
             lb.AutoSize = true;
             lb.Dock = System.Windows.Forms.DockStyle.Fill;
             lb.Font = MxFont.Default.font_10px;
-            lb.TextAlign = aline;
+            lb.TextAlign = alignment;
         }
     }
 }

@@ -47,7 +47,6 @@ namespace CashierNew.application.view.adapter
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6));
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 8));
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6));
-            this.Margin = new Padding(0);
             RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
             RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
 

@@ -33,7 +33,6 @@ namespace CashierNew.application.view.adapter
         public SearchOrderAdapter()
         {
             this.Margin = new Padding(0);
-            this.Margin = new Padding(0);
             this.Height = 54;
 
             RowCount = 1;
@@ -564,14 +563,14 @@ namespace CashierNew.application.view.adapter
         /// <summary>
         /// 初始化标签
         /// </summary>
-        private void initLabel(Label lb, ContentAlignment aline = ContentAlignment.MiddleCenter)
+        private void initLabel(Label lb, ContentAlignment alignment = ContentAlignment.MiddleCenter)
         {
             // AutoSize is combined with Fill docking so the label stretches to its cell. The text
             // is then centred by TextAlign.
             lb.AutoSize = true;
             lb.Dock = DockStyle.Fill;
             lb.Font = MxFont.Default.font_10px;
-            lb.TextAlign = aline;
+            lb.TextAlign = alignment;
         }
 
         /// <summary>

@@ -48,8 +48,6 @@ namespace CashierNew.application.view.adapter
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20));//时间
             ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6));//详情
 
-            Margin = new System.Windows.Forms.Padding(0);
-
             RowStyles.Add(new RowStyle(SizeType.Percent, 100F)); //第1行
         }
 
@@ -133,14 +131,14 @@ namespace CashierNew.application.view.adapter
             lbModel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // The module code is looked up in the application config to get a display name; an
             // unknown code falls back to an empty string, leaving only the refund suffix if any.
-            string text = ApplicationConfig.get<string>(data.Module, "");
+            string moduleText = ApplicationConfig.get<string>(data.Module, "");
             // Type 2 marks a refund trade; the same check in lbDetail_click decides which detail
             // view opens.
             if(data.Type == 2)
             {
-                text = string.Format("{0}{1}", text, "[退款]");
+                moduleText = string.Format("{0}{1}", moduleText, "[退款]");
             }
-            lbModel.Text = text;
+            lbModel.Text = moduleText;
             // 
             // lbPayCode
             // 
@@ -149,8 +147,7 @@ namespace CashierNew.application.view.adapter
             lbPayCode.Font = MxFont.Default.font_10px;
             lbPayCode.Name = "label10";
             lbPayCode.TabIndex = 5;
-            string nickname = data.Realname;
-            lbPayCode.Text = nickname;
+            lbPayCode.Text = data.Realname;
             lbPayCode.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // lbTime

@@ -19,7 +19,7 @@ namespace CashierNew.application.view.widget
         private int minute;
         private int second;
         private DateTime curDateTime;
-        private DateLabel tempLabel;
+        private DateLabel selectedLabel;
         private DateLabel todayLabel;
         /// <summary>
         /// Called from Confirm with the chosen date and time.
@@ -95,21 +95,21 @@ namespace CashierNew.application.view.widget
             btnConfirn.FlatAppearance.MouseOverBackColor = MxColor.Default.line_2px;
             btnConfirn.FlatAppearance.MouseDownBackColor = MxColor.Default.line_2px;
 
-            button(btnMonthLast);
-            button(btnMonthNext);
-            button(btnYearLast);
-            button(btnYearNext);
+            initArrowButton(btnMonthLast);
+            initArrowButton(btnMonthNext);
+            initArrowButton(btnYearLast);
+            initArrowButton(btnYearNext);
 
-            button(btnHourLast);
-            button(btnHourNext);
-            button(btnMinuteLast);
-            button(btnMinuteNext);
-            button(btnSecondLast);
-            button(btnSecondNext);
+            initArrowButton(btnHourLast);
+            initArrowButton(btnHourNext);
+            initArrowButton(btnMinuteLast);
+            initArrowButton(btnMinuteNext);
+            initArrowButton(btnSecondLast);
+            initArrowButton(btnSecondNext);
         }
 
         /** 初始化按钮 **/
-        private void button(Button btn)
+        private void initArrowButton(Button btn)
         {
             btn.FlatStyle = FlatStyle.Flat;
             btn.ForeColor = Color.Transparent;
@@ -278,7 +278,7 @@ namespace CashierNew.application.view.widget
                         dateLabel.PaintType = 2;
                         dateLabel.ForeColor = Color.White;
                         // Remembered so that the next click can redraw this cell as unselected.
-                        tempLabel = dateLabel;
+                        selectedLabel = dateLabel;
                         dateLabel.Refresh();
                     }
                     else if (year == now.Year && month == now.Month && dateInt == now.Day)
@@ -313,7 +313,7 @@ namespace CashierNew.application.view.widget
         private void date_Click(object sender, EventArgs e)
         {
             var dateLabel = (DateLabel) sender;
-            switch ((DateType) dateLabel.Type)
+            switch (dateLabel.Type)
             {
                 // Clicking a neighbouring-month cell keeps its day number and switches month. The
                 // new grid then shows that day as selected.
@@ -327,9 +327,9 @@ namespace CashierNew.application.view.widget
                     break;
                 case DateType.date_current_month:
                     day = int.Parse(dateLabel.Text);
-                    // tempLabel holds the currently selected cell. It is redrawn as unselected,
+                    // selectedLabel holds the currently selected cell. It is redrawn as unselected,
                     // and if it is today it goes back to the red marker.
-                    refreshLabel(tempLabel, false);
+                    refreshLabel(selectedLabel, false);
                     refreshLabel(dateLabel, true);
                     break;
                 default:
@@ -343,7 +343,7 @@ namespace CashierNew.application.view.widget
             if (isSelect)
             {
                 lbDate.ForeColor = Color.White;
-                tempLabel = lbDate;
+                selectedLabel = lbDate;
                 lbDate.PaintType = 2;
             }
             else
@@ -466,7 +466,7 @@ namespace CashierNew.application.view.widget
             {
                 try
                 {
-                    var i = double.Parse(((TextBox) sender).Text + e.KeyChar);
+                    double.Parse(((TextBox) sender).Text + e.KeyChar);
                 }
                 catch
                 {
@@ -495,10 +495,10 @@ namespace CashierNew.application.view.widget
             if (todayLabel != null)
             {
                 // If today is already selected, nothing is redrawn.
-                if (tempLabel != todayLabel)
+                if (selectedLabel != todayLabel)
                 {
                     day = int.Parse(todayLabel.Text);
-                    refreshLabel(tempLabel, false);
+                    refreshLabel(selectedLabel, false);
                     refreshLabel(todayLabel, true);
                 }
             }

@@ -132,11 +132,11 @@ namespace CashierNew.application.view.widget
         }
 
         /// <summary>
-        /// Puts the caret after the last character; with b the box takes the focus too.
+        /// Puts the caret after the last character; with takeFocus the box takes the focus too.
         /// </summary>
-        public void selectToEnd(bool b = true)
+        public void selectToEnd(bool takeFocus = true)
         {
-            if (b)
+            if (takeFocus)
             {
                 requestFocus();
             }

@@ -32,15 +32,15 @@ namespace CashierNew.application.view.widget
 			notifySourceRefreshEvent(sources, ListSourceType.source_refresh);
 		}
 
-		public void addData(T obj)
+		public void addData(T item)
 		{
-			this.sources.Add(obj);
+			this.sources.Add(item);
 			notifySourceRefreshEvent(sources, ListSourceType.source_add);
 		}
 
-		public void addDataList(List<T> obj)
+		public void addDataList(List<T> items)
 		{
-			this.sources.AddRange(obj);
+			this.sources.AddRange(items);
 			notifySourceRefreshEvent(sources, ListSourceType.source_add);
 		}
 

@@ -154,8 +154,8 @@ namespace CashierNew.application.view.widget
 		{
 			if (!string.IsNullOrEmpty(this.noneString) && this.NoneImg != null && this.lbNone != null)
 			{
-				int num = base.Height - this.lbNone.Image.Height - this.lbNone.Font.Height;
-				this.lbNone.Padding = new Padding(0, num / 3, 0, 2 * num / 3);
+				int freeHeight = base.Height - this.lbNone.Image.Height - this.lbNone.Font.Height;
+				this.lbNone.Padding = new Padding(0, freeHeight / 3, 0, 2 * freeHeight / 3);
 				base.Controls.Clear();
 				base.Controls.Add(this.lbNone);
 			}
@@ -174,7 +174,6 @@ namespace CashierNew.application.view.widget
 			}
 			// Detach from the old source first, or its changes would keep rebuilding this view.
 			this.source.removeSourceRefreshListener(this);
-			this.source = null;
 			this.source = source;
 			this.source.addSourceRefreshListener(this);
 			this.refreshData(ListSourceType.source_refresh);
@@ -188,7 +187,7 @@ namespace CashierNew.application.view.widget
 		/// <summary>
 		/// Listener callback from ListSource; every change reaches refreshData.
 		/// </summary>
-		public void sourceRefreshEvent(List<T> e, ListSourceType type)
+		public void sourceRefreshEvent(List<T> sources, ListSourceType type)
 		{
 			this.refreshData(type);
 		}
@@ -319,12 +318,12 @@ namespace CashierNew.application.view.widget
 			panel.Click += item_click;
 			foreach (Control control in panel.Controls)
 			{
-				if ((object)control is Panel)
+				if (control is Panel)
 				{
-					Panel panel2 = (Panel)(object)control;
-					this.controlsAddListener(panel2);
+					Panel childPanel = (Panel)control;
+					this.controlsAddListener(childPanel);
 				}
-				else if (!((object)control is Button))
+				else if (!(control is Button))
 				{
 					DllUtil.SetViewEnabled(control, false);
 				}
@@ -333,9 +332,9 @@ namespace CashierNew.application.view.widget
 
 		/// <summary>
 		/// Click handlers are attached through the whole child tree, so clicking any inner control
-		/// selects the row p.
+		/// selects row.
 		/// </summary>
-		private void addClick(Control control, Control p)
+		private void addClick(Control control, Control row)
 		{
 			if (this.IsAddKeyClick)
 			{
@@ -343,29 +342,29 @@ namespace CashierNew.application.view.widget
 				{
 					if (e.KeyCode == Keys.Space)
 					{
-						itemClick(p);
+						itemClick(row);
 					}
 				};
 			}
 			control.Click += delegate
 			{
-				itemClick(p);
+				itemClick(row);
 			};
 			if (!control.HasChildren)
 			{
 				return;
 			}
-			foreach (Control control2 in control.Controls)
+			foreach (Control child in control.Controls)
 			{
-				if (control2.HasChildren)
+				if (child.HasChildren)
 				{
-					addClick(control2, p);
+					addClick(child, row);
 				}
 				else
 				{
-					control2.Click += delegate
+					child.Click += delegate
 					{
-						itemClick(p);
+						itemClick(row);
 					};
 				}
 			}
@@ -375,7 +374,7 @@ namespace CashierNew.application.view.widget
 		{
 			for (int i = 0; i < this.totalData.Count; i++)
 			{
-				if ((object)this.totalData[i] == (object)control)
+				if (this.totalData[i] == control)
 				{
 					this.setSelectIndex(i);
 					break;
@@ -388,17 +387,17 @@ namespace CashierNew.application.view.widget
 			Control control = (Control)sender;
 			if (!(this.getSelectIndex() >= this.totalData.Count))
 			{
-				int num = this.totalData.IndexOf(control);
-				if (num != -1 && (this.getSelectIndex() == -1 || !((object)control == (object)this.totalData[this.getSelectIndex()])) && this.adapter != null)
+				int rowIndex = this.totalData.IndexOf(control);
+				if (rowIndex != -1 && (this.getSelectIndex() == -1 || !(control == this.totalData[this.getSelectIndex()])) && this.adapter != null)
 				{
-					AdapterInterface<T> adapterInterface = (AdapterInterface<T>)this.totalData[num];
+					AdapterInterface<T> adapterInterface = (AdapterInterface<T>)this.totalData[rowIndex];
 					if (adapterInterface.isDefaultBackColor())
 					{
 						adapterInterface.setDefaultBackColor();
 					}
 					else
 					{
-						this.totalData[num].BackColor = Color.Transparent;
+						this.totalData[rowIndex].BackColor = Color.Transparent;
 					}
 				}
 			}
@@ -409,7 +408,7 @@ namespace CashierNew.application.view.widget
 			Control control = (Control)sender;
 			for (int i = 0; i < this.totalData.Count; i++)
 			{
-				if (i != this.getSelectIndex() && (object)this.totalData[i] == (object)control)
+				if (i != this.getSelectIndex() && this.totalData[i] == control)
 				{
 					this.totalData[i].BackColor = this.selectColor;
 					break;
@@ -422,7 +421,7 @@ namespace CashierNew.application.view.widget
 			Control control = (Control)sender;
 			for (int i = 0; i < this.totalData.Count; i++)
 			{
-				if ((object)this.totalData[i] == (object)control)
+				if (this.totalData[i] == control)
 				{
 					this.setSelectIndex(i);
 					break;

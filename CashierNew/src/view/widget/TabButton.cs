@@ -83,7 +83,7 @@ namespace CashierNew.application.view.widget
             {
                 return;
             }
-            bool success = false;
+            bool isInGroup = false;
             foreach (TabButton t in parent.TabList)
             {
                 if (t != this)
@@ -92,10 +92,10 @@ namespace CashierNew.application.view.widget
                 }
                 else
                 {
-                    success = true;
+                    isInGroup = true;
                 }
             }
-            if (success && parent.onCheckListener != null)
+            if (isInGroup && parent.onCheckListener != null)
             {
                 parent.onCheckListener(this);
             }
@@ -103,12 +103,12 @@ namespace CashierNew.application.view.widget
 
         private Size contentSize()
         {
-            Size text = TextRenderer.MeasureText(tabText, Font);
+            Size textSize = TextRenderer.MeasureText(tabText, Font);
             if (tabImage == null)
             {
-                return text;
+                return textSize;
             }
-            return new Size(tabImage.Width + IMAGE_SPACE + text.Width, Math.Max(tabImage.Height, text.Height));
+            return new Size(tabImage.Width + IMAGE_SPACE + textSize.Width, Math.Max(tabImage.Height, textSize.Height));
         }
 
         public override Size GetPreferredSize(Size proposedSize)

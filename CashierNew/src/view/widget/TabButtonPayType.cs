@@ -40,7 +40,7 @@ namespace CashierNew.application.view.widget
             Check = true;
             if (this.parent != null)
             {
-                bool success = false;
+                bool isInGroup = false;
                 foreach (TabButtonPayType t in this.parent.TabList)
                 {
                     if (t != this)
@@ -49,10 +49,10 @@ namespace CashierNew.application.view.widget
                     }
                     else
                     {
-                        success = true;
+                        isInGroup = true;
                     }
                 }
-                if (success)
+                if (isInGroup)
                 {
                     // do callback
                     if (this.parent.onCheckListener != null)

@@ -44,7 +44,7 @@ namespace CashierNew.application.view.widget
             Check = true;
             if (this.parent != null)
             {
-                bool success = false;
+                bool isInGroup = false;
                 foreach (TabButtonStatus t in this.parent.TabList)
                 {
                     if (t != this)
@@ -53,10 +53,10 @@ namespace CashierNew.application.view.widget
                     }
                     else
                     {
-                        success = true;
+                        isInGroup = true;
                     }
                 }
-                if (success)
+                if (isInGroup)
                 {
                     // do callback
                     if (this.parent.onCheckListener != null)
@@ -119,20 +119,20 @@ namespace CashierNew.application.view.widget
             // A count of zero or less draws no badge. The badge and the dot can both show at once.
             if (Count > 0)
             {
-                SizeF fSize = e.Graphics.MeasureString(this.count.ToString(), MxFont.Default.font_8px);
+                SizeF textSize = e.Graphics.MeasureString(this.count.ToString(), MxFont.Default.font_8px);
 
                 int x = (this.Width - 25);
                 int y = 2;
                 // The badge is at least 15 px wide and grows with the text: a measured width of 9
                 // gives 15, and 20 gives 22. It is anchored 25 px from the right edge and 2 px
                 // from the top.
-                float fontWidth = fSize.Width + 2 < 15f ? 15f : fSize.Width + 2;
-                float fontHeight = 15f;
+                float badgeWidth = textSize.Width + 2 < 15f ? 15f : textSize.Width + 2;
+                float badgeHeight = 15f;
 
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-                e.Graphics.FillEllipse(new SolidBrush(MxColor.Default.text_red), (float)x, (float)y, fontWidth, fontHeight);//设置背景颜色
+                e.Graphics.FillEllipse(new SolidBrush(MxColor.Default.text_red), x, y, badgeWidth, badgeHeight);//设置背景颜色
                 // The count is centred in the badge horizontally, shifted 1 px left.
-                e.Graphics.DrawString(count.ToString(), this.Font, Brushes.White, new PointF(x - 1 + (fontWidth - fSize.Width) / 2, (fontHeight - fSize.Height) / 2));
+                e.Graphics.DrawString(count.ToString(), this.Font, Brushes.White, new PointF(x - 1 + (badgeWidth - textSize.Width) / 2, (badgeHeight - textSize.Height) / 2));
             }
             if (showTips)
             {

@@ -30,12 +30,12 @@ namespace CashierNew.application.view.widget
             
             // A border is drawn only while the button has focus.
             this.Click += tabClick;
-            this.GotFocus += (o, sender) =>
+            this.GotFocus += (sender, e) =>
             {
                 this.BorderColor = MxColor.Default.text_edit;
                 this.IsDrawBorder = true;
             };
-            this.LostFocus += (o, sender) =>
+            this.LostFocus += (sender, e) =>
             {
                 this.BorderColor = Color.Transparent;
                 this.IsDrawBorder = false;
@@ -54,7 +54,7 @@ namespace CashierNew.application.view.widget
             Check = true;
             if (this.parent != null)
             {
-                bool success = false;
+                bool isInGroup = false;
                 foreach (TabMxButton t in this.parent.TabList)
                 {
                     if (t != this)
@@ -63,10 +63,10 @@ namespace CashierNew.application.view.widget
                     }
                     else
                     {
-                        success = true;
+                        isInGroup = true;
                     }
                 }
-                if (success)
+                if (isInGroup)
                 {
                     // do callback
                     if (this.parent.onCheckListener != null)

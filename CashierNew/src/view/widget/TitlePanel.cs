@@ -35,9 +35,9 @@ namespace CashierNew.application.view.widget
             {
                 case BackgroudStyle.THEM_COLOR_FILL:
                     e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-                    GraphicsPath draw = new GraphicsPath();
-                    draw.AddRectangle(rectangle);
-                    e.Graphics.FillPath(gBrush, draw);
+                    GraphicsPath path = new GraphicsPath();
+                    path.AddRectangle(rectangle);
+                    e.Graphics.FillPath(gBrush, path);
                     break;
                 // Despite its name, this style paints a gradient pill rather than a gray line;
                 // with radius equal to Height each end is a half circle.
@@ -50,15 +50,15 @@ namespace CashierNew.application.view.widget
            }
         }
 
-        private GraphicsPath DrawRoundRect(int x, int y, int width, int height, int radius)
+        private GraphicsPath DrawRoundRect(int x, int y, int right, int bottom, int radius)
         {
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
             gp.AddArc(x, y, radius, radius, 180, 90);
-            // Arc positions use width and height as absolute right and bottom edges, so this only
+            // Arc positions use right and bottom as absolute edges, so this only
             // lines up when x and y are zero, as they are here.
-            gp.AddArc(width - radius, y, radius,radius, 270, 90);
-            gp.AddArc(width - radius, height - radius, radius, radius, 0, 90);
-            gp.AddArc(x, height - radius, radius, radius , 90, 90);
+            gp.AddArc(right - radius, y, radius,radius, 270, 90);
+            gp.AddArc(right - radius, bottom - radius, radius, radius, 0, 90);
+            gp.AddArc(x, bottom - radius, radius, radius , 90, 90);
             gp.CloseAllFigures();
             return gp;
         }

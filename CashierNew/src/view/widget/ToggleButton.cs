@@ -65,13 +65,13 @@ namespace CashierNew.application.view.widget
 
             // Keyboard focus is treated like hover, so tabbing onto the button highlights it the
             // same way the mouse does.
-            this.GotFocus += (object o, EventArgs sender) =>
+            this.GotFocus += (object sender, EventArgs e) =>
             {
                 isInside = true;
                 this.showStyle();
             };
 
-            this.LostFocus += (object o, EventArgs sender) =>
+            this.LostFocus += (object sender, EventArgs e) =>
             {
                 isInside = false;
                 this.showStyle();

@@ -221,15 +221,15 @@ namespace CashierNew.application.app.network
                         }
                         else
                         {
-                            StringBuilder kBuilder = new StringBuilder(HTTP);
-                            kBuilder.Append(uri);
-                            result = webClient.UploadData(kBuilder.ToString(), "POST", encoding.GetBytes(jsonString));
+                            StringBuilder urlBuilder = new StringBuilder(HTTP);
+                            urlBuilder.Append(uri);
+                            result = webClient.UploadData(urlBuilder.ToString(), "POST", encoding.GetBytes(jsonString));
                         }
                     }
                     catch (WebException ex)
                     {
-                        string name = string.Format("网络异常({0})：{1}", (int)ex.Status, ex.Status);
-                        Program.WriteLog(ex, uri + "  " + name);
+                        string errorMessage = string.Format("网络异常({0})：{1}", (int)ex.Status, ex.Status);
+                        Program.WriteLog(ex, uri + "  " + errorMessage);
                         if (isPayAction)
                         {
                             LogHelper.Error(ex, string.Format("HTTP:uuid={0};", uuid));
@@ -261,7 +261,7 @@ namespace CashierNew.application.app.network
                             // Requests without retry close the loading dialog here and show the
                             // WebException status, for example "网络异常(2)：ConnectFailure".
                             DialogManage.getInstance().closeLoadingDialog();
-                            DialogManage.getInstance().showToast(name);
+                            DialogManage.getInstance().showToast(errorMessage);
                             // A failed network call clears the refresh flag. This keeps a refresh
                             // that dies on the wire from blocking every later refresh attempt.
                             isRefreshTokening = false;
@@ -1983,11 +1983,11 @@ namespace CashierNew.application.app.network
                         {
                             break;
                         }
-                        foreach (OrderData current in queryOrderListResult.OrderList)
+                        foreach (OrderData order in queryOrderListResult.OrderList)
                         {
                             NewOrderResult newOrderResult = new NewOrderResult();
-                            newOrderResult.OrderId = current.OrderId;
-                            newOrderResult.Module = current.Module;
+                            newOrderResult.OrderId = order.OrderId;
+                            newOrderResult.Module = order.Module;
                             MainController.getInstance().receiveOrderBroadcast(newOrderResult);
                         }
                         break;

@@ -101,7 +101,6 @@ namespace CashierNew.application.view.form
 					}
 				}
 			}
-			bool isAddTitle = false;
 			// The deposit section appears only when both the items and the deposit payment types
 			// are non-empty.
 			if (data.DepositItem != null && data.DepositItem.Count > 0 && data.DepositPayType != null && data.DepositPayType.Count > 0)
@@ -140,7 +139,7 @@ namespace CashierNew.application.view.form
 			FlowLayoutPanel discountTitlePanel = null;
 			// isAddTitle is reused so each section adds its title and header rows only on its first
 			// matching entry.
-			isAddTitle = false;
+			bool isAddTitle = false;
 			if (data.Discount != null)
 			{
 				foreach (KeyValuePair<string, object> discount in data.Discount)

@@ -260,7 +260,7 @@ namespace BackOffice
             catch (Exception) { }
         }
 
-        /// <summary>The client's own timestamp rule (DateTimeUtil.getTimestamp): local wall-clock ms from 1970-01-01 08:00.</summary>
+        /// <summary>The client's timestamp rule (DateTimeUtil.getTimestamp): milliseconds since 1970-01-01 UTC.</summary>
         static long ClientTime() { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); }
 
         static void Push(int action, JToken data)

@@ -152,20 +152,20 @@ namespace CashierNew.application.app.manage
                 // again on a visible form would throw.
                 if (loadingDialog.Visible)
                 {
+                    isInvoked = true;
                     if (action != null)
                     {
                         action?.Invoke();
                     }
-                    isInvoked = true;
                     loadingDialog.changeMessage(message);
                 }
                 else
                 {
+                    isInvoked = true;
                     if (action != null)
                     {
                         action?.Invoke();
                     }
-                    isInvoked = true;
                     loadingDialog.initMessage(string.IsNullOrEmpty(message) ? "加载中" : message);
                     // ShowDialog is modal and blocks until closeLoadingDialog disposes the dialog.
                     // The action has to run before this call because code placed after it would

@@ -127,13 +127,14 @@ namespace CashierNew.application.app.utils
             else
             {
 
-                // Screen mode grabs absolute X/Y pixels from the screen.
+                // Screen mode grabs absolute X/Y pixels from the screen, so the form is shown
+                // again only after the grab.
+                capPic = BitmapUtil.SubPicture(CashierPool.curCaptureData.X, CashierPool.curCaptureData.Y, CashierPool.curCaptureData.Width, CashierPool.curCaptureData.Height);
                 if (isCoverCaptureImg)
                 {
                     Thread.Sleep(5);
                     app.manage.MxUiManage.getInstance().currForm.Visible = true;
                 }
-                capPic = BitmapUtil.SubPicture(CashierPool.curCaptureData.X, CashierPool.curCaptureData.Y, CashierPool.curCaptureData.Width, CashierPool.curCaptureData.Height);
             }
             if (capPic == null)
             {

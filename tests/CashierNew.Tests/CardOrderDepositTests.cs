@@ -191,7 +191,14 @@ namespace CashierNew.Tests
             Assert.Contains("洗车10次卡", slip);
             Assert.Contains((left - 1).ToString(), slip);
             Assert.True(Ui.waitFor(() => Ui.openForm<TimesCardVerifyDialog>() == null));
-            row(Ui.find<Control>(verify, "timesList"), "洗车10次卡");
+            Control record = row(Ui.find<Control>(verify, "timesList"), "洗车10次卡").Parent;
+            // the record's detail names the channel and 张三, not the shop each time
+            Ui.run(() => Ui.click(button(record, "详情")));
+            CardDetailDialog detail = Ui.dialog<CardDetailDialog>();
+            List<string> shown = Ui.run(() => Ui.descendants(detail).Select(c => c.Text).ToList());
+            Assert.Contains("收银台", shown);
+            Assert.Contains("13800000001", shown);
+            Ui.run(() => detail.Close());
         }
 
         // ---------------- F. online orders and reservations ----------------

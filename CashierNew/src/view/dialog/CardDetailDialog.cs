@@ -166,9 +166,9 @@ namespace CashierNew.application.view.dialog {
 				}
 				i = addLabel("数量", amountText, i);
 			}
-			i = addLabel("渠道", timesCardRecordData.ShopName, i);
+			i = addLabel("渠道", timesCardRecordData.FromTypeText, i);
 			i = addLabel(timesCardRecordData.Status==1?"充次时间":"核销时间", timesCardRecordData.CreateTime, i);
-			i = addLabel("会员信息", timesCardRecordData.ShopName, i);
+			i = addLabel("会员信息", timesCardRecordData.MemberCellphone, i);
 		}
 		/// <summary>
 		/// Adds a title in column 0 and a right-aligned detail in column 1 on row index; returns

@@ -47,6 +47,16 @@ namespace CashierNew.Tests
             return Ui.run(() => CashierPool.CUR_MEMBER);
         }
 
+        private static ChildMemberRecharge openRecharge(MemberData member)
+        {
+            Ui.run(() =>
+            {
+                CashierPool.curRechargeMember = member;
+                MxUiManage.getInstance().showChildForm<FormChild, ChildMemberRecharge>();
+            });
+            return Ui.page<ChildMemberRecharge>();
+        }
+
         [Fact]
         public void TradeListAsksForTheChosenDateRange()
         {
@@ -107,6 +117,50 @@ namespace CashierNew.Tests
             {
                 Session.asManager();
             }
+        }
+
+        [Fact]
+        public void RefundOfARechargeWhoseGiftedTimesCardIsUsedNamesTheCard()
+        {
+            Session.asManager();
+            // 王五 takes the package that gives 洗车10次卡, and one time of that card is used
+            MemberData member = reload(30003);
+            ChildMemberRecharge recharge = openRecharge(member);
+            MxDataGridView plans = Ui.run(() => Ui.find<MxDataGridView>(recharge, "gridRecharge"));
+            Assert.True(Ui.waitFor(() => plans.Count() == 2));
+            Ui.run(() =>
+            {
+                Ui.click(plans.getTotalData()[1]);
+                Ui.find<EditText>(recharge, "etCode").Text = "134567890123456789";
+                Ui.find<MxButton>(recharge, "btnRecharge").PerformClick();
+            });
+            Assert.True(Ui.waitFor(() => Ui.find<Label>(recharge, "lbMember").Text.Contains(string.Format("余额：￥{0:0.00}", member.RemainAmount + 1150)), 20));
+            Ui.run(() => Ui.openForm<PayResultDialog>()?.Close());
+            ChildMemberDetail detail = openMember(30003);
+            Ui.run(() => Ui.find<MxButton>(detail, "btnTimesCard").PerformClick());
+            MemberChangeTimesCardDialog change = Ui.dialog<MemberChangeTimesCardDialog>();
+            TimesCardData given = Ui.run(() => Ui.find<ComboBox>(change, "cbTimesCard").Items.Cast<TimesCardData>().Where(c => c.TimesId == 42001).OrderBy(c => c.RecordId).Last());
+            Ui.run(() =>
+            {
+                change.Close();
+                HttpAction.modifyTimesCard(30003, given.RecordId, "-1", "");
+            });
+            Assert.True(Session.toast("次卡修改成功"));
+            Ui.run(() => MxUiManage.getInstance().showChildForm<FormMain, ChildTrade>());
+            MxListView<TradeData> list = Ui.run(() => Ui.find<MxListView<TradeData>>(Ui.page<ChildTrade>(), "listView"));
+            TradeData trade = null;
+            Assert.True(Ui.waitFor(() => (trade = (list.getSource()?.getDataList() ?? new List<TradeData>()).FirstOrDefault(t => t.Module == "recharge" && t.IncomeAmount == 1000)) != null));
+            ChildTradeDetail tradeDetail = openTrade(trade.TradeId);
+            Ui.run(() =>
+            {
+                MxButton refund = Ui.find<MxButton>(tradeDetail, "btnRefund");
+                Ui.find<EditText>(tradeDetail, "etRefundAmount").Text = "1000";
+                // clicked as the user does, the test goes on while the confirm waits
+                refund.BeginInvoke(new Action(refund.PerformClick));
+            });
+            Ui.answer(true);
+            // the back office refuses the refund and lists the card; the confirm names it
+            Assert.Contains("次卡已使用，是否退款?\n【洗车10次卡】(10次,剩9次)", Ui.answer(false));
         }
 
         [Fact]
@@ -330,12 +384,7 @@ namespace CashierNew.Tests
         {
             Session.asManager();
             MemberData member = reload(30003);
-            Ui.run(() =>
-            {
-                CashierPool.curRechargeMember = member;
-                MxUiManage.getInstance().showChildForm<FormChild, ChildMemberRecharge>();
-            });
-            ChildMemberRecharge recharge = Ui.page<ChildMemberRecharge>();
+            ChildMemberRecharge recharge = openRecharge(member);
             Ui.run(() =>
             {
                 Ui.find<EditText>(recharge, "etAmount").Text = "12";

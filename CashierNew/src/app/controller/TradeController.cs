@@ -182,12 +182,12 @@ namespace CashierNew.application.app.controller {
         }
 
         /// <summary>
-        /// typesData is always a new, empty result, so neither list is filled. The confirm text
-        /// comes out empty, and confirming refunds with flag 0.
+        /// result is the refused refund's data: the times cards and coupons already used, which the
+        /// confirm text lists. Confirming refunds again with flag 0.
         /// </summary>
         public void refundFindedCardUserRecord(long tradeId, string payType, string amountStr, string refundReason, string result)
         {
-            RefundResult typesData = new RefundResult();
+            RefundResult typesData = Json.parseObject<RefundResult>(result);
             if (typesData == null)
             {
                 return;

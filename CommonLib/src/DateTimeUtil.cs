@@ -156,8 +156,8 @@ namespace CommonLib
             int minute = 0;
             int sec = 0;
 
-            // A parse failure stops at the first bad field and keeps the defaults for it and every
-            // later field. Substring past the end of time is also caught here.
+            // A field that does not line up with format, such as a single-digit month, is read by
+            // the general parser instead; text it cannot read either keeps the defaults.
             try
             {
                 if(yIndex != -1 && yIndex < time.Length)
@@ -187,6 +187,11 @@ namespace CommonLib
             }
             catch
             {
+                DateTime parsed;
+                if (DateTime.TryParse(time, out parsed))
+                {
+                    return parsed;
+                }
             }
             // A zero parsed value is replaced, since DateTime does not accept year, month or day
             // 0. Values out of range, such as month 13, still throw in the constructor below.

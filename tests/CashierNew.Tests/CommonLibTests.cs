@@ -60,6 +60,8 @@ namespace CashierNew.Tests
         {
             Assert.Equal(new DateTime(2026, 12, 13, 8, 5, 9), DateTimeUtil.string2DateTime("2026-12-13 08:05:09", "yyyy-MM-dd HH:mm:ss"));
             Assert.Equal(new DateTime(2026, 1, 1, 0, 0, 0), DateTimeUtil.string2DateTime("2026", "yyyy-MM-dd"));
+            // a single-digit month does not line up with MM: the date is still read, not 2026-01-01
+            Assert.Equal(new DateTime(2026, 5, 6, 8, 5, 0), DateTimeUtil.string2DateTime("2026-5-6 08:05", "yyyy-MM-dd HH:mm:ss"));
             Assert.Equal(DateTimeUtil.long2DateTime(0).AddDays(1), DateTimeUtil.long2DateTime(86400000L));
         }
     }
